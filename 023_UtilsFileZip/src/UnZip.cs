@@ -1,0 +1,103 @@
+using System;
+using ICSharpCode.SharpZipLib.Zip;
+using System.IO;
+
+namespace Utils.FileZip
+{
+	/// <summary>
+	/// 对文件进行压缩和解压缩操作
+	/// </summary>
+	public class UnZip
+	{
+		/// <summary>
+        /// 用zip解压缩文件
+		/// </summary>
+		///<param name="FileToUpZip">被压缩的文件名称</param>
+		///<param name="ZipedFolder">解压缩后的文件保存位置</param>
+		public static void UnZipDir(string FileToUpZip, string ZipedFolder)
+		{
+			if (!File.Exists(FileToUpZip))
+			{
+				return;
+			}
+			if (!Directory.Exists(ZipedFolder))
+			{
+				Directory.CreateDirectory(ZipedFolder);
+			}
+			// The full path with a trailing separator is the prefix every entry's resolved path
+			// must start with.
+			string baseFolder = Path.GetFullPath(ZipedFolder);
+			if (!baseFolder.EndsWith(Path.DirectorySeparatorChar.ToString()))
+			{
+				baseFolder += Path.DirectorySeparatorChar;
+			}
+			ZipInputStream ipaulo = null;
+
+		    ZipEntry ent = null;
+			FileStream fileStreamo = null;
+			try
+			{
+				ipaulo = new ZipInputStream(File.OpenRead(FileToUpZip));//指定被压缩的文件
+				while ((ent = ipaulo.GetNextEntry())!=null)
+				{
+					// Entries with an empty name are skipped.
+					if (!string.Equals(ent.Name,string.Empty))
+					{
+						string fileWritePath = Path.Combine(ZipedFolder, ent.Name);
+						// Entries whose resolved path falls outside the target folder, for example
+						// through "..", are silently skipped.
+						if (!Path.GetFullPath(fileWritePath).StartsWith(baseFolder, StringComparison.OrdinalIgnoreCase))
+						{
+							continue;
+						}
+						// A name ending in a slash is a directory entry, so only the folder is
+						// created.
+						if (fileWritePath.EndsWith("/")||fileWritePath.EndsWith("\\"))
+						{
+							Directory.CreateDirectory(fileWritePath);
+							continue;
+						}
+						// The stream is reassigned per entry and only the last one is closed in
+						// finally.
+						fileStreamo = File.Create(fileWritePath);
+						int size = 2048;
+						byte[] data = new byte[2048];
+						while (true)
+						{
+							size = ipaulo.Read(data, 0, data.Length);
+							if (size > 0)
+							{
+								fileStreamo.Write(data, 0, size);
+							}
+							else
+							{
+								break;
+							}
+						}
+					}
+				}
+			}
+			finally
+			{
+				if ( fileStreamo != null)
+				{
+					fileStreamo.Close();
+					fileStreamo = null;
+				}
+
+				if (ent != null)
+				{
+					ent = null;
+				}
+				if (ipaulo != null)
+				{
+					ipaulo.Close();
+					ipaulo = null;
+				}
+				// The forced collections run whether or not extraction succeeded.
+				GC.Collect();
+				GC.Collect(1);
+			}
+		}
+	}
+}
