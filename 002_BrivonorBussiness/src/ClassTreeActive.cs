@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
+using TabControl = DevComponents.DotNetBar.TabControl;
 using System.IO;
 using System.Reflection;
 using Brivonor.Util;
@@ -29,7 +30,7 @@ namespace Brivonor.Bussiness
         /// Holds one waiting dialog at a time, shared by all web tabs. A second web tab opened
         /// before the first page completes replaces it.
         /// </summary>
-        static f_waiting fw = null;
+        static BussPackage.fm_waiting fw = null;
         /// <summary>
         /// 激活tabitem或创建新的业务tabitem
         /// </summary>
@@ -121,7 +122,7 @@ namespace Brivonor.Bussiness
                     // fires, the dialog stays open.
                     web.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(wb_DocumentCompleted);
 
-                    fw = new f_waiting();
+                    fw = new BussPackage.fm_waiting();
                     fw.ShowDialog();
                 }
             }

@@ -54,7 +54,7 @@ namespace DownLoadFile
                 {
                     xmldoc.Load(StartupPath + @"\Config.xml");
                     string xmlurl = xmldoc.DocumentElement.FirstChild.Attributes["UPDATEURL"].Value;
-                    isLastUpdate = UpdateBiz.StratUpdate(xmlurl + @"\update\", StartupPath + @"\tp\", ref isNeedDownInstall); 
+                    isLastUpdate = UpdateBiz.StratUpdate(xmlurl + @"\update\", StartupPath + @"\tp\", out isNeedDownInstall); 
                 }
                 //判断,如果是已经升级完毕的,则自动升级升级程序
                 if (isLastUpdate)

@@ -9,7 +9,6 @@ using System.Reflection;
 using Brivonor;
 using Brivonor.Bussiness;
 using Brivonor.Bussiness.Business;
-using Brivonor.Entity.Model.Kp;
 using Brivonor.Util.Print;
 using Brivonor.Bussiness.BussPackage;
 using Brivonor.Bussiness.Controls;
@@ -20,8 +19,6 @@ using Brivonor.Util;
 using Brivonor.Entity.Model.Wlfp;
 using Brivonor.Bussiness.TaxClient;
 using Brivonor.Util.Printing;
-using Brivonor.Entity.Model.Print;
-using Brivonor.Entity.MyException;
 
 
 

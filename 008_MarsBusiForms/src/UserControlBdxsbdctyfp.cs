@@ -39,7 +39,7 @@ namespace Mars.BusiForms
             // both this handler and their own KeyUp handlers run for each key.
             foreach (Control cl in this.Controls)
             {
-                if (cl is TabControl || cl is Panel || cl is GroupBox)
+                if (cl is System.Windows.Forms.TabControl || cl is Panel || cl is GroupBox)
                 {
                     Login_KeyUp(cl);
                 }
@@ -571,7 +571,7 @@ namespace Mars.BusiForms
             {
                 foreach (Control c in cl.Controls)
                 {
-                    if (c is TabControl || c is Panel || c is GroupBox)
+                    if (c is System.Windows.Forms.TabControl || c is Panel || c is GroupBox)
                     {
                         Login_KeyUp(c);
                     }

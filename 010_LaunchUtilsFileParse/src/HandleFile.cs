@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-namespace Launch.Utils.FileParse
+namespace Utils.FileParse
 {
     public class HandleFile
     {

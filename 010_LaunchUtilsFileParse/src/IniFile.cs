@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.Runtime.InteropServices;
 
-namespace Launch.Utils.FileParse
+namespace Utils.FileParse
 {
     public class IniFile
     {

@@ -4,7 +4,7 @@ using System.Reflection;
 using Microsoft.Win32;
 using IWshRuntimeLibrary;
 using log4net;
-namespace Launch.Utils.UnInstall
+namespace Utils.UnInstall
 {
 	public class UninstallInfo
 	{

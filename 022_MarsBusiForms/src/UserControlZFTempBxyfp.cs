@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Brivonor.Entity.Model.Kpfp;
 using Brivonor.Bussiness.Business;
 using Brivonor.Util;
 using System.Reflection;

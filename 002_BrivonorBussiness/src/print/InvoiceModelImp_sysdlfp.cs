@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Text;
 using System.Windows.Forms;
 using Brivonor.Bussiness.print;
-using Brivonor.Util.Xml;
 
 namespace Brivonor.Bussiness.print {
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.IO.Ports;
-using Brivonor.Bussiness.Util;
 using System.Drawing.Printing;
 using Brivonor.Communicate;
 using Brivonor.Entity;

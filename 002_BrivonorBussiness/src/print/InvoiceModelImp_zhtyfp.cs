@@ -4,10 +4,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using Brivonor.Bussiness.print;
-using Brivonor.Entity.Model.CommonPrintModel;
 
-using Brivonor.Util.Constant;
-using Brivonor.Bussiness.print.config;
 using PicResources;
 using Brivonor.Entity.Model.Wlfp;
 

@@ -1,5 +1,3 @@
-using Brivonor.Entity.Entity;
-using Brivonor.Util.util;
 using System.Drawing;
 using System.Drawing.Printing;
 using System;

@@ -3,11 +3,9 @@ using System.Text;
 using System.Data;
 using System.Drawing.Printing;
 using System.Runtime.InteropServices;
-using Brivonor.Entity.Entity;
 using log4net;
 using DevComponents.DotNetBar;
 using System.Windows.Forms;
-using Brivonor.Util.util;
 
 namespace Brivonor.Bussiness.print
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using log4net;
 using System.Reflection;
-using Brivonor.Util.util;
 using System.Text;
 
 namespace Brivonor.Bussiness.print

@@ -200,7 +200,7 @@ namespace Mars
             pal_fams.Enabled = true;
             pal_EPPortal.Enabled = true;
             pal_fpdyhyzk.Enabled = true;
-            pal_Daltalor.Enabled = true;
+            pal_Tonsinsoft.Enabled = true;
             pal_zxjl.Enabled = true;
             panel7.Enabled = true;
             panel6.Enabled = true;

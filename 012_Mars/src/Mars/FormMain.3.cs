@@ -5,8 +5,6 @@ using Brivonor.Bussiness.Controls;
 using DevComponents.DotNetBar;
 using System;
 using System.Threading;
-using Brivonor.Entity.San;
-using Brivonor.Bussiness.SpecialJS;
 using System.Windows.Forms;
 using Brivonor.Entity;
 using Brivonor.Bussiness.Business;
@@ -20,7 +18,6 @@ using Brivonor.Communicate;
 using log4net;
 using BaseData;
 using BSE.Windows.Forms;
-using AxShockwaveFlashObjects;
 using PicResources;
 using DownLoadFile;
 using System.Resources;
@@ -174,7 +171,7 @@ namespace Mars
 
                 ret = logonDBDeal.SetKpyxx(new string[]{selfInfo.Nsr_swjgdm,selfInfo.Nsr_swjgmc,selfInfo.Nsrbm,
                     selfInfo.Nsr_sxh,selfInfo.Nsr_nsrmc,"",selfInfo.Nsr_sbh,
-                    selfInfo.Nsr_lxdh,result.data[0][9],selfInfo.Kpy_ccode,selfInfo.Kpy_cname,selfInfo.Kpy_pwd,result.data[0][11],result.data[0][12]
+                    selfInfo.Nsr_lxdh,result.data[0][9],selfInfo.Kpy_ccode,selfInfo.Kpy_cname,selfInfo.Kpy_pwd,result.data[0][11],result.data[0][12],result.data[0][20]
                     });
                 if (ret != "")
                 {

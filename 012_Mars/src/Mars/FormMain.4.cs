@@ -1,6 +1,5 @@
 using Brivonor.Bussiness;
 using Brivonor.Bussiness.BussPackage;
-using Brivonor.Bussiness.CQDZFP;
 using Brivonor.Bussiness.Menu;
 using Brivonor.Bussiness.print;
 using Brivonor.Bussiness.SystemMessage;
@@ -18,10 +17,8 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using DownLoadFile;
-using Brivonor.Bussiness.VersionUpdate;
 using Brivonor.Bussiness.Controls;
 using BaseData;
-using Brivonor.Bussiness.print.Controls;
 
 namespace Mars
 {

@@ -17,13 +17,11 @@ using Microsoft.Win32;
 using Brivonor.Bussiness;
 using Brivonor.Bussiness.print;
 using Brivonor.Util.LockSys;
-using Brivonor.Util.Files;
 using Brivonor.Bussiness.Controls;
 using Brivonor.Bussiness.CA;
 using System.Security.Principal;
 using Brivonor.Entity;
 
-using Brivonor.Bussiness.publicFun;
 
 using Brivonor.Util;
 using System.Diagnostics;
@@ -38,7 +36,6 @@ namespace Mars
     public partial class FormMain : DevComponents.DotNetBar.Office2007Form
     {
         internal static bool SLockState = false;
-        private static readonly ILog _log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         private static readonly System.Windows.Forms.Timer appTimer = new System.Windows.Forms.Timer();
 
         private delegate void delegatePopMsg(TB_WLFP_XTXXB xtxxb);

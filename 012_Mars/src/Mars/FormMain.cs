@@ -3,11 +3,8 @@ using System.Management;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Brivonor.Bussiness;
-using Brivonor.Bussiness.BLL;
 using Brivonor.Bussiness.Controls;
-using Brivonor.Bussiness.Logger;
 using Brivonor.Bussiness.print;
-using Brivonor.Bussiness.UsrData;
 using Brivonor.Entity;
 using Brivonor.Util;
 using log4net;
@@ -75,10 +72,10 @@ namespace Mars
         }
       
         /// <summary>
-        /// The form creates and holds its own InvoiceCacheDeal as soon as it is constructed, before
-        /// any thread that uses it is started.
+        /// The form's InvoiceCacheDeal is created for the logged-in user after login, before the
+        /// thread that uses it is started.
         /// </summary>
-        private Brivonor.Bussiness.BussPackage.InvoiceCacheDeal invoiceCacheDeal = new Brivonor.Bussiness.BussPackage.InvoiceCacheDeal();
+        private Brivonor.Bussiness.BussPackage.InvoiceCacheDeal invoiceCacheDeal;
 
         //登录上来的时候输入的用户名与密码
         private FormLogin f = new FormLogin();
@@ -142,9 +139,9 @@ namespace Mars
         private DevComponents.DotNetBar.LabelX labelX13;
         private DevComponents.DotNetBar.ButtonX btnfpyz;
         private System.Windows.Forms.PictureBox picfpyz;
-        private System.Windows.Forms.Panel pal_Daltalor;
+        private System.Windows.Forms.Panel pal_Tonsinsoft;
         private DevComponents.DotNetBar.LabelX labelX8;
-        private DevComponents.DotNetBar.ButtonX btnJallelix;
+        private DevComponents.DotNetBar.ButtonX btnTonsionsoft;
         private System.Windows.Forms.PictureBox pictureBox9;
         private System.Windows.Forms.Panel pal_fpdyhyzk;
         private DevComponents.DotNetBar.LabelX labelX9;

@@ -120,7 +120,7 @@ namespace Mars.Business.BIZ
         {
             string fphm="";
             OleDbDataReader dr = null;
-            string sql="select  min(w.tpqh) from wlfp_sgtp w where fpdm='{0}' and nsrbm='{1}'";//最小发票号码
+            string sql="select  min(w.tpqh) from wlfp_sgtp w where fp_dm='{0}' and nsrbm='{1}'";//最小发票号码
             sql=string.Format(sql,EscapeSql(fpdm),EscapeSql(sxh));
             try
             {

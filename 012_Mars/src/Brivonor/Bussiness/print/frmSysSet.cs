@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Edit.Controls;
 using Brivonor.Communicate;
 using System.Drawing.Drawing2D;
 using System.Reflection;
@@ -203,7 +202,7 @@ namespace Brivonor.Bussiness.print
                 // pd is only assigned by the constructor that takes a PrintDocument. The other
                 // constructors leave it null, so this call throws and the error goes to the
                 // generic handler.
-                pd.DefaultPageSettings = Mars.PrintService.ShowPageSetupDialog(pd, cboFplx.SelectedValue.ToString());
+                pd.DefaultPageSettings = PrintService.ShowPageSetupDialog(pd, cboFplx.SelectedValue.ToString());
                 string printername = pd.PrinterSettings.PrinterName;
                 ManagementObjectSearcher objectSearcher = new ManagementObjectSearcher(marks);
                 ManagementObjectCollection objectCollection = objectSearcher.Get();

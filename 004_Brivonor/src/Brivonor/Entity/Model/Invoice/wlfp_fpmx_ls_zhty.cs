@@ -3,7 +3,7 @@ using System;
 namespace Brivonor.Entity.Model.Invoice
 {
     	/// <summary>
-    	/// Same line layout as InvoiceDetailHistory, except that area, unit price and the numeric
+    	/// Same line layout as wlfp_fpmx_bdcja, except that area, unit price and the numeric
     	/// extension fields are nullable.
     	/// </summary>
     	[Serializable]
@@ -95,7 +95,7 @@ namespace Brivonor.Entity.Model.Invoice
 			get{return _wspzh;}
 		}
 		/// <summary>
-		/// Nullable, unlike the matching fields in InvoiceDetailHistory, so copying a value across
+		/// Nullable, unlike the matching fields in wlfp_fpmx_bdcja, so copying a value across
 		/// needs an explicit null rule.
 		/// </summary>
 		public decimal? EXTPROP1

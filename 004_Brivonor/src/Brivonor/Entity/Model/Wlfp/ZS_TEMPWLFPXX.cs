@@ -1,12 +1,12 @@
-namespace Brivonor.Entity.Model.Invoice
+namespace Brivonor.Entity.Model.Wlfp
 {
 	/// <summary>
 	/// Not marked Serializable, unlike the invoice records beside it, so binary serialization of it
 	/// will fail.
 	/// </summary>
-	public class TaxReliefBalance
+	public class ZS_TEMPWLFPXX
 	{
-		public TaxReliefBalance()
+		public ZS_TEMPWLFPXX()
 		{ }
 		#region Model
 		private string _zmmc;
@@ -17,17 +17,17 @@ namespace Brivonor.Entity.Model.Invoice
 		private decimal _syxkje;
 		private decimal _sycdeje;
 		private decimal _kjje;
-		public string ReliefName
+		public string Zmmc
 		{
 			set { _zmmc = value; }
 			get { return _zmmc; }
 		}
-		public string ReliefCode
+		public string Zmdm
 		{
 			set { _zmdm = value; }
 			get { return _zmdm; }
 		}
-		public decimal RemainingLimitAmount
+		public decimal Syxkje
 		{
 			set { _syxkje = value; }
 			get { return _syxkje; }
@@ -37,7 +37,7 @@ namespace Brivonor.Entity.Model.Invoice
 			set { _sycdeje = value; }
 			get { return _sycdeje; }
 		}
-		public decimal DeductedAmount
+		public decimal Kjje
 		{
 			set { _kjje = value; }
 			get { return _kjje; }

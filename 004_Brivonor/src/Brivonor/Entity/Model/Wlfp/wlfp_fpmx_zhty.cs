@@ -1,16 +1,16 @@
 using System;
 
-namespace Brivonor.Entity.Model.Invoice
+namespace Brivonor.Entity.Model.Wlfp
 {
     	/// <summary>
     	/// An invoice line extended with relief and deduction figures; the first seventeen fields
-    	/// match InvoiceDetailHistory.
+    	/// match wlfp_fpmx_bdcja.
     	/// </summary>
     	[Serializable]
-	public class InvoiceDetailDeduction
+	public class wlfp_fpmx_zhty
 	{
      
-		public InvoiceDetailDeduction()
+		public wlfp_fpmx_zhty()
 		{}
 		#region Model
 		private string _fpdm;
@@ -31,19 +31,19 @@ namespace Brivonor.Entity.Model.Invoice
 		private string _extprop4;
 		private string _extprop5;
 		/// <summary>
-		/// Relief code ties this line to the TaxReliefBalance entry with the same ReliefCode.
+		/// Relief code ties this line to the ZS_TEMPWLFPXX entry with the same Zmdm.
 		/// </summary>
 		private string _zmdm;
 		private decimal _cdeje;
 		private decimal _dk_dj;
 		private decimal _dk_sl;
 		private decimal _dk_je;
-		public string InvoiceCode
+		public string FPDM
 		{
 			set{ _fpdm=value;}
 			get{return _fpdm;}
 		}
-		public string InvoiceNumber
+		public string FPHM
 		{
 			set{ _fphm=value;}
 			get{return _fphm;}
@@ -53,47 +53,47 @@ namespace Brivonor.Entity.Model.Invoice
 			set{ _iserial=value;}
 			get{return _iserial;}
 		}
-		public string ItemName
+		public string XMMC
 		{
 			set{ _xmmc=value;}
 			get{return _xmmc;}
 		}
-		public string ItemCode
+		public string XMBH
 		{
 			set{ _xmbh=value;}
 			get{return _xmbh;}
 		}
-		public string TaxItemName
+		public string JSXM
 		{
 			set{ _jsxm=value;}
 			get{return _jsxm;}
 		}
-		public string PropertyCertNumber
+		public string BDCLPH
 		{
 			set{ _bdclph=value;}
 			get{return _bdclph;}
 		}
-		public decimal Area
+		public decimal MJ
 		{
 			set{ _mj=value;}
 			get{return _mj;}
 		}
-		public decimal UnitPrice
+		public decimal DJ
 		{
 			set{ _dj=value;}
 			get{return _dj;}
 		}
-		public string TaxPreferenceType
+		public string KXXZ
 		{
 			set{ _kxxz=value;}
 			get{return _kxxz;}
 		}
-		public decimal Amount
+		public decimal JE
 		{
 			set{ _je=value;}
 			get{return _je;}
 		}
-		public string DocumentVoucherNumber
+		public string WSPZH
 		{
 			set{ _wspzh=value;}
 			get{return _wspzh;}
@@ -132,26 +132,26 @@ namespace Brivonor.Entity.Model.Invoice
 			set{ _cdeje=value;}
 			get{return _cdeje;}
 		}
-		public string ReliefCode
+		public string ZMDM
 		{
 			set{ _zmdm=value;}
 			get{return _zmdm;}
 		}
-		public decimal DeductionUnitPrice
+		public decimal DK_DJ
 		{
 			set{ _dk_dj=value;}
 			get{return _dk_dj;}
 		}
-		public decimal DeductionQuantity
+		public decimal DK_SL
 		{
 			set{ _dk_sl=value;}
 			get{return _dk_sl;}
 		}
 		/// <summary>
-		/// Stored on its own and never computed from DeductionUnitPrice and DeductionQuantity, so
+		/// Stored on its own and never computed from DK_DJ and DK_SL, so
 		/// keeping the three consistent is up to the writer.
 		/// </summary>
-		public decimal DeductionAmount
+		public decimal DK_JE
 		{
 			set{ _dk_je=value;}
 			get{return _dk_je;}

@@ -1,14 +1,14 @@
 using System;
-namespace Mars.Business.Model
+namespace Brivonor.Entity.Model.Wlfp
 {
 	/// <summary>
-	/// Entity class NetworkInvoiceRecord.
+	/// Entity class wlfp_fpk_bdcja.
 	/// </summary>
 	[Serializable] 
-	public class NetworkInvoiceRecord {
+	public class wlfp_fpk_bdcja {
 
 	//Constructor
-		public NetworkInvoiceRecord()
+		public wlfp_fpk_bdcja()
 		{
 
 		}
@@ -18,7 +18,7 @@ namespace Mars.Business.Model
 
 	
 		/// <summary>
-		/// This class repeats the InvoiceRecord fields and adds SKFLXDH, the EXTPROP1 to EXTPROP5
+		/// This class repeats the InvoiceRecord fields and adds SKFLXDH, NSRBM, the EXTPROP1 to EXTPROP5
 		/// slots, SBM and SWJGMC; a field changed in one class is not changed in the other.
 		/// </summary>
 		private string _fpdm;
@@ -69,6 +69,13 @@ namespace Mars.Business.Model
 		{
 			get { return _sxh; } 
 			set { _sxh = value; }				
+		}
+	
+		private string _nsrbm;
+		public string NSRBM
+		{
+			get { return _nsrbm; } 
+			set { _nsrbm = value; }				
 		}
 	
 		private string _fpzt;
@@ -370,7 +377,7 @@ namespace Mars.Business.Model
 			/// <summary>
 		/// Property for SBM (Size=30, Alias=SBM)
 		/// </summary>
-		public string SBM
+		public string Sbm
 		{
 			get { return _sbm; } 
 			set { _sbm = value; }				

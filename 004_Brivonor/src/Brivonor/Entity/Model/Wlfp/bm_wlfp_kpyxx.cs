@@ -1,18 +1,18 @@
 using System;
 
-namespace Brivonor.Entity.Model.Invoice
+namespace Brivonor.Entity.Model.Wlfp
 {
 	/// <summary>
 	/// 开票员信息表:开票员信息表
 	/// </summary>
 	[Serializable]
-	public class InvoicingClerkInfo
+	public class bm_wlfp_kpyxx
 	{
 		/// <summary>
 		/// Every DateTime here reads as DateTime.MinValue until set, so an empty OUT_TIME has to be
 		/// recognised as that value.
 		/// </summary>
-		public InvoicingClerkInfo()
+		public bm_wlfp_kpyxx()
 		{}
 		#region Model
 		private string _ccode;
@@ -47,7 +47,7 @@ namespace Brivonor.Entity.Model.Invoice
 		/// <summary>
 		/// 纳税人编码
 		/// </summary>
-		public string TaxpayerCode
+		public string NSRBM
 		{
 			set{ _nsrbm=value;}
 			get{return _nsrbm;}
@@ -62,7 +62,7 @@ namespace Brivonor.Entity.Model.Invoice
 			set{ _cflag=value;}
 			get{return _cflag;}
 		}
-		public string Password
+		public string PWD
 		{
 			set{ _pwd=value;}
 			get{return _pwd;}
@@ -72,7 +72,7 @@ namespace Brivonor.Entity.Model.Invoice
 			set{ _idcode=value;}
 			get{return _idcode;}
 		}
-		public string Gender
+		public string SEX
 		{
 			set{ _sex=value;}
 			get{return _sex;}

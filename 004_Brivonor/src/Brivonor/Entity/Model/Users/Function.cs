@@ -1,4 +1,4 @@
-namespace Invoicing.Entity.Model.Users
+namespace Brivonor.Entity.Model.Users
 {
     /// <summary>
     /// Menu function row; the enable flag and open style are strings, so callers must compare text

@@ -1,17 +1,17 @@
 using System;
 
 
-namespace Brivonor.Entity.Model.Invoice
+namespace Brivonor.Entity.Model.Wlfp
 {
     /// <summary>
     /// Serializable so instances can cross process or session boundaries; every field must stay
     /// serializable or serialization fails at run time.
     /// </summary>
     [Serializable]
-    public class InvoiceDetailHistory
+    public class wlfp_fpmx_bdcja
     {
 
-        public InvoiceDetailHistory()
+        public wlfp_fpmx_bdcja()
         { }
         #region Model
         private string _fpdm;
@@ -42,12 +42,12 @@ namespace Brivonor.Entity.Model.Invoice
         /// <summary>
         /// Invoice code plus invoice number name the invoice; ISERIAL picks the line within it.
         /// </summary>
-        public string InvoiceCode
+        public string FPDM
         {
             set { _fpdm = value; }
             get { return _fpdm; }
         }
-        public string InvoiceNumber
+        public string FPHM
         {
             set { _fphm = value; }
             get { return _fphm; }
@@ -57,47 +57,47 @@ namespace Brivonor.Entity.Model.Invoice
             set { _iserial = value; }
             get { return _iserial; }
         }
-        public string ItemName
+        public string XMMC
         {
             set { _xmmc = value; }
             get { return _xmmc; }
         }
-        public string ItemCode
+        public string XMBH
         {
             set { _xmbh = value; }
             get { return _xmbh; }
         }
-        public string TaxItemName
+        public string JSXM
         {
             set { _jsxm = value; }
             get { return _jsxm; }
         }
-        public string PropertyCertNumber
+        public string BDCLPH
         {
             set { _bdclph = value; }
             get { return _bdclph; }
         }
-        public decimal Area
+        public decimal MJ
         {
             set { _mj = value; }
             get { return _mj; }
         }
-        public decimal UnitPrice
+        public decimal DJ
         {
             set { _dj = value; }
             get { return _dj; }
         }
-        public string TaxPreferenceType
+        public string KXXZ
         {
             set { _kxxz = value; }
             get { return _kxxz; }
         }
-        public decimal Amount
+        public decimal JE
         {
             set { _je = value; }
             get { return _je; }
         }
-        public string DocumentVoucherNumber
+        public string WSPZH
         {
             set { _wspzh = value; }
             get { return _wspzh; }

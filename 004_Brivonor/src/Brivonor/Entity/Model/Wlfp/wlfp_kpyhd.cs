@@ -1,13 +1,13 @@
 using System;
 
-namespace Brivonor.Entity.Model.Invoice
+namespace Brivonor.Entity.Model.Wlfp
 {
     /// <summary>
     /// Marked [Serializable] so the default serializer copies all eleven private string fields;
     /// renaming a field changes the serialized form of stored or transferred records.
     /// </summary>
     [Serializable]
-    public class InvoiceRecord
+    public class wlfp_kpyhd
     {
         /// <summary>
         /// ID
@@ -39,7 +39,7 @@ namespace Brivonor.Entity.Model.Invoice
         /// Kept public and parameterless so serializers and binders can create an empty record;
         /// every field starts null until set.
         /// </summary>
-        public InvoiceRecord()
+        public wlfp_kpyhd()
         {
         }
 
@@ -52,7 +52,7 @@ namespace Brivonor.Entity.Model.Invoice
         /// <summary>
         /// 票种类型
         /// </summary>
-        public string InvoiceTypeCode
+        public string FPZLBM
         {
             get { return _fpzlbm; }
             set { _fpzlbm = value; }
@@ -60,7 +60,7 @@ namespace Brivonor.Entity.Model.Invoice
         /// <summary>
         /// 票种代码
         /// </summary>
-        public string InvoiceCode
+        public string FP_DM
         {
             get { return _fp_dm; }
             set { _fp_dm = value; }
@@ -68,7 +68,7 @@ namespace Brivonor.Entity.Model.Invoice
         /// <summary>
         /// 开票纳税人编码
         /// </summary>
-        public string TaxpayerCode
+        public string NSRBM
         {
             get { return _nsrbm; }
             set { _nsrbm = value; }
@@ -76,7 +76,7 @@ namespace Brivonor.Entity.Model.Invoice
         /// <summary>
         /// lglsh
         /// </summary>
-        public string SerialNumber
+        public string LGLSH
         {
             get { return _lglsh; }
             set { _lglsh = value; }
@@ -93,7 +93,7 @@ namespace Brivonor.Entity.Model.Invoice
         /// <summary>
         /// 发票起号
         /// </summary>
-        public string InvoiceStartNumber
+        public string FPQH
         {
             // Start and end numbers are kept as strings, so any leading zeros survive and no
             // ordering between them is enforced here.
@@ -104,7 +104,7 @@ namespace Brivonor.Entity.Model.Invoice
         /// <summary>
         /// 发票止号
         /// </summary>
-        public string InvoiceEndNumber
+        public string FPZH
         {
             // Backed by _fpzh, the field whose comment reads 发票号码, but this property carries the
             // end number of the range.
@@ -116,7 +116,7 @@ namespace Brivonor.Entity.Model.Invoice
         /// <summary>
         /// 设备编号
         /// </summary>
-        public string DeviceNumber
+        public string ZJSYH
         {
             get { return _zjsyh; }
             set { _zjsyh = value; }
@@ -124,7 +124,7 @@ namespace Brivonor.Entity.Model.Invoice
         /// <summary>
         /// 标记标志
         /// </summary>
-        public string MarkFlag
+        public string BJBZ
         {
             get { return _bjbz; }
             set { _bjbz = value; }

@@ -1,18 +1,18 @@
 using System;
 
-namespace Brivonor.Entity.Model.Invoice
+namespace Brivonor.Entity.Model.Wlfp
 {
     /// <summary>
     /// 系统消息表，用于记录各类信息表
     /// </summary>
     [Serializable]
-    public class SystemMessage
+    public class wlfp_xtxxb
     {
         /// <summary>
         /// Header of a notice; recipients are stored separately in SystemMessageUser, linked
         /// through SystemMessageCode.
         /// </summary>
-        public SystemMessage()
+        public wlfp_xtxxb()
         { }
         #region Model
         private string _xtxxdm;
@@ -44,7 +44,7 @@ namespace Brivonor.Entity.Model.Invoice
         /// <summary>
         /// 系统信息代码
         /// </summary>
-        public string SystemMessageCode
+        public string XTXXDM
         {
             set { _xtxxdm = value; }
             get { return _xtxxdm; }
@@ -52,7 +52,7 @@ namespace Brivonor.Entity.Model.Invoice
         /// <summary>
         /// 信息发起方
         /// </summary>
-        public string MessageSender
+        public string XXFQF
         {
             set { _xxfqf = value; }
             get { return _xxfqf; }
@@ -61,17 +61,17 @@ namespace Brivonor.Entity.Model.Invoice
         /// Receive type, send type and status are free strings; valid values are set by the code
         /// handling messages.
         /// </summary>
-        public string ReceiveType
+        public string XXXSLX
         {
             set { _xxxslx = value; }
             get { return _xxxslx; }
         }
-        public string SendType
+        public string XXFSLX
         {
             set { _xxfslx = value; }
             get { return _xxfslx; }
         }
-        public string MessageStatus
+        public string XXZT
         {
             set { _xxzt = value; }
             get { return _xxzt; }
@@ -79,7 +79,7 @@ namespace Brivonor.Entity.Model.Invoice
         /// <summary>
         /// 消息标题
         /// </summary>
-        public string MessageTitle
+        public string XXBT
         {
             set { _xxbt = value; }
             get { return _xxbt; }
@@ -87,7 +87,7 @@ namespace Brivonor.Entity.Model.Invoice
         /// <summary>
         /// 消息内容
         /// </summary>
-        public string MessageContent
+        public string XXNR
         {
             set { _xxnr = value; }
             get { return _xxnr; }
@@ -95,7 +95,7 @@ namespace Brivonor.Entity.Model.Invoice
         /// <summary>
         /// 消息设定显示次数
         /// </summary>
-        public decimal? ViewCount
+        public decimal? XSCS
         {
             set { _xscs = value; }
             get { return _xscs; }
@@ -103,7 +103,7 @@ namespace Brivonor.Entity.Model.Invoice
         /// <summary>
         /// 消息有效起始日期
         /// </summary>
-        public DateTime ValidFrom
+        public DateTime XXYXQQ
         {
             set { _xxyxqq = value; }
             get { return _xxyxqq; }
@@ -111,22 +111,22 @@ namespace Brivonor.Entity.Model.Invoice
         /// <summary>
         /// 消息有效结束日期
         /// </summary>
-        public DateTime ValidTo
+        public DateTime XXYXQZ
         {
             set { _xxyxqz = value; }
             get { return _xxyxqz; }
         }
-        public string MessageUrl
+        public string XXURL
         {
             set { _xxurl = value; }
             get { return _xxurl; }
         }
-        public string OperatorName
+        public string CZRY
         {
             set { _czry = value; }
             get { return _czry; }
         }
-        public DateTime SavedDate
+        public DateTime BCRQ
         {
             set { _bcrq = value; }
             get { return _bcrq; }
@@ -134,7 +134,7 @@ namespace Brivonor.Entity.Model.Invoice
         /// <summary>
         /// 消息备注
         /// </summary>
-        public string Remarks
+        public string BZ
         {
             set { _bz = value; }
             get { return _bz; }

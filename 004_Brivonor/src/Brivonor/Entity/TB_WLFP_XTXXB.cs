@@ -3,13 +3,13 @@ using System;
 namespace Brivonor.Entity
 {
     /// <summary>
-    /// Entity class SystemMessage.
+    /// Entity class TB_WLFP_XTXXB.
     /// </summary>
     [Serializable]
-    public class SystemMessage
+    public class TB_WLFP_XTXXB
     {
         //Constructor
-        public SystemMessage()
+        public TB_WLFP_XTXXB()
         {
         }
 

@@ -1,0 +1,94 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.OleDb;
+
+namespace Brivonor.Communicate
+{
+    /// <summary>
+    /// 本地数据库的常用操作（补写的缺失类），每次调用使用 DBClass 的一个新连接。
+    /// </summary>
+    public class OleDbHelper
+    {
+        /// <summary>
+        /// 执行查询，结果放在返回的 DataSet 的第一张表中。
+        /// </summary>
+        public DataSet GetDataSet(string sql)
+        {
+            DataSet ds = new DataSet();
+            using (OleDbConnection conn = DBClass.GetConnection())
+            using (OleDbDataAdapter da = new OleDbDataAdapter(sql, conn))
+            {
+                da.Fill(ds);
+            }
+            return ds;
+        }
+
+        /// <summary>
+        /// 执行查询并返回读取器，关闭读取器时一并关闭连接。
+        /// </summary>
+        public OleDbDataReader ExecuteReader(string sql)
+        {
+            OleDbConnection conn = DBClass.GetConnection();
+            conn.Open();
+            return new OleDbCommand(sql, conn).ExecuteReader(CommandBehavior.CloseConnection);
+        }
+
+        /// <summary>
+        /// 执行一条 SQL，返回受影响的行数。
+        /// </summary>
+        public int RunSQL(string sql)
+        {
+            using (OleDbConnection conn = DBClass.GetConnection())
+            {
+                conn.Open();
+                return new OleDbCommand(sql, conn).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// 在一个事务中依次执行多条 SQL，返回受影响的总行数；出错时回滚并抛出异常。
+        /// </summary>
+        public int RunTransaction(ArrayList sqls)
+        {
+            using (OleDbConnection conn = DBClass.GetConnection())
+            {
+                conn.Open();
+                using (OleDbTransaction trans = conn.BeginTransaction())
+                {
+                    try
+                    {
+                        int rows = 0;
+                        foreach (string sql in sqls)
+                            rows += new OleDbCommand(sql, conn, trans).ExecuteNonQuery();
+                        trans.Commit();
+                        return rows;
+                    }
+                    catch (Exception)
+                    {
+                        trans.Rollback();
+                        throw;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 本地数据库中是否存在名为 name 的表。
+        /// </summary>
+        public bool GetTables(string name)
+        {
+            using (OleDbConnection conn = DBClass.GetConnection())
+            {
+                conn.Open();
+                OleDbCommand cmd = new OleDbCommand("select count(*) from sqlite_master where type = 'table' and lower(name) = lower(?)", conn);
+                cmd.Parameters.AddWithValue("name", name);
+                using (OleDbDataReader rd = cmd.ExecuteReader())
+                {
+                    rd.Read();
+                    return (long)rd[0] > 0;
+                }
+            }
+        }
+    }
+}

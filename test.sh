@@ -1,0 +1,18 @@
+#!/usr/bin/env bash
+# Builds the whole solution into bin/ and runs the tests under Mono (forms under Xvfb).
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build Mars.sln -nologo -v q -clp:ErrorsOnly
+dotnet build tests/Mars.Tests.csproj -nologo -v q -clp:ErrorsOnly
+runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
+set +e
+MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Mars.Tests.dll -noshadow -parallel none -xml tests/bin/results.xml
+rc=$?
+set -e
+python3 - tests/bin/results.xml <<'PY' || true
+import sys, xml.etree.ElementTree as ET
+a = ET.parse(sys.argv[1]).getroot().find("assembly")
+total, failed, skipped, errors = (int(a.get(k, 0)) for k in ("total", "failed", "skipped", "errors"))
+print(f"{total - failed - skipped} passed, {failed + errors} failed, {skipped} skipped")
+PY
+exit $rc

@@ -1,0 +1,37 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using Brivonor.Bussiness.Menu;
+using Xunit;
+
+public class MenuTests
+{
+    [Fact]
+    public void CreateTree_builds_the_menu_under_its_parents_from_the_table()
+    {
+        DataTable dt = new DataTable();
+        foreach (string c in new[] { "cddm", "cdname", "cdlx", "cdmc", "cd_url", "wlf_cddm" })
+        {
+            dt.Columns.Add(c);
+        }
+        dt.Rows.Add("01", "", "0", "冲红", "", "");
+        dt.Rows.Add("0101", "UserControlChjzytyfp", "0", "建筑业冲红", "", "01");
+        dt.Rows.Add("02", "", "0", "补打", "", "");
+        dt.Rows.Add("0201", "UserControlBdxsbdctyfp", "0", "销售不动产补打", "", "02");
+        List<MenuNode> nodes = new List<MenuNode>();
+        CreateTree cre = new CreateTree();
+        cre.DataTable2List(dt, nodes);
+        TreeView tv = new TreeView();
+        TreeNodeLxs root = new TreeNodeLxs();
+        root.MenuID = "0";
+
+        cre.buildTreeNode1(tv, root, nodes);
+
+        Assert.Equal(2, tv.Nodes.Count);
+        Assert.Equal("冲红", tv.Nodes[0].Text);
+        TreeNodeLxs leaf = (TreeNodeLxs)tv.Nodes[1].Nodes[0];
+        Assert.Equal("UserControlBdxsbdctyfp", leaf.MenuName);
+        Assert.Equal("02", leaf.FatherMenuID);
+        Assert.Empty(nodes);
+    }
+}
