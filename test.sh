@@ -6,7 +6,7 @@ dotnet build Mars.sln -nologo -v q -clp:ErrorsOnly
 dotnet build tests/Mars.Tests.csproj -nologo -v q -clp:ErrorsOnly
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 set +e
-MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Mars.Tests.dll -noshadow -parallel none -xml tests/bin/results.xml
+MONO_IOMAP=all MONO_REGISTRY_PATH="$PWD/bin/registry" xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Mars.Tests.dll -noshadow -parallel none -xml tests/bin/results.xml
 rc=$?
 set -e
 python3 - tests/bin/results.xml <<'PY' || true

@@ -9,16 +9,11 @@ using System.Reflection;
 using Brivonor;
 using Brivonor.Bussiness;
 using Brivonor.Bussiness.Business;
-using Brivonor.Util.Print;
 using Brivonor.Bussiness.BussPackage;
 using Brivonor.Bussiness.Controls;
 using Brivonor.Entity;
-using Brivonor.Util.Constants;
-using Brivonor.Util.Export;
 using Brivonor.Util;
 using Brivonor.Entity.Model.Wlfp;
-using Brivonor.Bussiness.TaxClient;
-using Brivonor.Util.Printing;
 
 
 

@@ -9,7 +9,6 @@ using DevComponents.DotNetBar.Controls;
 using Brivonor.Entity.Model.Wlfp;
 using Brivonor.Entity.Model;
 using Brivonor.Util;
-using Brivonor.Util.EnumEntity;
 using Brivonor.Bussiness.print;
 using Brivonor.Entity;
 using Brivonor.Bussiness.BussPackage;
