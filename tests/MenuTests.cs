@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 using Brivonor.Bussiness.Menu;
@@ -33,5 +34,29 @@ public class MenuTests
         Assert.Equal("UserControlBdxsbdctyfp", leaf.MenuName);
         Assert.Equal("02", leaf.FatherMenuID);
         Assert.Empty(nodes);
+    }
+}
+
+public class TabTests
+{
+    [Fact]
+    public void ActivateOrCreateTabItem_opens_a_screen_once_reselects_it_and_closes_it()
+    {
+        DevComponents.DotNetBar.TabControl tabs = new DevComponents.DotNetBar.TabControl();
+        UserControl first = new UserControl();
+
+        Brivonor.Bussiness.ClassTreeActive.ActivateOrCreateTabItem(tabs, first, "UserControlKpyxx", "开票员信息");
+        Brivonor.Bussiness.ClassTreeActive.ActivateOrCreateTabItem(tabs, new UserControl(), "UserControlFphdff", "发票号段分发");
+        Brivonor.Bussiness.ClassTreeActive.ActivateOrCreateTabItem(tabs, new UserControl(), "UserControlKpyxx", "开票员信息");
+
+        Assert.Equal(2, tabs.Tabs.Count);
+        Assert.Equal("tabItemUserControlKpyxx", tabs.SelectedTab.Name);
+        Assert.Same(first, tabs.SelectedTab.AttachedControl.Controls[0]);
+
+        Brivonor.Bussiness.ClassTreeActive.CloseTabItem(tabs, "UserControlKpyxx");
+
+        Assert.Equal(1, tabs.Tabs.Count);
+        Assert.Null(Brivonor.Bussiness.ClassTreeActive.getTabItem("tabItemUserControlKpyxx", tabs.Tabs));
+        Assert.DoesNotContain(first.Parent, tabs.Controls.Cast<Control>());
     }
 }

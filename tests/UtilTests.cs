@@ -81,3 +81,20 @@ static class TestDirs
         return dir;
     }
 }
+
+public class ClockTests
+{
+    [Fact]
+    public void Sys_Timer_keeps_the_server_time_moving_until_stopped()
+    {
+        Brivonor.Util.Sys_Timer.ib_stop = false;
+        System.Threading.Thread t = new System.Threading.Thread(new Brivonor.Util.Sys_Timer("2020-05-06 07:08:09").Run);
+        t.Start();
+        System.Threading.Thread.Sleep(1300);
+        DateTime now = Brivonor.Util.Sys_Timer.CurTime;
+        Brivonor.Util.Sys_Timer.ib_stop = true;
+        t.Join();
+
+        Assert.InRange(now, new DateTime(2020, 5, 6, 7, 8, 10), new DateTime(2020, 5, 6, 7, 8, 12));
+    }
+}
