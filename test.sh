@@ -4,12 +4,14 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build Mars.sln -nologo -v q -clp:ErrorsOnly
 dotnet build tests/Mars.Tests.csproj -nologo -v q -clp:ErrorsOnly
-runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
+# The runner is copied beside the tests, so that the program's folder (Application.StartupPath) is tests/bin.
+cp -r "$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net472/." tests/bin/
+rm -f tests/bin/results.xml
 set +e
-MONO_IOMAP=all MONO_REGISTRY_PATH="$PWD/bin/registry" xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Mars.Tests.dll -noshadow -parallel none -xml tests/bin/results.xml
+MONO_IOMAP=all MONO_REGISTRY_PATH="$PWD/bin/registry" MONO_WINFORMS_XIM_STYLE=disabled xvfb-run -a -s "-screen 0 1280x1024x24" mono tests/bin/xunit.console.exe tests/bin/Mars.Tests.dll -noshadow -parallel none -xml tests/bin/results.xml
 rc=$?
 set -e
-python3 - tests/bin/results.xml <<'PY' || true
+python3 - tests/bin/results.xml <<'PY'
 import sys, xml.etree.ElementTree as ET
 a = ET.parse(sys.argv[1]).getroot().find("assembly")
 total, failed, skipped, errors = (int(a.get(k, 0)) for k in ("total", "failed", "skipped", "errors"))

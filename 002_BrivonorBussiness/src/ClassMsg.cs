@@ -1,4 +1,4 @@
-// Stand-in for the missing ClassMsg: the message a request or reply travels in (BussSend,
+// The missing ClassMsg: the message a request or reply travels in (BussSend,
 // BussSend_user, BussReceive, GetServerReturnMsg, FormMain). Serialized with BinaryFormatter.
 using System;
 

@@ -1,4 +1,4 @@
-// Stand-in for the missing ClassSerializers: binary (BinaryFormatter) serialization of messages
+// The missing ClassSerializers: binary (BinaryFormatter) serialization of messages
 // (BussSend and BussSend_user keep a serialized BussStruct; GetServerReturnMsg reads a ClassMsg).
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;

@@ -1,4 +1,4 @@
-// Stand-in for the missing Brivonor.Util.StringUtility: the string helpers the callers use
+// The missing Brivonor.Util.StringUtility: the string helpers the callers use
 // (clerk password DES, URL parameter encryption, input cleaning, padding, dates, pinyin initials).
 using System;
 using System.Globalization;

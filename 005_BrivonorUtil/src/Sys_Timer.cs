@@ -1,4 +1,4 @@
-// Stand-in for the missing Brivonor.Util.Sys_Timer: the client clock, seeded from the server's
+// The missing Brivonor.Util.Sys_Timer: the client clock, seeded from the server's
 // time at login and kept moving by its own thread (FormMain.3.cs starts Run, AppExit sets ib_stop).
 using System;
 using System.Diagnostics;

@@ -298,6 +298,12 @@ namespace Mars.BusiForms
                         bd.Dj = dtpm.Rows[i]["DJ"].ToString();
                         bd.Je = dtpm.Rows[i]["JE"].ToString();
                         bd.Kxxz = dtpm.Rows[i]["KXXZ"].ToString();
+                        // The printed layout draws the item name and number once, from the first line.
+                        if (i == 0)
+                        {
+                            invoice.Xmmc = bd.Xmmc;
+                            invoice.Xmbh = bd.Xmbh;
+                        }
                         lsvPm.Items.Add(li);
                         bdcs.Add(bd);
                     }
@@ -622,7 +628,7 @@ namespace Mars.BusiForms
             if (e.KeyValue == 13)
             {
                 cboKphm.Items.Clear();
-                DataTable dt = BdBIZ.GetAllFphm(cboKpdm.Text.Trim(),selfInfo.Kpy_cname,selfInfo.Nsrbm);
+                DataTable dt = BdBIZ.GetAllFphm_bdcja(cboKpdm.Text.Trim(),selfInfo.Kpy_ccode,selfInfo.Nsrbm);
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     for (int i = 0; i < dt.Rows.Count; i++)

@@ -85,3 +85,23 @@ CREATE TABLE wlfp_xtxxb (xtxxdm TEXT(30), xxfqf TEXT(100), xxxslx TEXT(10), xxfs
     bcrq DATETIME, bz TEXT(255), extend1 TEXT(255), extend2 TEXT(255), extend3 TEXT(255), extend4 TEXT(255),
     extend5 TEXT(255), xxfjlen DECIMAL, nsrbm TEXT(30), ccode TEXT(30), xxfj BLOB);
 CREATE TABLE wlfp_xtxxyh (xtxxdm TEXT(30), nsrbm TEXT(30), ccode TEXT(30));
+
+-- reprint (补打): columns of the invoice entities (wlfp_fpk_bdcja, wlfp_fpk_zhty, wlfp_fpmx_zhty) that the tables lacked
+ALTER TABLE wlfp_fpk_bdcja ADD COLUMN nsrbm TEXT(30);
+ALTER TABLE wlfp_fpk_zhty ADD COLUMN nsrbm TEXT(30);
+ALTER TABLE wlfp_fpk_zhty ADD COLUMN gsdjh TEXT(50);
+ALTER TABLE wlfp_fpk_zhty ADD COLUMN swdjh TEXT(50);
+ALTER TABLE wlfp_fpk_zhty ADD COLUMN zhg TEXT(100);
+ALTER TABLE wlfp_fpk_zhty ADD COLUMN xhg TEXT(100);
+ALTER TABLE wlfp_fpk_zhty ADD COLUMN jfd TEXT(100);
+ALTER TABLE wlfp_fpk_zhty ADD COLUMN ysgj TEXT(100);
+ALTER TABLE wlfp_fpk_zhty ADD COLUMN shkhsj TEXT(50);
+ALTER TABLE wlfp_fpk_zhty ADD COLUMN hblx TEXT(50);
+ALTER TABLE wlfp_fpk_zhty ADD COLUMN skdwdz TEXT(200);
+ALTER TABLE wlfp_fpk_zhty ADD COLUMN fkdwdz TEXT(200);
+ALTER TABLE wlfp_fpk_zhty ADD COLUMN cdeje DECIMAL;
+ALTER TABLE wlfp_fpmx_zhty ADD COLUMN zmdm TEXT(20);
+ALTER TABLE wlfp_fpmx_zhty ADD COLUMN cdeje DECIMAL;
+ALTER TABLE wlfp_fpmx_zhty ADD COLUMN dk_dj DECIMAL;
+ALTER TABLE wlfp_fpmx_zhty ADD COLUMN dk_sl DECIMAL;
+ALTER TABLE wlfp_fpmx_zhty ADD COLUMN dk_je DECIMAL;

@@ -336,6 +336,8 @@ namespace Mars.BusiForms
 
                     pmmx.Jsxm = data[i][6].ToString();
                     pmmx.Price = decimal.Parse(data[i][9].ToString());
+                    // The expense amount (extprop1), shown and printed beside the expense item.
+                    pmmx.EXTPROP1 = Convert.ToDecimal(data[i][13]);
                     pmmxList.Add(pmmx);
                 }
             }
@@ -442,7 +444,7 @@ namespace Mars.BusiForms
             if (e.KeyValue == 13)
             {
                 this.cboKphm.Items.Clear();
-                System.Data.DataTable dtfphm = BdBIZ.GetAllFphm(this.cboKpdm.Text.Trim(), selfInfo.Kpy_cname, selfInfo.Nsrbm);
+                System.Data.DataTable dtfphm = BdBIZ.GetAllFphm(this.cboKpdm.Text.Trim(), selfInfo.Kpy_ccode, selfInfo.Nsrbm);
                 if (dtfphm != null && dtfphm.Rows.Count > 0)
                 {
                     for (int i = 0; i < dtfphm.Rows.Count; i++)

@@ -1283,7 +1283,7 @@ namespace Mars.BusiForms
                 if (e.KeyValue == 13)
                 {
                     cboKphm.Items.Clear();
-                    DataTable dt = BdBIZ.GetAllFphm(cboKpdm.Text.Trim(), selfInfo.Kpy_cname, selfInfo.Nsrbm);
+                    DataTable dt = BdBIZ.GetAllFphm(cboKpdm.Text.Trim(), selfInfo.Kpy_ccode, selfInfo.Nsrbm);
                     // The null check guards the case where the lookup returns no table.
                     if (dt != null && dt.Rows.Count > 0)
                     {

@@ -433,7 +433,7 @@ namespace Mars.BusiForms
                     MessageBox.Show("是否确认要【启用】开票员？", "提示", MessageBoxButtons.YesNo,
                                     MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    if (listViewShow.Focused)
+                    if (listViewShow.FocusedItem != null)
                     {
                         if (listViewShow.FocusedItem.SubItems[3].Text.Equals("启用"))
                         {
@@ -479,7 +479,7 @@ namespace Mars.BusiForms
                     MessageBox.Show("是否确认要【停用】开票员？", "提示", MessageBoxButtons.YesNo,
                                     MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    if (listViewShow.Focused)
+                    if (listViewShow.FocusedItem != null)
                     {
                         if (listViewShow.FocusedItem.SubItems[3].Text.Equals("停用"))
                         {

@@ -203,7 +203,6 @@ namespace Mars.BusiForms
             // 
             // printDocument2
             // 
-            this.printDocument2.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument2_PrintPage);
             // 
             // lblDDOWN
             // 

@@ -134,7 +134,7 @@ namespace TaxServer
                 + Wire.Line("as_fptp", Query("select tplsh, swjgdm, nsrbm, fpzlbm, fp_dm, tpqh, tpzh, tprq from sgtp" +
                     " where nsrbm = @p0 and fpzlbm like @p1 and fp_dm like @p2 order by tplsh", nsrbm, fpzl, fpdm))
                 + Wire.Line("as_hdfp", Query("select id, fpzlbm, fp_dm, nsrbm, lglsh, ccode, fpqh, fpzh, zjsyh, bjbz, cflag from kpyhd" +
-                    " where ccode = @p0 and fpzlbm like @p1 and fp_dm like @p2 and bjbz = @p3 and cflag = '1' order by id", ccode, fpzl, fpdm, bjbz));
+                    " where ccode = @p0 and fpzlbm like @p1 and fp_dm like @p2 and bjbz = @p3 and cflag = '0' order by id", ccode, fpzl, fpdm, bjbz));
         }
 
         /// <summary>

@@ -191,7 +191,7 @@ namespace TaxServer
             {
                 lock (storeLock)
                 {
-                    return (string)m.Invoke(null, new object[] { req });
+                    return Handlers.CaSign((string)m.Invoke(null, new object[] { req }));
                 }
             }
             catch (TargetInvocationException e) when (e.InnerException is Refusal)

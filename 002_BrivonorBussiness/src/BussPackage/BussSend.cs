@@ -264,7 +264,7 @@ namespace Brivonor.Bussiness.BussPackage
                 {
                     try
                     {
-                        w_waiting.Close();
+                        w_waiting.CloseWindow();
                     }
                     catch (Exception e)
                     {

@@ -1,4 +1,4 @@
-// Stand-in for the missing enum 加密卡类型: the kind of CA key a login reports, compared with
+// The missing enum 加密卡类型: the kind of CA key a login reports, compared with
 // ClassUserInfo.status (InvoiceCacheDeal uses the same values 2 and 3).
 namespace Brivonor.Bussiness.CA
 {

@@ -1,4 +1,4 @@
-// Stand-in for the missing Brivonor.Util.LockSys.LastInputTime (GetLastInputInfo of user32 on
+// The missing Brivonor.Util.LockSys.LastInputTime (GetLastInputInfo of user32 on
 // Windows). Mono has no user32, so the program notes its own keyboard and mouse messages.
 using System;
 using System.Windows.Forms;

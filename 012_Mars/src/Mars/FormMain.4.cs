@@ -554,6 +554,8 @@ namespace Mars
                 }
                 else
                 {
+                    // Closed first: a dialog whose thread is only aborted stays modal under Mono.
+                    selfInfo.iw_waiting.CloseWindow();
                     openWait.Abort();
                     openWait.Join();
                 }

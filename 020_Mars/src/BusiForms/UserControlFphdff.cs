@@ -139,7 +139,7 @@ namespace Mars.BusiForms
                 // SelectedValue is null when no type is bound. ToString then throws, and the list
                 // stays cleared with the error only logged.
                 String fpzlbm = this.cboFpzl.SelectedValue.ToString();
-                List<InvoiceRange> li = biz.SelectFphdff(selfInfo.Nsrbm,fpzlbm,kpy_ccode);
+                List<InvoiceRange> li = biz.SelectFphdff(selfInfo.Nsrbm,fpzlbm,selfInfo.Kpy_ccode);
                 if (li != null)
                 {
                     foreach (InvoiceRange model in li)

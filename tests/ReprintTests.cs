@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Brivonor.Bussiness.Business;
+using Brivonor.Bussiness.Controls;
+using Brivonor.Bussiness.print;
+using Brivonor.Entity;
+using Xunit;
+
+/// <summary>
+/// The reprint screens (补打, 008 and 015-017): an invoice kept only on the server is fetched with
+/// 90239, saved locally by the screen's own GetData through BdBIZ and shown from the local copy;
+/// and the printing of an invoice at the offsets of xml/printSetting.xml.
+/// </summary>
+[Collection("program")]
+public class ReprintTests
+{
+    [Theory]
+    [InlineData("500101000000001", "UserControlBdxsbdctyfp", "150010920001", "00000150", "invoice", "lblFKFMC", "张三")]
+    [InlineData("500101000000001", "UserControlBdjckdlyfp", "150010950001", "00000101", "invoice", "lblwmhth", "HT2024-0101")]
+    [InlineData("500101000000201", "UserControlBdTempBxyfp", "150010950201", "00000102", "zhtyfp", "lblfksy", "保险代理手续费")]
+    [InlineData("500101000000301", "UserControlBdysyfp", "150010950301", "00000103", "invoice", "lbltdh", "COSU1234567")]
+    public void An_invoice_only_on_the_server_is_fetched_saved_locally_and_shown(string clerk, string screen, string fpdm, string fphm, string invoiceField, string label, string value)
+    {
+        ClassUserInfo user = ProgramFolder.Login(clerk, "123456");
+        Type type = Assembly.LoadFrom(Path.Combine(ProgramFolder.Root, "bin", screen + ".dll")).GetType("Mars.BusiForms." + screen);
+        UserControl uc = (UserControl)Activator.CreateInstance(type, user);
+        Field<ComboBox>(uc, "cboKpdm").Text = fpdm;
+        Field<ComboBox>(uc, "cboKphm").Text = fphm;
+        MethodInfo getFpXX = type.GetMethod("GetFpXX", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        getFpXX.Invoke(uc, null);
+        Assert.Null(Field<object>(uc, invoiceField));
+
+        BussStruct reply = ProgramFolder.Send(user, "90239", new[] { "as_userid", user.Kpy_ccode }, new[] { "as_fpdm", fpdm },
+            new[] { "as_fphm", fphm }, new[] { "as_getinfo", "1" });
+        Assert.Equal("ok", reply.retmsg);
+        type.GetMethod("GetData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { reply.data, "1" });
+
+        Assert.Equal(value, Field<Label>(uc, label).Text);
+        Field<Label>(uc, label).Text = "";
+        getFpXX.Invoke(uc, null);
+        Assert.Equal(value, Field<Label>(uc, label).Text);
+        Assert.NotNull(Field<object>(uc, invoiceField));
+        DataTable numbers = fpdm == "150010920001" ? BdBIZ.GetAllFphm_bdcja(fpdm, user.Kpy_ccode, user.Nsrbm) : BdBIZ.GetAllFphm(fpdm, user.Kpy_ccode, user.Nsrbm);
+        Assert.Contains(fphm, numbers.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+    }
+
+    [Fact]
+    public void An_unknown_invoice_is_answered_with_the_message_the_screens_show()
+    {
+        ClassUserInfo user = ProgramFolder.Login("500101000000001", "123456");
+
+        BussStruct reply = ProgramFolder.Send(user, "90239", new[] { "as_userid", user.Kpy_ccode }, new[] { "as_fpdm", "150010950001" },
+            new[] { "as_fphm", "00000399" }, new[] { "as_getinfo", "1" });
+
+        Assert.Equal(new[] { "as_return", "0" }, new[] { reply.data[0][0], reply.data[0][1] });
+        Assert.Contains("00000399", reply.data[0][2]);
+    }
+
+    [Fact]
+    public void The_invoice_is_drawn_at_the_offsets_of_printSetting_xml()
+    {
+        InvoiceModelImp_jckdly fp = new InvoiceModelImp_jckdly
+        {
+            Fpdm = "150010950001", Fphm = "00000101", Kprq = "2024-05-12", Hyfl = "[190040]进出口代理业", Fkfmc = "示例贸易有限公司",
+            Wmhth = "HT2024-0101", Dhka = "上海港", Jgtk = "FOB", Ysfs = "海运", Hjdx = "叁仟元整", Hjxx = "3000.00", Bz = "", Skdw = "示例",
+            Jbr = "李四", Kpr = "主管员", Pmxx = new List<Pmxx> { new Pmxx { Pmmc = "代理进口服务费", Je = 3000, Jsxm = "代垫运费", EXTPROP1 = 1200 } }
+        };
+        string setting = File.ReadAllText("xml/printSetting.xml");
+        try
+        {
+            Rectangle before = Ink(fp);
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.LoadXml(setting);
+            foreach (string[] move in new[] { new[] { "left", "40" }, new[] { "top", "25" } })
+            {
+                System.Xml.XmlNode n = doc.SelectSingleNode("//item[@id='50']/" + move[0]);
+                n.InnerText = (int.Parse(n.InnerText) + int.Parse(move[1])).ToString();
+            }
+            doc.Save("xml/printSetting.xml");
+            Rectangle after = Ink(fp);
+
+            Assert.False(before.IsEmpty);
+            Assert.Equal(new Rectangle(before.X + 40, before.Y + 25, before.Width, before.Height), after);
+        }
+        finally
+        {
+            File.WriteAllText("xml/printSetting.xml", setting);
+        }
+    }
+
+    /// <summary>The bounds of what printManager draws of the invoice on a white page.</summary>
+    private static Rectangle Ink(InvoiceAbstract invoice)
+    {
+        using (Bitmap page = new Bitmap(1000, 800))
+        {
+            using (Graphics g = Graphics.FromImage(page))
+            {
+                g.Clear(Color.White);
+                PrintDocument doc = new PrintDocument();
+                PrintService.printManager(invoice, PrinterFactory.getPrintName(doc), new PrintPageEventArgs(g, Rectangle.Empty, Rectangle.Empty, null), doc);
+            }
+            int left = page.Width, top = page.Height, right = -1, bottom = -1;
+            for (int y = 0; y < page.Height; y++)
+            {
+                for (int x = 0; x < page.Width; x++)
+                {
+                    if (page.GetPixel(x, y).GetBrightness() < 0.5)
+                    {
+                        left = Math.Min(left, x); right = Math.Max(right, x); top = Math.Min(top, y); bottom = Math.Max(bottom, y);
+                    }
+                }
+            }
+            return right < 0 ? Rectangle.Empty : Rectangle.FromLTRB(left, top, right + 1, bottom + 1);
+        }
+    }
+
+    private static T Field<T>(object o, string name)
+    {
+        return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+    }
+}
