@@ -554,8 +554,10 @@ namespace Mars
                 }
                 else
                 {
-                    // Closed first: a dialog whose thread is only aborted stays modal under Mono.
+                    // Closed first, and its thread given time to end: a dialog whose thread is
+                    // only aborted stays modal under Mono.
                     selfInfo.iw_waiting.CloseWindow();
+                    openWait.Join(1000);
                     openWait.Abort();
                     openWait.Join();
                 }
