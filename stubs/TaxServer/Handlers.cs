@@ -141,7 +141,7 @@ namespace TaxServer
         /// 51413 cache and red-letter quotas, read by LogonDBDeal.SetHcqx: as_return rows (the
         /// taxpayer's) nsrbm, fpzlbm, hczs, hcsj, hcje, dzxkje, hcfsje, cdebsje, zmdm, qxyf
         /// (yyyyMMdd), ykpze, ychze; as_kpy rows (the clerk's) ccode, fpzlbm, hczs, hcsj, hcje,
-        /// hcfsje, cdebsje, zmdm, qxyf, ykpze, ychze.
+        /// hcfsje, cdebsje, zmdm, qxyf, ykpze, ychze; as_cdeye rows (the clerk's over-quota tax amounts).
         /// </summary>
         [Buss("51413")]
         public static string CacheQuotas(Request req)
@@ -151,7 +151,9 @@ namespace TaxServer
             return Wire.Ok(Query("select nsrbm, fpzlbm, hczs, hcsj, hcje, dzxkje, hcfsje, cdebsje, zmdm, qxyf, ykpze, ychze" +
                     " from nsrhcqx where nsrbm = @p0 order by fpzlbm, zmdm", nsrbm))
                 + Wire.Line("as_kpy", Query("select ccode, fpzlbm, hczs, hcsj, hcje, hcfsje, cdebsje, zmdm, qxyf, ykpze, ychze" +
-                    " from kprycqx where ccode = @p0 order by fpzlbm, zmdm", ccode));
+                    " from kprycqx where ccode = @p0 order by fpzlbm, zmdm", ccode))
+                + Wire.Line("as_cdeye", Query("select id, nsrbm, fpzlbm, zmdm, ccode, bsrq, ssqq, ssqz, cdeje, cdeye from cdebsqx" +
+                    " where ccode = @p0 order by fpzlbm", ccode));
         }
 
         /// <summary>
