@@ -1,17 +1,19 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using DownLoadFile;
 using ICSharpCode.SharpZipLib.Zip;
+using Microsoft.Win32;
 using UpgradeAutoServer;
 using Utils.FileParse;
 using Utils.FileZip;
 using Xunit;
 
 /// <summary>
-/// The update jobs of the main window against the update server stand-in (bin/UpdateServer.exe
-/// serving bin/UpdateFiles), the update tool's Version.ini, and the unzipping of a third-party
-/// program.
+/// The update jobs of the main window and of the update service against the update server
+/// stand-in (bin/UpdateServer.exe serving bin/UpdateFiles), the update tool's Version.ini, and the
+/// unzipping of a third-party program.
 /// </summary>
 public class UpdateTests : IDisposable
 {
@@ -58,6 +60,39 @@ public class UpdateTests : IDisposable
 
         Assert.False(isUpdate);
         Assert.False(File.Exists(Path.Combine(dir, "tp", "LocalUpdate", "UpdateNote.txt")));
+    }
+
+    [Fact]
+    public void The_installed_service_started_on_the_update_weekday_fetches_the_changed_file()
+    {
+        string dir = TestDirs.New();
+        string bin = Path.Combine(ProgramFolder.Root, "bin");
+        foreach (string f in new[] { "AutoUpdateServer.exe", "Mars.dll", "log4net.dll", "libkernel32.so" })
+        {
+            File.Copy(Path.Combine(bin, f), Path.Combine(dir, f));
+        }
+        ProcessStartInfo psi = new ProcessStartInfo("mono", Path.Combine(bin, "UpdateFiles", "AutoUpdateSetup.exe"));
+        psi.WorkingDirectory = dir;
+        psi.UseShellExecute = false;
+        Process.Start(psi).WaitForExit();
+        // The tool's UPDATEURL as the login writes it; the tool last fetched release 1.0.1.
+        string tool = Path.Combine(dir, "BRIVONORAutoUpdate");
+        File.WriteAllText(Path.Combine(tool, "Config.xml"), "<config><update UPDATEURL=\"" + url + "\" /></config>");
+        Directory.CreateDirectory(Path.Combine(tool, "tp"));
+        File.WriteAllText(Path.Combine(tool, "tp", "VersionInfo.xml"),
+            "<filesinfo><file name=\"UpdateNote.txt\" version=\"1.0.1\" relpath=\"LocalUpdate/\" /></filesinfo>");
+
+        // On the weekday the vendor server names in update_statu.
+        DownLoadBiz.StartAutoUpdateServer(DownLoadBiz.CaculateWeekDay(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day));
+
+        string note = Path.Combine(tool, "UpdateNote.txt");
+        for (int i = 0; i < 100 && !File.Exists(note); i++)
+        {
+            Thread.Sleep(100);
+        }
+        Registry.LocalMachine.DeleteSubKeyTree(@"SYSTEM\CurrentControlSet\Services\AutoUpdateServer");
+        Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\BRIVONORAutoUpdate");
+        Assert.Equal("Release 1.0.2 of the client.\n", File.ReadAllText(note));
     }
 
     [Fact]

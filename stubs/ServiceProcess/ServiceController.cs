@@ -49,7 +49,9 @@ namespace System.ServiceProcess
                 {
                     foreach (string name in key.GetSubKeyNames())
                     {
-                        list.Add(new ServiceController(name));
+                        // Mono's registry keeps key names in lower case: the name as registered is
+                        // the service's DisplayName.
+                        list.Add(new ServiceController((string)key.OpenSubKey(name).GetValue("DisplayName", name)));
                     }
                 }
             }
