@@ -303,17 +303,7 @@ namespace Brivonor.Bussiness.Business
 
         private static DataTable Query(string sql, params object[] values)
         {
-            DataSet ds = new DataSet();
-            using (OleDbConnection conn = DBClass.GetConnection())
-            using (OleDbDataAdapter da = new OleDbDataAdapter(sql, conn))
-            {
-                foreach (object v in values)
-                {
-                    da.SelectCommand.Parameters.AddWithValue("?", v ?? DBNull.Value);
-                }
-                da.Fill(ds);
-            }
-            return ds.Tables[0];
+            return new OleDbHelper().GetDataSet(sql, values).Tables[0];
         }
 
         private static int Exec(OleDbConnection conn, OleDbTransaction trans, string sql, params object[] values)

@@ -31,15 +31,7 @@ namespace Brivonor.Bussiness.Business
 
         private static DataTable Query(string sql, params object[] args)
         {
-            DataSet ds = new DataSet();
-            using (OleDbConnection conn = DBClass.GetConnection())
-            using (OleDbDataAdapter da = new OleDbDataAdapter(sql, conn))
-            {
-                foreach (object a in args)
-                    da.SelectCommand.Parameters.AddWithValue("p", a);
-                da.Fill(ds);
-            }
-            return ds.Tables[0];
+            return new OleDbHelper().GetDataSet(sql, args).Tables[0];
         }
 
         private static decimal Dec(object v)

@@ -13,12 +13,15 @@ namespace Brivonor.Communicate
         /// <summary>
         /// 执行查询，结果放在返回的 DataSet 的第一张表中。
         /// </summary>
-        public DataSet GetDataSet(string sql)
+        public DataSet GetDataSet(string sql, params object[] args)
         {
             DataSet ds = new DataSet();
             using (OleDbConnection conn = DBClass.GetConnection())
             using (OleDbDataAdapter da = new OleDbDataAdapter(sql, conn))
             {
+                // Values of the query's parameters, bound by position.
+                foreach (object a in args)
+                    da.SelectCommand.Parameters.AddWithValue("?", a ?? DBNull.Value);
                 da.Fill(ds);
             }
             return ds;

@@ -19,15 +19,7 @@ namespace Mars.Business.BIZ
 
         private static DataTable Select(string sql, params object[] args)
         {
-            DataSet ds = new DataSet();
-            using (OleDbConnection conn = DBClass.GetConnection())
-            using (OleDbDataAdapter da = new OleDbDataAdapter(sql, conn))
-            {
-                foreach (object arg in args)
-                    da.SelectCommand.Parameters.AddWithValue("?", arg);
-                da.Fill(ds);
-            }
-            return ds.Tables[0];
+            return new OleDbHelper().GetDataSet(sql, args).Tables[0];
         }
 
         /// <summary>
