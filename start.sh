@@ -3,7 +3,7 @@
 # (build first: ./test.sh or dotnet build Mars.sln). Needs a display (DISPLAY).
 set -eu
 cd "$(dirname "$0")/bin"
-export MONO_IOMAP=all MONO_REGISTRY_PATH="$PWD/registry" MONO_WINFORMS_XIM_STYLE=disabled
+export MONO_IOMAP=all MONO_REGISTRY_PATH="$PWD/registry" MONO_WINFORMS_XIM_STYLE=disabled MONO_BROWSER_ENGINE=webkit
 mono TaxServer.exe 18001 18002 &
 server=$!
 mono UpdateServer.exe 18003 UpdateFiles &

@@ -8,7 +8,7 @@ dotnet build tests/Mars.Tests.csproj -nologo -v q -clp:ErrorsOnly
 cp -r "$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net472/." tests/bin/
 rm -f tests/bin/results.xml
 set +e
-MONO_IOMAP=all MONO_REGISTRY_PATH="$PWD/bin/registry" MONO_WINFORMS_XIM_STYLE=disabled xvfb-run -a -s "-screen 0 1280x1024x24" mono tests/bin/xunit.console.exe tests/bin/Mars.Tests.dll -noshadow -parallel none -xml tests/bin/results.xml
+MONO_IOMAP=all MONO_REGISTRY_PATH="$PWD/bin/registry" MONO_WINFORMS_XIM_STYLE=disabled MONO_BROWSER_ENGINE=webkit xvfb-run -a -s "-screen 0 1280x1024x24" mono tests/bin/xunit.console.exe tests/bin/Mars.Tests.dll -noshadow -parallel none -xml tests/bin/results.xml
 rc=$?
 set -e
 python3 - tests/bin/results.xml <<'PY'

@@ -59,4 +59,23 @@ public class TabTests
         Assert.Null(Brivonor.Bussiness.ClassTreeActive.getTabItem("tabItemUserControlKpyxx", tabs.Tabs));
         Assert.DoesNotContain(first.Parent, tabs.Controls.Cast<Control>());
     }
+
+    [Fact]
+    public void ActivateOrCreateTabItem1_opens_a_web_tab_with_its_address_once_the_page_is_in()
+    {
+        DevComponents.DotNetBar.TabControl tabs = new DevComponents.DotNetBar.TabControl();
+        bool stuck = false;
+        // Without a page engine the waiting dialog would never close: the timer ends the wait.
+        using (Timer timer = new Timer { Interval = 10000 })
+        {
+            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.OfType<Brivonor.Bussiness.BussPackage.fm_waiting>().ToList()) { stuck = true; f.Close(); } };
+            timer.Start();
+            Brivonor.Bussiness.ClassTreeActive.ActivateOrCreateTabItem1(tabs, "http://127.0.0.1/fwqcxtj?nsrbm=500101000000001", "fwqcxtj", "查询统计");
+        }
+
+        Assert.False(stuck);
+        WebBrowser web = (WebBrowser)tabs.SelectedTab.AttachedControl.Controls[0];
+        Assert.Equal("tabItemfwqcxtj", tabs.SelectedTab.Name);
+        Assert.Equal("http://127.0.0.1/fwqcxtj?nsrbm=500101000000001", web.Url.ToString());
+    }
 }

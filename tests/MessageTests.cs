@@ -68,6 +68,17 @@ public class MessageTests
         DateTime may10 = new DateTime(2024, 5, 10);
         Assert.Equal("标题10", biz.SelectXtxx("标题1", "", may10, may10, ccode).Single().XXBT);
         Assert.Equal(new[] { "标题4", "标题3", "标题2" }, biz.SelectXtxx("", "", new DateTime(2024, 5, 2), new DateTime(2024, 5, 4), ccode).Select(x => x.XXBT));
+
+        // 通知公告 lists them and shows the body of the one clicked.
+        using (UserControlXtxx list = new UserControlXtxx("500101000000001", ccode))
+        {
+            list.Show();
+            ListView rows = Field<ListView>(list, "lvXtxx");
+            rows.SelectedItems.Clear();
+            rows.Items.Cast<ListViewItem>().Single(r => r.Text == "0000000003").Selected = true;
+            Call(list, "lvXtxx_Click", null, EventArgs.Empty);
+            Assert.Equal("内容3", Field<WebBrowser>(list, "webxxnr").DocumentText);
+        }
     }
 
     [Fact]
