@@ -114,7 +114,7 @@ public class MessageTests
     }
 
     [Fact]
-    public void Lock_now_asks_for_a_password_first_then_hides_the_program_until_the_right_one()
+    public void Lock_now_asks_for_a_password_first_then_hides_the_program_until_the_right_one_as_the_idle_lock_does()
     {
         FormMain main = LoggedInMain();
         NoLockPassword();
@@ -128,18 +128,30 @@ public class MessageTests
         other.Show();
         Queue<string> typed = new Queue<string>(new[] { "", "lock", "lock1" });
         bool otherHidden = false;
-        List<string> boxes = Answering(() => Call(main, "btnNowLock_Click", null, EventArgs.Empty), f =>
+        Action<Form> unlock = f =>
         {
             otherHidden |= !other.Visible;
             f.Controls[0].Controls.OfType<TextBox>().Single().Text = typed.Dequeue();
             f.BeginInvoke((Action)f.Controls[0].Controls.OfType<Button>().Single().PerformClick);
-        });
+        };
+        List<string> boxes = Answering(() => Call(main, "btnNowLock_Click", null, EventArgs.Empty), unlock);
 
         Assert.True(otherHidden);
         Assert.Equal(new[] { "密码错误，请重新输入！", "密码错误，请重新输入！" }, boxes);
         Assert.Empty(typed);
         Assert.True(other.Visible);
         Assert.Equal("5|lock1|0", Screen(main.selfInfo.Kpy_ccode));
+
+        // The idle lock: after the lock time (here 0 minutes) without input, the next check locks.
+        File.WriteAllText(Screensavers, "<Screensavers><Screensaves><screen nsrbm=\"" + main.selfInfo.Kpy_ccode + "\" time=\"0\" pwd=\"lock1\" now=\"0\" /></Screensaves></Screensavers>");
+        LastInputTime.GetLastInputTime();
+        System.Threading.Thread.Sleep(50);
+        otherHidden = false;
+        typed.Enqueue("lock1");
+        Answering(() => Call(main, "appTimer_Tick", null, EventArgs.Empty), unlock);
+        Assert.True(otherHidden);
+        Assert.Empty(typed);
+        Assert.True(other.Visible);
         other.Close();
     }
 
