@@ -68,6 +68,8 @@ namespace Mars
             // Exit(0) ends the whole process, so any code that calls Dispose on this form never
             // gets control back. Foreground threads such as the result write-back and message
             // threads cannot keep the process alive past this point.
+            // Its finalizer would run Exit again while the runtime shuts down, and Mono then never ends.
+            GC.SuppressFinalize(this);
             System.Environment.Exit(0);
         }
       
