@@ -123,7 +123,7 @@ public class MessageTests
         Answering(() => Call(main, "FormMain_KeyDown", main, new KeyEventArgs(Keys.F11)), f => { opened.Add(f); f.Close(); });
         Assert.IsType<F_print>(opened.Single());
 
-        File.WriteAllText(Screensavers, "<Screensavers><Screensaves><screen nsrbm=\"" + main.selfInfo.Kpy_ccode + "\" time=\"5\" pwd=\"lock1\" now=\"0\" /></Screensaves></Screensavers>");
+        LockPassword(main.selfInfo.Kpy_ccode, "5");
         Form other = new Form();
         other.Show();
         Queue<string> typed = new Queue<string>(new[] { "", "lock", "lock1" });
@@ -143,7 +143,7 @@ public class MessageTests
         Assert.Equal("5|lock1|0", Screen(main.selfInfo.Kpy_ccode));
 
         // The idle lock: after the lock time (here 0 minutes) without input, the next check locks.
-        File.WriteAllText(Screensavers, "<Screensavers><Screensaves><screen nsrbm=\"" + main.selfInfo.Kpy_ccode + "\" time=\"0\" pwd=\"lock1\" now=\"0\" /></Screensaves></Screensavers>");
+        LockPassword(main.selfInfo.Kpy_ccode, "0");
         LastInputTime.GetLastInputTime();
         System.Threading.Thread.Sleep(50);
         otherHidden = false;
@@ -193,6 +193,12 @@ public class MessageTests
     {
         Directory.CreateDirectory(Path.GetDirectoryName(Screensavers));
         File.Copy(Path.Combine("xml", "Screensavers.xml"), Screensavers, true);
+    }
+
+    /// <summary>Gives the clerk the lock password lock1 and a lock time in minutes.</summary>
+    private static void LockPassword(string ccode, string time)
+    {
+        File.WriteAllText(Screensavers, "<Screensavers><Screensaves><screen nsrbm=\"" + ccode + "\" time=\"" + time + "\" pwd=\"lock1\" now=\"0\" /></Screensaves></Screensavers>");
     }
 
     /// <summary>time|pwd|now of the clerk's lock entry, null when there is none.</summary>
