@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Brivonor.Bussiness.BussPackage;
 using Brivonor.Bussiness.CA;
@@ -80,12 +81,12 @@ public class CaKeyTests
     public void An_invoice_kept_on_the_key_is_uploaded_by_the_write_back_thread()
     {
         ClassUserInfo user = OnlineLogin(ProgramFolder.Login(Clerk, "111111"));
-        string[] fpxx = new string[37];
+        string[] fpxx = new string[47];
         for (int i = 0; i < fpxx.Length; i++)
             fpxx[i] = "";
-        fpxx[0] = "as_fpxx"; fpxx[1] = "150010950001"; fpxx[2] = "00000401"; fpxx[3] = "50"; fpxx[17] = "-100.00"; fpxx[24] = "2024-06-01";
+        fpxx[0] = "as_fpxx"; fpxx[1] = "150010950001"; fpxx[2] = "00000401"; fpxx[3] = "50"; fpxx[6] = "500101000000001"; fpxx[17] = "-100.00"; fpxx[24] = fpxx[25] = "20240601120000";
         BussStruct bs = new BussStruct();
-        bs.bussid = "11633";
+        bs.bussid = "11634";
         string[] fpmx = new string[20];
         for (int i = 0; i < fpmx.Length; i++)
             fpmx[i] = "";
@@ -108,6 +109,9 @@ public class CaKeyTests
         InvoiceCacheDeal.ib_stop = true;
         Assert.Equal(0, count);
         Assert.Equal("Y", CaUtility.FindFPDATA_IN_CA(1, CaUtility.FPNoJoin("150010950001", "00000401", "0")).CaFpxx.Fp_Upload_Flag);
-        Assert.Equal("ok", CaUtility.GetAuthFileDataFromCA("61751").retmsg);
+        // Stored by the server as an online invoice, its red-letter amount taken from the quota the key keeps.
+        Assert.Equal("1", ProgramFolder.Send(user, "90239", new[] { "as_userid", Clerk }, new[] { "as_fpdm", "150010950001" },
+            new[] { "as_fphm", "00000401" }, new[] { "as_getinfo", "1" }).data[0][1]);
+        Assert.Equal("19900.00", CaUtility.GetAuthFileDataFromCA("61751").data.First(r => r[1] == "50")[4]);
     }
 }

@@ -14,7 +14,7 @@ using Xunit;
 /// <summary>
 /// The red-letter (冲红) screens 007, 009, 018, 019 as plug-ins from bin/, driven as the user does
 /// (original number keyed in, 冲红 clicked, message boxes answered Yes), against the server
-/// replacement; the originals are the seed's issued invoices, kept locally first by ZfChBIZ.
+/// replacement; the originals are the seed's issued invoices, brought in first by the reprint screens.
 /// </summary>
 [Collection("program")]
 public class RedLetterTests
@@ -26,24 +26,10 @@ public class RedLetterTests
         if (user != null)
             return;
         user = ProgramFolder.Login("500101000000001", "123456");
-        Assert.Empty(Answering(() =>
-        {
-        Original("150010920001", "00000001", "20", 8000m, "");
-        Original("150010940001", "00000001", "40", 12000m, "");
-        Original("150010950001", "00000001", "50", 3000m, "[190040]进出口代理业");
-        Original("150010950001", "00000002", "50", 2000m, "国际海运船舶代理业");
-        Original("150010950001", "00000003", "50", 150000m, "[190040]进出口代理业");
-        }));
-    }
-
-    private static void Original(string fpdm, string fphm, string fpzlbm, decimal je, string hymc)
-    {
-        wlfp_fpk_zhty f = new wlfp_fpk_zhty { FPDM = fpdm, FPHM = fphm, FPZLBM = fpzlbm, NSRBM = user.Nsrbm, FPZT = "1", HJJE = je, HJDX = "元",
-            BCRQ = DateTime.Now, KPRQ = DateTime.Now, USERID = user.Kpy_ccode, FKFMC = "付款方", SKFMC = user.Nsr_nsrmc, EXTPROP3 = hymc };
-        if (fpzlbm == "50")
-            Assert.True(new ZfChBIZ().InsertTyjdfp(f, new List<wlfp_fpmx_zhty> { new wlfp_fpmx_zhty { ISERIAL = 1, XMMC = "服务费", JE = je } }, 0, "", "", null, "0") > 0);
-        else
-            Assert.True(new ZfChBIZ().InsertBdcjafp(f, new List<wlfp_fpmx_bdcja> { new wlfp_fpmx_bdcja { ISERIAL = 1, XMMC = "工程", JE = je } }, 0, "", "", "0") > 0);
+        ReprintTests.Download(user, "UserControlBdxsbdctyfp", "150010920001", "00000001");
+        ReprintTests.Download(user, "UserControlBdxsbdctyfp", "150010940001", "00000001");
+        foreach (string fphm in new[] { "00000001", "00000002", "00000003" })
+            ReprintTests.Download(user, "UserControlBdjckdlyfp", "150010950001", fphm);
     }
 
     /// <summary>Opens the screen as the menu does, keys in the original, clicks 冲红; the messages shown.</summary>

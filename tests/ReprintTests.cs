@@ -29,19 +29,13 @@ public class ReprintTests
     public void An_invoice_only_on_the_server_is_fetched_saved_locally_and_shown(string clerk, string screen, string fpdm, string fphm, string invoiceField, string label, string value)
     {
         ClassUserInfo user = ProgramFolder.Login(clerk, "123456");
-        Type type = Assembly.LoadFrom(Path.Combine(ProgramFolder.Root, "bin", screen + ".dll")).GetType("Mars.BusiForms." + screen);
-        UserControl uc = (UserControl)Activator.CreateInstance(type, user);
-        Field<ComboBox>(uc, "cboKpdm").Text = fpdm;
-        Field<ComboBox>(uc, "cboKphm").Text = fphm;
-        MethodInfo getFpXX = type.GetMethod("GetFpXX", BindingFlags.NonPublic | BindingFlags.Instance);
+        UserControl uc = Screen(user, screen, fpdm, fphm);
+        MethodInfo getFpXX = uc.GetType().GetMethod("GetFpXX", BindingFlags.NonPublic | BindingFlags.Instance);
 
         getFpXX.Invoke(uc, null);
         Assert.Null(Field<object>(uc, invoiceField));
 
-        BussStruct reply = ProgramFolder.Send(user, "90239", new[] { "as_userid", user.Kpy_ccode }, new[] { "as_fpdm", fpdm },
-            new[] { "as_fphm", fphm }, new[] { "as_getinfo", "1" });
-        Assert.Equal("ok", reply.retmsg);
-        type.GetMethod("GetData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { reply.data, "1" });
+        Assert.Empty(RedLetterTests.Answering(() => Download(user, uc)));
 
         Assert.Equal(value, Field<Label>(uc, label).Text);
         Field<Label>(uc, label).Text = "";
@@ -52,16 +46,45 @@ public class ReprintTests
         Assert.Contains(fphm, numbers.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
     }
 
-    [Fact]
-    public void An_unknown_invoice_is_answered_with_the_message_the_screens_show()
+    /// <summary>The reprint screen as the menu opens it, with the code and number keyed in.</summary>
+    private static UserControl Screen(ClassUserInfo user, string screen, string fpdm, string fphm)
     {
-        ClassUserInfo user = ProgramFolder.Login("500101000000001", "123456");
+        Type type = Assembly.LoadFrom(Path.Combine(ProgramFolder.Root, "bin", screen + ".dll")).GetType("Mars.BusiForms." + screen);
+        UserControl uc = (UserControl)Activator.CreateInstance(type, user);
+        Field<ComboBox>(uc, "cboKpdm").Text = fpdm;
+        Field<ComboBox>(uc, "cboKphm").Text = fphm;
+        return uc;
+    }
 
-        BussStruct reply = ProgramFolder.Send(user, "90239", new[] { "as_userid", user.Kpy_ccode }, new[] { "as_fpdm", "150010950001" },
-            new[] { "as_fphm", "00000399" }, new[] { "as_getinfo", "1" });
+    /// <summary>The screen's download of the keyed-in invoice from the server (90239), read by its own GetData.</summary>
+    private static void Download(ClassUserInfo user, UserControl uc)
+    {
+        BussStruct reply = ProgramFolder.Send(user, "90239", new[] { "as_userid", user.Kpy_ccode }, new[] { "as_fpdm", Field<ComboBox>(uc, "cboKpdm").Text },
+            new[] { "as_fphm", Field<ComboBox>(uc, "cboKphm").Text }, new[] { "as_getinfo", "1" });
+        Assert.Equal("ok", reply.retmsg);
+        uc.GetType().GetMethod("GetData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { reply.data, "1" });
+    }
 
-        Assert.Equal(new[] { "as_return", "0" }, new[] { reply.data[0][0], reply.data[0][1] });
-        Assert.Contains("00000399", reply.data[0][2]);
+    /// <summary>Brings an invoice kept only on the server into the local tables through its reprint screen.</summary>
+    internal static void Download(ClassUserInfo user, string screen, string fpdm, string fphm)
+    {
+        Assert.Empty(RedLetterTests.Answering(() => Download(user, Screen(user, screen, fpdm, fphm))));
+    }
+
+    [Fact]
+    public void An_unknown_or_void_invoice_is_not_saved_and_the_screen_shows_why()
+    {
+        ClassUserInfo user = ProgramFolder.Login("500101000000201", "123456");
+
+        List<string> shown = RedLetterTests.Answering(() =>
+        {
+            Download(user, Screen(user, "UserControlBdTempBxyfp", "150010950201", "00000111"));
+            Download(user, Screen(user, "UserControlBdTempBxyfp", "150010950201", "00000199"));
+        });
+
+        Assert.Equal("该发票已作废,不能补打!", shown[0]);
+        Assert.Contains("00000199", shown[1]);
+        Assert.Empty(BdBIZ.GetAllFphm("150010950201", user.Kpy_ccode, user.Nsrbm).Rows.Cast<DataRow>().Where(r => r[0].ToString() == "00000111" || r[0].ToString() == "00000199"));
     }
 
     [Fact]

@@ -5,10 +5,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Brivonor.Bussiness.Business;
 using Brivonor.Bussiness.Controls;
 using Brivonor.Communicate;
-using Brivonor.Entity.Model.Wlfp;
 using Xunit;
 
 /// <summary>
@@ -27,10 +25,7 @@ public class VoidTests
         if (user != null)
             return;
         user = ProgramFolder.Login("500101000000201", "123456");
-        foreach (string fphm in new[] { "00000110", "00000111" })
-            Assert.True(new ZfChBIZ().InsertTyjdfp(new wlfp_fpk_zhty { FPDM = Fpdm, FPHM = fphm, FPZLBM = "50", NSRBM = user.Nsrbm, FPZT = "1",
-                HJJE = 800m, BCRQ = DateTime.Now, KPRQ = DateTime.Now, USERID = user.Kpy_ccode, EXTPROP3 = "[190060]保险代理业" },
-                new List<wlfp_fpmx_zhty> { new wlfp_fpmx_zhty { ISERIAL = 1, XMMC = "保险代理手续费", JE = 800m } }, 0, "", "", null, "0") > 0);
+        ReprintTests.Download(user, "UserControlBdTempBxyfp", Fpdm, "00000110");
     }
 
     /// <summary>Opens the screen as the menu does, keys in the number (and end number), clicks 保存; the messages shown.</summary>
@@ -60,10 +55,11 @@ public class VoidTests
             .Rows.Cast<DataRow>().Select(r => r["fpzt"].ToString()).ToArray();
     }
 
+    /// <summary>The reprint look-up's answer: "1" an issued invoice, "2" a void one.</summary>
     private static string ServerState(string fphm)
     {
         return ProgramFolder.Send(user, "90239", new[] { "as_userid", user.Kpy_ccode }, new[] { "as_fpdm", Fpdm }, new[] { "as_fphm", fphm },
-            new[] { "as_getinfo", "1" }).data.First(r => r[0] == "as_fpxx")[7];
+            new[] { "as_getinfo", "1" }).data[0][1];
     }
 
     [Fact]
@@ -91,8 +87,8 @@ public class VoidTests
     [Fact]
     public void The_screen_refuses_a_void_invoice_a_range_not_the_clerks_and_no_number()
     {
-        Assert.Contains(Void("00000111"), m => m.StartsWith("发票作废失败：发票" + Fpdm + "-00000111已作废！"));
-        Assert.Equal(new[] { "1" }, LocalStates("00000111"));
+        Assert.Contains(Void("00000111", true), m => m.StartsWith("发票作废失败：发票" + Fpdm + "-00000111已作废！"));
+        Assert.Empty(LocalStates("00000111"));
         Assert.Contains(Void("00000195", true, "00000205"), m => m.StartsWith("发票作废失败：发票" + Fpdm + "-00000195至00000205不在开票员的号段内！"));
         Assert.Empty(LocalStates("00000195"));
         Assert.Contains("请输入原发票号码！", Void(""));

@@ -98,7 +98,8 @@ namespace TaxServer
         }
 
         /// <summary>
-        /// An invoice kept on a key, uploaded by InvoiceCacheDeal: kept in ca_fp, answered with the
+        /// An invoice kept on a key, uploaded by InvoiceCacheDeal (after 11633/11634 or 76129 stored
+        /// it as an online one): kept in ca_fp, answered with the
         /// clerk's 61751 quotas (signed: the key keeps them) and a last line as_fph: the record's
         /// key on the key (invoice key 30 as CaUtility.FPNoJoin joins it, time 14 = sendtime) with
         /// the server's signature of it, with which the key marks the record uploaded.

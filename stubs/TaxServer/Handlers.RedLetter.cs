@@ -28,13 +28,11 @@ namespace TaxServer
         /// used, the original (extprop2 code, extprop1 number; it may be one the client does not keep) is
         /// not red-lettered yet, and
         /// the clerk's red-letter quota (dykpqx.kkfsje) covers the amount; then lowers the quota and
-        /// moves the range's last-used number. Otherwise refuses.
+        /// moves the range's last-used number. Otherwise refuses. An invoice kept on a CA key comes
+        /// the same way, signed by the key, and is answered as the key expects.
         /// </summary>
         private static string RedLetter(Request req, string t, int cols)
         {
-            // Signed by a CA key (BussSend sends "CA签名" otherwise): an invoice kept on the key.
-            if (req["casign"] != "CA签名")
-                return CachedInvoice(req);
             string ccode = req.Arg("as_userid");
             ClerkNsrbm(ccode);
             string[] h = req["as_fpxx"].Split(new[] { Wire.SepCol }, StringSplitOptions.None);
@@ -57,7 +55,8 @@ namespace TaxServer
             Exec("update dykpqx set kkfsje = @p2 where ccode = @p0 and fpzlbm = @p1", ccode, fpzlbm,
                 (decimal.Parse(quota[0][0], CultureInfo.InvariantCulture) - je).ToString("0.00", CultureInfo.InvariantCulture));
             Exec("update kpyhd set zjsyh = @p1 where id = @p0", hd[0][0], fphm);
-            return Wire.Ok(new List<string[]>());
+            // Signed by a CA key (BussSend sends "CA签名" otherwise): an invoice kept on the key.
+            return req["casign"] != "CA签名" ? CachedInvoice(req) : Wire.Ok(new List<string[]>());
         }
 
         private static void Insert(string table, string[] values, int cols)

@@ -12,7 +12,7 @@ namespace TaxServer
         /// 90239 a stored invoice of the clerk's taxpayer (as_fpdm, as_fphm): as_return "1", then
         /// as_fpxx the header and as_fpmx its lines in the upload layout, with bcrq and kprq as
         /// "yyyy-MM-dd HH:mm:ss" (the screens parse server dates as they come). An unknown invoice
-        /// is as_return "0" with the message the screens show.
+        /// is as_return "0", a void one (fpzt 2) as_return "2", each with the message the screens show.
         /// </summary>
         [Buss("90239")]
         public static string StoredInvoice(Request req)
@@ -22,6 +22,8 @@ namespace TaxServer
             foreach (string t in new[] { "bdcja", "zhty" })
             {
                 List<string[]> fpk = Query("select * from fpk_" + t + " where fpdm = @p0 and fphm = @p1 and nsrbm = @p2", fpdm, fphm, nsrbm);
+                if (fpk.Count > 0 && fpk[0][6] == "2")
+                    return Wire.Ok(new List<string[]> { new[] { "2", "该发票已作废,不能补打!" } });
                 if (fpk.Count > 0)
                 {
                     fpk[0][23] = UploadDate(fpk[0][23]);

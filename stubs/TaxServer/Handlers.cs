@@ -103,14 +103,14 @@ namespace TaxServer
 
         /// <summary>
         /// 57149 invoice types and codes, read by LogonDBDeal.SetFpzldm: as_return rows
-        /// fpzlbm, fpqc, fpjc; as_fpdm rows fp_dm, fpzlbm.
+        /// fpzlbm, fpqc, fpjc; as_fpdm rows fp_dm, fpzlbm of the codes the clerk's taxpayer purchased.
         /// </summary>
         [Buss("57149")]
         public static string InvoiceTypes(Request req)
         {
-            ClerkNsrbm(req.Arg("as_userid"));
+            string nsrbm = ClerkNsrbm(req.Arg("as_userid"));
             return Wire.Ok(Query("select fpzlbm, fpqc, fpjc from fpzl order by fpzlbm"))
-                + Wire.Line("as_fpdm", Query("select fp_dm, fpzlbm from fpdm order by fp_dm"));
+                + Wire.Line("as_fpdm", Query("select fp_dm, fpzlbm from fpdm where fp_dm in (select fp_dm from fplg where nsrbm = @p0) order by fp_dm", nsrbm));
         }
 
         /// <summary>
