@@ -7,6 +7,10 @@ dotnet build tests/Mars.Tests.csproj -nologo -v q -clp:ErrorsOnly
 # The runner is copied beside the tests, so that the program's folder (Application.StartupPath) is tests/bin.
 cp -r "$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net472/." tests/bin/
 rm -f tests/bin/results.xml
+# 页面设置 needs a printer: CUPS with its PDF printer, as start.sh starts it.
+pgrep -x cupsd >/dev/null || cupsd
+for i in $(seq 50); do lpstat -r | grep -q "is running" && break; sleep 0.2; done
+lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd -E
 set +e
 MONO_IOMAP=all MONO_REGISTRY_PATH="$PWD/bin/registry" MONO_WINFORMS_XIM_STYLE=disabled MONO_BROWSER_ENGINE=webkit xvfb-run -a -s "-screen 0 1280x1024x24" mono tests/bin/xunit.console.exe tests/bin/Mars.Tests.dll -noshadow -parallel none -xml tests/bin/results.xml
 rc=$?

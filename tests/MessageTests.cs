@@ -82,7 +82,7 @@ public class MessageTests
     }
 
     [Fact]
-    public void Settings_save_the_offsets_of_a_type_and_the_lock_time_and_password_after_the_old_password()
+    public void Settings_save_the_offsets_of_a_type_the_page_margins_and_the_lock_time_and_password_after_the_old_password()
     {
         ClassUserInfo user = ProgramFolder.Login("500101000000001", "123456");
         new OleDbHelper().RunSQL("update wlfp_kpyhd set cflag = '0' where ccode = '500101000000001'");
@@ -110,6 +110,12 @@ public class MessageTests
         Field<Control>(set, "txtSetPwd").Text = "lock2";
         Answering(() => Call(set, "btnOK_Click", null, EventArgs.Empty));
         Assert.Equal("5|lock1|0", Screen(user.Kpy_ccode));
+
+        // 页面设置: the margins chosen (mm: left, right, top, bottom) reopen as chosen.
+        string[] chosen = { "10", "8", "5", "12" }, reopened = null;
+        Assert.Empty(Answering(() => Call(set, "btnPageSet_Click", null, EventArgs.Empty), f => PageSetup(f, chosen, "button_ok")));
+        Assert.Empty(Answering(() => Call(set, "btnPageSet_Click", null, EventArgs.Empty), f => reopened = PageSetup(f, null, "button_cancel")));
+        Assert.Equal(chosen, reopened);
         set.Close();
     }
 
@@ -187,6 +193,18 @@ public class MessageTests
         frmSysSet set = new frmSysSet(user, new FormLogin(), new System.Drawing.Printing.PrintDocument());
         set.Show();
         return set;
+    }
+
+    /// <summary>Answers Mono's page-setup dialog: the margins it shows, replaced by those given, then the button.</summary>
+    private static string[] PageSetup(Form f, string[] margins, string button)
+    {
+        object dialog = Field<object>(f, "owner");
+        Control[] boxes = new[] { "textbox_left", "textbox_right", "textbox_top", "textbox_bottom" }.Select(n => Field<Control>(dialog, n)).ToArray();
+        string[] shown = boxes.Select(b => b.Text).ToArray();
+        for (int i = 0; margins != null && i < boxes.Length; i++)
+            boxes[i].Text = margins[i];
+        Field<Button>(dialog, button).PerformClick();
+        return shown;
     }
 
     private static void NoLockPassword()

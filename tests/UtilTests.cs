@@ -63,7 +63,7 @@ public class UtilTests
 
         XmlControl back = new XmlControl(file, "20");
         Assert.Equal(25, back.getLeft());
-        Assert.Equal(50, back.getTop());
+        Assert.Equal(51, back.getTop());
         XmlControl other = new XmlControl(file, "50");
         Assert.Equal(3, other.getLeft());
         Assert.Equal(4, other.getTop());

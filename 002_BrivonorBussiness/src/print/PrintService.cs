@@ -79,9 +79,10 @@ namespace Brivonor.Bussiness.print
             try
             {
                 pageSetupDialog.Document = printDocument;                 //将当前控制页面样式赋给PageSetupDialog样式
-                // Configured margins are scaled by 10 into the hundredths of an inch that Margins
-                // uses; e.g. a stored 5 becomes 50, half an inch.
-                Margins dialogMargins = new Margins(xml.getLeft() * 10, xml.getRight() * 10, xml.getTop() * 10, xml.getBottom() * 10);
+                // Configured margins are whole millimetres: scaled by 10 into tenths of a millimetre,
+                // then converted into the hundredths of an inch that Margins uses; e.g. a stored 5
+                // becomes 20.
+                Margins dialogMargins = PrinterUnitConvert.Convert(new Margins(xml.getLeft() * 10, xml.getRight() * 10, xml.getTop() * 10, xml.getBottom() * 10), PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
                 if (System.Globalization.RegionInfo.CurrentRegion.IsMetric)//页面单位
                 {
                     // Source and target units are both Display, so this conversion leaves the

@@ -122,15 +122,15 @@ namespace Brivonor.Bussiness.print
                 {
                     XmlNode newNodeL = item.SelectSingleNode("left");
                     // Display units are hundredths of an inch. They are converted to tenths of a
-                    // millimetre, then divided by 10 to store whole millimetres. For example, 100
-                    // becomes 254, which is stored as 25.
-                    newNodeL.InnerText = ("" + (PrinterUnitConvert.Convert(mar.Left, PrinterUnit.Display, PrinterUnit.TenthsOfAMillimeter) / 10));
+                    // millimetre, then rounded to whole millimetres. For example, 100 becomes 254,
+                    // which is stored as 25.
+                    newNodeL.InnerText = ("" + ((PrinterUnitConvert.Convert(mar.Left, PrinterUnit.Display, PrinterUnit.TenthsOfAMillimeter) + 5) / 10));
                     XmlNode newNodeT = item.SelectSingleNode("top");
-                    newNodeT.InnerText = ("" + (PrinterUnitConvert.Convert(mar.Top, PrinterUnit.Display, PrinterUnit.TenthsOfAMillimeter) / 10));
+                    newNodeT.InnerText = ("" + ((PrinterUnitConvert.Convert(mar.Top, PrinterUnit.Display, PrinterUnit.TenthsOfAMillimeter) + 5) / 10));
                     XmlNode newNodeR = item.SelectSingleNode("right");
-                    newNodeR.InnerText = ("" + (PrinterUnitConvert.Convert(mar.Right, PrinterUnit.Display, PrinterUnit.TenthsOfAMillimeter) / 10));
+                    newNodeR.InnerText = ("" + ((PrinterUnitConvert.Convert(mar.Right, PrinterUnit.Display, PrinterUnit.TenthsOfAMillimeter) + 5) / 10));
                     XmlNode newNodeB = item.SelectSingleNode("bottom");
-                    newNodeB.InnerText = ("" + (PrinterUnitConvert.Convert(mar.Bottom, PrinterUnit.Display, PrinterUnit.TenthsOfAMillimeter) / 10));
+                    newNodeB.InnerText = ("" + ((PrinterUnitConvert.Convert(mar.Bottom, PrinterUnit.Display, PrinterUnit.TenthsOfAMillimeter) + 5) / 10));
                     doc.Save(xmldefname);
                 }
             }
