@@ -215,7 +215,7 @@ public class MessageTests
     /// (Cancel) and its text returned; any other new window is handed to answer, which must not
     /// open a modal window itself (the timer does not tick inside its own handler).
     /// </summary>
-    private static List<string> Answering(Action act, Action<Form> answer = null)
+    internal static List<string> Answering(Action act, Action<Form> answer = null)
     {
         List<string> boxes = new List<string>();
         HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -246,12 +246,12 @@ public class MessageTests
         return boxes;
     }
 
-    private static object Call(object o, string method, params object[] args)
+    internal static object Call(object o, string method, params object[] args)
     {
         return o.GetType().GetMethod(method, Any).Invoke(o, args);
     }
 
-    private static T Field<T>(object o, string name)
+    internal static T Field<T>(object o, string name)
     {
         return (T)o.GetType().GetField(name, Any).GetValue(o);
     }
