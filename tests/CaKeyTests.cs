@@ -110,8 +110,7 @@ public class CaKeyTests
         Assert.Equal(0, count);
         Assert.Equal("Y", CaUtility.FindFPDATA_IN_CA(1, CaUtility.FPNoJoin("150010950001", "00000401", "0")).CaFpxx.Fp_Upload_Flag);
         // Stored by the server as an online invoice, its red-letter amount taken from the quota the key keeps.
-        Assert.Equal("1", ProgramFolder.Send(user, "90239", new[] { "as_userid", Clerk }, new[] { "as_fpdm", "150010950001" },
-            new[] { "as_fphm", "00000401" }, new[] { "as_getinfo", "1" }).data[0][1]);
+        Assert.Equal("1", ReprintTests.Lookup(user, "150010950001", "00000401").data[0][1]);
         Assert.Equal("19900.00", CaUtility.GetAuthFileDataFromCA("61751").data.First(r => r[1] == "50")[4]);
     }
 }

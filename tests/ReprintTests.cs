@@ -56,11 +56,17 @@ public class ReprintTests
         return uc;
     }
 
+    /// <summary>The reprint screens' look-up of an invoice on the server (90239), as they send it.</summary>
+    internal static BussStruct Lookup(ClassUserInfo user, string fpdm, string fphm)
+    {
+        return ProgramFolder.Send(user, "90239", new[] { "as_userid", user.Kpy_ccode }, new[] { "as_fpdm", fpdm }, new[] { "as_fphm", fphm },
+            new[] { "as_getinfo", "1" });
+    }
+
     /// <summary>The screen's download of the keyed-in invoice from the server (90239), read by its own GetData.</summary>
     private static void Download(ClassUserInfo user, UserControl uc)
     {
-        BussStruct reply = ProgramFolder.Send(user, "90239", new[] { "as_userid", user.Kpy_ccode }, new[] { "as_fpdm", Field<ComboBox>(uc, "cboKpdm").Text },
-            new[] { "as_fphm", Field<ComboBox>(uc, "cboKphm").Text }, new[] { "as_getinfo", "1" });
+        BussStruct reply = Lookup(user, Field<ComboBox>(uc, "cboKpdm").Text, Field<ComboBox>(uc, "cboKphm").Text);
         Assert.Equal("ok", reply.retmsg);
         uc.GetType().GetMethod("GetData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { reply.data, "1" });
     }

@@ -58,8 +58,7 @@ public class VoidTests
     /// <summary>The reprint look-up's answer: "1" an issued invoice, "2" a void one.</summary>
     private static string ServerState(string fphm)
     {
-        return ProgramFolder.Send(user, "90239", new[] { "as_userid", user.Kpy_ccode }, new[] { "as_fpdm", Fpdm }, new[] { "as_fphm", fphm },
-            new[] { "as_getinfo", "1" }).data[0][1];
+        return ReprintTests.Lookup(user, Fpdm, fphm).data[0][1];
     }
 
     [Fact]

@@ -22,10 +22,10 @@ namespace TaxServer
             foreach (string t in new[] { "bdcja", "zhty" })
             {
                 List<string[]> fpk = Query("select * from fpk_" + t + " where fpdm = @p0 and fphm = @p1 and nsrbm = @p2", fpdm, fphm, nsrbm);
-                if (fpk.Count > 0 && fpk[0][6] == "2")
-                    return Wire.Ok(new List<string[]> { new[] { "2", "该发票已作废,不能补打!" } });
                 if (fpk.Count > 0)
                 {
+                    if (fpk[0][6] == "2")
+                        return Wire.Ok(new List<string[]> { new[] { "2", "该发票已作废,不能补打!" } });
                     fpk[0][23] = UploadDate(fpk[0][23]);
                     fpk[0][24] = UploadDate(fpk[0][24]);
                     return Wire.Ok(new List<string[]> { new[] { "1" } }) + Wire.Line("as_fpxx", fpk)
