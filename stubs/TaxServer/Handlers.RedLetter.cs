@@ -55,8 +55,9 @@ namespace TaxServer
             Exec("update dykpqx set kkfsje = @p2 where ccode = @p0 and fpzlbm = @p1", ccode, fpzlbm,
                 (decimal.Parse(quota[0][0], CultureInfo.InvariantCulture) - je).ToString("0.00", CultureInfo.InvariantCulture));
             Exec("update kpyhd set zjsyh = @p1 where id = @p0", hd[0][0], fphm);
-            // Signed by a CA key (BussSend sends "CA签名" otherwise): an invoice kept on the key.
-            return req["casign"] != "CA签名" ? CachedInvoice(req) : Wire.Ok(new List<string[]>());
+            // Signed by a CA key (the signature ends with the key's serial, as 76129 and 87223 tell
+            // it): an invoice kept on the key.
+            return req["casign"].Length >= 32 ? CachedInvoice(req) : Wire.Ok(new List<string[]>());
         }
 
         private static void Insert(string table, string[] values, int cols)
