@@ -1,4 +1,5 @@
 using System.Data;
+using Brivonor.Bussiness.Business;
 using Brivonor.Bussiness.Controls;
 using Brivonor.Communicate;
 using Xunit;
@@ -34,5 +35,15 @@ public class LoginTests
         string retmsg = ProgramFolder.Send(user, "55103", new[] { "as_userid", "500101000000001" }, new[] { "as_pwd", "wrong" }).retmsg;
 
         Assert.True(retmsg.IndexOf("用户名或密码错") > 0);
+    }
+
+    [Fact]
+    public void The_logon_is_kept_for_a_taxpayer_without_a_registration_type()
+    {
+        ClassUserInfo user = ProgramFolder.Login("500101000000001", "123456");
+        string[] r = ProgramFolder.Send(user, "55103", new[] { "as_userid", "500101000000001" }, new[] { "as_pwd", "123456" }).data[0];
+
+        Assert.Equal("", new LogonDBDeal(user).SetKpyxx(new[] { user.Nsr_swjgdm, user.Nsr_swjgmc, user.Nsrbm, user.Nsr_sxh, user.Nsr_nsrmc, "",
+            user.Nsr_sbh, user.Nsr_lxdh, r[9], user.Kpy_ccode, user.Kpy_cname, user.Kpy_pwd, r[11], r[12], "" }));
     }
 }

@@ -102,7 +102,7 @@ namespace Brivonor.Bussiness.Business
             }
             else
             {
-                for (int i = 0; i < as_kpyxx.Length; i++)
+                for (int i = 0; i < this.LOGONBASEPARM.Length; i++)
                 {
                     if (i == 3 || i == 5 || i == 7 || i == 8 || i == 11 || i == 12)
                     {
@@ -175,7 +175,7 @@ namespace Brivonor.Bussiness.Business
                       li_ret = cmd.ExecuteNonQuery();
                       
                       cmd.CommandText = "update wlfp_jcsx set swdjlx = ? where nsrbm = ?";
-                      SetParameters(as_kpyxx[14], selfInfo.Nsrbm);
+                      SetParameters(as_kpyxx.Length > 14 ? as_kpyxx[14] : null, selfInfo.Nsrbm);
                       _log.Error("5555555:" + cmd.CommandText);
                       cmd.ExecuteNonQuery();
                       
