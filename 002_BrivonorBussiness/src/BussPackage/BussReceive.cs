@@ -33,7 +33,8 @@ namespace Brivonor.Bussiness.BussPackage
                     bzw.recvtime = System.DateTime.Now.ToString("yyyyMMddHHmmssFFF");
                     msg.Obj = bzw;
                 }
-            recmsg.Add(msg);
+            if (msg != null)
+                recmsg.Add(msg);
         }
 
         public BussStruct GetBussMsg(string msgid)
@@ -41,7 +42,7 @@ namespace Brivonor.Bussiness.BussPackage
             BussStruct bzw = null;
             for (int i = 0; i < this.recmsg.Count; i++)
             {
-                if (((ClassMsg)this.recmsg[i]).Obj.GetType() == typeof(BussStruct))
+                if (((ClassMsg)this.recmsg[i]).Obj != null && ((ClassMsg)this.recmsg[i]).Obj.GetType() == typeof(BussStruct))
                     if (msgid == null || ((BussStruct)((ClassMsg)this.recmsg[i]).Obj).msgid == msgid)
                     {
                         bzw = (BussStruct)((ClassMsg)this.recmsg[i]).Obj;
@@ -80,7 +81,7 @@ namespace Brivonor.Bussiness.BussPackage
             ClassMsg cmsg = null;
             for (int i = 0; i < this.recmsg.Count; i++)
             {
-                if (((ClassMsg)this.recmsg[i]).Obj.GetType() == msgType)
+                if (((ClassMsg)this.recmsg[i]).Obj != null && ((ClassMsg)this.recmsg[i]).Obj.GetType() == msgType)
                 {
                     cmsg = (ClassMsg)this.recmsg[i];
                     int end = i;
@@ -92,7 +93,7 @@ namespace Brivonor.Bussiness.BussPackage
                     // Walks backwards so each RemoveAt shifts only indices already visited.
                     for (int idel = end; idel >= i; idel--)
                     {
-                        if (((ClassMsg)this.recmsg[idel]).Obj.GetType() == msgType)
+                        if (((ClassMsg)this.recmsg[idel]).Obj != null && ((ClassMsg)this.recmsg[idel]).Obj.GetType() == msgType)
                         {
                             recmsg.RemoveAt(idel);
                         }
