@@ -720,7 +720,7 @@ namespace Brivonor.Bussiness.BussPackage
 
                 // Any reply not starting "as_return:ok" is passed on as its text before the server
                 // signature, and is not parsed into rows.
-                if (ls_out.Substring(0, 12) != "as_return:ok")
+                if (!ls_out.StartsWith("as_return:ok", StringComparison.Ordinal))
                 {
                     string[] as_srvmsgcasigns = ls_out.Split(new string[] { "\r\ncasign:" }, StringSplitOptions.RemoveEmptyEntries);
                     lsRet = as_srvmsgcasigns[0] + "\r\n";

@@ -822,7 +822,7 @@ namespace Brivonor.Bussiness.BussPackage
                     ls_ret = ls_ret.Substring(0, lin);
                     // "as_return:ok" is 12 characters long. Only such replies are parsed into
                     // data; any other reply keeps its text up to the signature line.
-                    if (ls_ret.Substring(0, 12) != "as_return:ok")
+                    if (!ls_ret.StartsWith("as_return:ok", StringComparison.Ordinal))
                     {
                         string[] ls_retstr = ls_ret.Split(new string[] { "\r\ncasign:" },
                             StringSplitOptions.RemoveEmptyEntries);
