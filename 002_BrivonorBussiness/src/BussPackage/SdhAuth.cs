@@ -121,7 +121,7 @@ namespace Brivonor.Bussiness.BussPackage
                         }
                         else
                         {
-                            if (bs_ret.data[i].Length < 6)
+                            if (bs_ret.data[i].Length < 7)
                             {
                                 continue;
                             }
@@ -169,7 +169,7 @@ namespace Brivonor.Bussiness.BussPackage
                         }
                         else
                         {
-                            if (bs_ret.data[i].Length < 6)
+                            if (bs_ret.data[i].Length < 7)
                             {
                                 continue;
                             }
@@ -737,14 +737,16 @@ namespace Brivonor.Bussiness.BussPackage
         /// <returns>返回的数据</returns>
         public string SetNsrDzkpxe(string as_fpzlbm, decimal ad_dzkpxe)
         {
-            // The dictionary starts as null. One of the other overloads must set it first, or this
-            // write ends in an exception.
             if (as_fpzlbm == null || as_fpzlbm.Trim().Length == 0)
             {
                 return "发票种类编码无效！";
             }
             else
             {
+                if (_id_dzkpxe == null)
+                {
+                    _id_dzkpxe = new Dictionary<string, decimal>();
+                }
                 _id_dzkpxe[as_fpzlbm] = ad_dzkpxe;
             }
             return "";
@@ -766,6 +768,10 @@ namespace Brivonor.Bussiness.BussPackage
             {
                 // Clearing first makes this a full replacement. A repeated type code keeps its
                 // last value.
+                if (_id_dzkpxe == null)
+                {
+                    _id_dzkpxe = new Dictionary<string, decimal>();
+                }
                 _id_dzkpxe.Clear();
                 for (int i = 0; i < as_fpzlbm.Length; i++)
                 {
