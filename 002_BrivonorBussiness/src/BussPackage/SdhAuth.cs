@@ -287,8 +287,7 @@ namespace Brivonor.Bussiness.BussPackage
                     {
                         #region 缓存过滤
                         // A type missing from either cache dictionary counts as a zero amount
-                        // here. The indexer updates below still need the key to be present, or
-                        // they end in the "[-99]" return.
+                        // here.
                         if (!CaUtility.Hckp_had_hcje.TryGetValue(is_fpzlbm, out decimal ld_had_hcje))
                         {
                             ld_had_hcje = 0;
@@ -302,8 +301,9 @@ namespace Brivonor.Bussiness.BussPackage
                         {
                             return "[-40]超过发票缓存金额限制！";
                         }
-                        CaUtility.Hckp_had_hcje[is_fpzlbm] += ld_hjje;
-                        CaUtility.Hckp_had_hczs[is_fpzlbm]++;
+                        CaUtility.Hckp_had_hcje[is_fpzlbm] = ld_had_hcje + ld_hjje;
+                        CaUtility.Hckp_had_hczs.TryGetValue(is_fpzlbm, out int li_had_hczs);
+                        CaUtility.Hckp_had_hczs[is_fpzlbm] = li_had_hczs + 1;
                         #endregion
                     }
                     //直接查询CA         '可能存在重复操作，在删除发票缓存时可以不统计！

@@ -227,6 +227,7 @@ namespace Brivonor.Bussiness.CA
                 as_fpxx.Fp_Kpsj = 核对开票时间;
 
                 int i = as_out.IndexOf("msgid:", 45) - 45;
+                if (i < 0) { i = as_out.IndexOf("\r\n", 45) - 45; }
                 as_fpxx.DataLen = as_out.Substring(45, i);
                 as_fpxx.Data = as_out.Substring(45 + i, int.Parse(as_fpxx.DataLen));
                 as_fpxx.SignData = as_out.Substring(45 + i + int.Parse(as_fpxx.DataLen), CA_Signed_Len);
@@ -762,7 +763,7 @@ namespace Brivonor.Bussiness.CA
             int li_count;
             for (li_count = 0; li_count < lsa_tmp.Length; li_count++)
             {
-                if (lsa_tmp[li_count].Substring(0, "msgid:".Length) == "msgid:")
+                if (lsa_tmp[li_count].StartsWith("msgid:", StringComparison.Ordinal))
                 {
                     bc = new BussStruct(lsa_tmp[li_count].Substring("msgid:".Length));
                     break;
@@ -916,10 +917,13 @@ namespace Brivonor.Bussiness.CA
             ls_errmsg = Base_SaveInvoice(FPNoJoin(ls_fp_dm, ls_fp_hm, ls_fp_lx) + ls_yzfpbz + as_msg.Length.ToString("0000") + as_msg);
             if (ls_errmsg != "") { return "err" + BussStruct.sep_col + "发票保存到CA KEY失败：" + ls_errmsg; }
 
-            Hckp_had_hcje[ls_fp_dm_real] += ldc_hkje;
+            Hckp_had_hcje.TryGetValue(ls_fp_dm_real, out hckp_had_hcje);
+            Hckp_had_hcje[ls_fp_dm_real] = hckp_had_hcje + ldc_hkje;
             if (ls_fp_lx == "0" || ls_fp_lx == "1")
             {
-                Hckp_had_hczs[ls_fp_dm_real] += 1;
+                int li_had_hczs;
+                Hckp_had_hczs.TryGetValue(ls_fp_dm_real, out li_had_hczs);
+                Hckp_had_hczs[ls_fp_dm_real] = li_had_hczs + 1;
             }
 
             return "";
