@@ -407,9 +407,8 @@ namespace Brivonor.Bussiness
                 Assembly asmb;
                 Type t;
                 string dll_path = " ";
-                // This resolves against the current working directory, not the executable folder
-                // as in the other loaders. A changed working directory makes the file check fail.
-                dll_path = System.IO.Path.GetFullPath(".") + "\\" + name.Trim().ToString() + ".dll";
+                // This resolves against the executable folder, as in the other loaders.
+                dll_path = Application.StartupPath + "\\" + name.Trim().ToString() + ".dll";
                 if (!File.Exists(dll_path))
                 {
                     MessageBox.Show("没有载入“" + text.Trim().ToString() + "”DLL共享库，请添加界面共享库--" + name.Trim().ToString() + ".dll", "系统错误！", MessageBoxButtons.OK, MessageBoxIcon.Information);
