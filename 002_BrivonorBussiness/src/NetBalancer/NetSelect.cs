@@ -15,7 +15,7 @@ namespace Brivonor.Bussiness.NetBalancer
     {
         /// <summary>
         /// aActiveServer is written by the check threads, and the first successful connect sets it.
-        /// Nothing shown here resets it, so once it is set, later calls return it straight away.
+        /// Each call clears it first, so a server found by an earlier call is not returned again.
         /// </summary>
         private static readonly ILog _log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         internal static string aActiveServer = string.Empty;
@@ -28,6 +28,7 @@ namespace Brivonor.Bussiness.NetBalancer
         public static string GetActiveServer(ArrayList aLst)
         {
             //检查连接到哪个数据库
+            aActiveServer = string.Empty;
             for (int i = 0; i < aLst.Count; i++)
             {
                 // Each entry has the form "identifier-ip-port". Every entry gets its own check
@@ -66,10 +67,11 @@ namespace Brivonor.Bussiness.NetBalancer
             //检查连接到哪个数据库
             CheckTelnet myselect = new CheckTelnet();
             myselect.aServer = (String)addr;
+            aActiveServer = string.Empty;
             myselect.StartCheck();
             for (int i = 0; i < 60; i++)
             {
-                if (aActiveServer.Trim().Length > 0)
+                if (aActiveServer == myselect.aServer)
                     return aActiveServer;
                 Thread.Sleep(10);
             }
