@@ -65,6 +65,7 @@ public class MessageTests
         Assert.Equal(Enumerable.Range(2, 10).Reverse().Select(i => i.ToString("D10")), newest.Select(x => x.XTXXDM));
         Assert.Equal("普通消息", newest[0].XXXSLX);
         Assert.Equal("内容3", XtxxBIZ.getXtxxxx(ccode, "500101000000001", "0000000003").XXNR);
+        Assert.Null(XtxxBIZ.getXtxxxx(ccode, "500101000000001", "0000000012"));
         DateTime may10 = new DateTime(2024, 5, 10);
         Assert.Equal("标题10", biz.SelectXtxx("标题1", "", may10, may10, ccode).Single().XXBT);
         Assert.Equal(new[] { "标题4", "标题3", "标题2" }, biz.SelectXtxx("", "", new DateTime(2024, 5, 2), new DateTime(2024, 5, 4), ccode).Select(x => x.XXBT));

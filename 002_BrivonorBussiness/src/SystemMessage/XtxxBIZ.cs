@@ -110,6 +110,7 @@ namespace Brivonor.Bussiness.SystemMessage
             try
             {
                 string sSql = string.Format("select * from wlfp_xtxxb where ccode='{0}' and XTXXDM='{1}' and (XXXSLX = '01' or XXXSLX = '02') order by XTXXDM desc", EscapeSql(ccode), EscapeSql(xtxxdm));
+                xtxxxx = null;
                 rd = dao.ExecuteReader(sSql);
                 if (rd.Read())
                 {
@@ -141,8 +142,7 @@ namespace Brivonor.Bussiness.SystemMessage
                     xtxxxx.XXZT = rd["XXZT"].ToString();
                     xtxxxx.XXNR = rd["XXNR"].ToString();
                 }
-                // When no row matches, this returns whatever the shared static field held from an
-                // earlier call, which can be null or a different notice.
+                // When no row matches, this returns null.
                 return xtxxxx;
 
             }
@@ -162,6 +162,7 @@ namespace Brivonor.Bussiness.SystemMessage
             try
             {
                 string sSql = string.Format("select top 1 * from wlfp_xtxxb where ccode='{0}' and (XXXSLX = '01' or XXXSLX = '02') order by xtxxdm desc", EscapeSql(ccode));
+                xtxxxx = null;
                 rd = dao.ExecuteReader(sSql);
                 if (rd.Read())
                 {
@@ -193,8 +194,7 @@ namespace Brivonor.Bussiness.SystemMessage
                     xtxxxx.XXZT = rd["XXZT"].ToString();
                     xtxxxx.XXNR = rd["XXNR"].ToString();
                 }
-                // Same rule as above: with no matching row, the previous value of the shared field
-                // is returned.
+                // Same rule as above: with no matching row, null is returned.
                 return xtxxxx;
 
             }
