@@ -415,12 +415,12 @@ namespace Brivonor.Bussiness.print
                 e.Graphics.DrawString("工商登记号", new Font("宋体", bigFont), Brushes.Black, x + ra.Next(k) + 125, y + ra.Next(k) + 560);
                 e.Graphics.DrawString("BUSINESS REGISTER NO.", new Font("宋体", bigFont), Brushes.Black, x + ra.Next(k) + 125, y + ra.Next(k) + 580);
                 e.Graphics.DrawString(this.gsdjh, new Font("宋体", bigFont), Brushes.Black, x + ra.Next(k) + 200, y + ra.Next(k) + 560);
-                // Tax registration caption and value sit at 280/350 here, against 120/200 in
-                // drawData. The account number is drawn at (370, 580) rather than (340, 620).
-                // These positions are not interchangeable between the variants.
-                e.Graphics.DrawString("税务登记号", new Font("宋体", bigFont), Brushes.Black, x + ra.Next(k) + 280, y + ra.Next(k) + 600);
-                e.Graphics.DrawString("TAX REGISTER NO.", new Font("宋体", bigFont), Brushes.Black, x + ra.Next(k) + 280, y + ra.Next(k) + 620);
-                e.Graphics.DrawString(this.swdjh, new Font("宋体", bigFont), Brushes.Black, x + ra.Next(k) + 350, y + ra.Next(k) + 600);
+                // Tax registration caption and value sit at 120/200, as in drawData. The account
+                // number is drawn at (370, 580) rather than (340, 620).
+                // That position is not interchangeable between the variants.
+                e.Graphics.DrawString("税务登记号", new Font("宋体", bigFont), Brushes.Black, x + ra.Next(k) + 120, y + ra.Next(k) + 600);
+                e.Graphics.DrawString("TAX REGISTER NO.", new Font("宋体", bigFont), Brushes.Black, x + ra.Next(k) + 120, y + ra.Next(k) + 620);
+                e.Graphics.DrawString(this.swdjh, new Font("宋体", bigFont), Brushes.Black, x + ra.Next(k) + 200, y + ra.Next(k) + 600);
 
 
                 e.Graphics.DrawString("开户银行：", new Font("宋体", bigFont), Brushes.Black, x + ra.Next(k) + 340, y + ra.Next(k) + 560);
