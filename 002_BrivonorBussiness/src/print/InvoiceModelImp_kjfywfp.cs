@@ -155,10 +155,10 @@ namespace Brivonor.Bussiness.print
                 e.Graphics.DrawString(kprq, new System.Drawing.Font("宋体", bigFont), System.Drawing.Brushes.Black, beginX + 150, beginY + 360);
 
                 //项目信息
-                int currentXInterval = 0;
+                int currentXInterval = beginX;
                 // Item rows start at Y 170, between the payer line (+130) and the total line
                 // (+280).
-                int currentYInterval = 170;
+                int currentYInterval = beginY + 170;
                 List<Kjfxx> items = (List<Kjfxx>)this.pmxx;
                 // At most five items are printed, at Y 170, 195, 220, 245 and 270. The fifth row
                 // ends just above the total at +280, and any further items are silently skipped. A
@@ -221,9 +221,9 @@ namespace Brivonor.Bussiness.print
                 e.Graphics.DrawString(kprq, new System.Drawing.Font("宋体", bigFont), System.Drawing.Brushes.Black, beginX + ran.Next(num) + 150, beginY + ran.Next(num) + 360);
 
                 //项目信息
-                int currentXInterval = 0;
+                int currentXInterval = beginX;
                 // The item rows take no random offset, so only the header fields move.
-                int currentYInterval = 170;
+                int currentYInterval = beginY + 170;
                 List<Kjfxx> items = (List<Kjfxx>)this.pmxx;
                 for (int i = 0; i < Math.Min(5, items.Count); i++)//暂时只支持5条
                 {
