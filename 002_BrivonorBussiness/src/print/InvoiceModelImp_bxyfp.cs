@@ -214,7 +214,7 @@ namespace Brivonor.Bussiness.print
                 Console.WriteLine("beginx:" + width);
 
                 e.Graphics.DrawString(kprq, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 30, height + ro.Next(temp) + 110);
-                e.Graphics.DrawString(hyfl, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 240, height + ro.Next(temp) + 110);
+                e.Graphics.DrawString(PrinterFactory.getHy(hyfl), new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 240, height + ro.Next(temp) + 110);
 
                 e.Graphics.DrawString("付款人:", new System.Drawing.Font("宋体", this.bigFont), System.Drawing.Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 155);
                 e.Graphics.DrawString("Payer", new System.Drawing.Font("宋体", this.bigFont), System.Drawing.Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 170);

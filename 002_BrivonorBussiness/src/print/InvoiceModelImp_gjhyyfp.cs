@@ -206,8 +206,8 @@ namespace Brivonor.Bussiness.print
                 Console.WriteLine("X:" + printer.BeginPoint.X);
                 Console.WriteLine("beginx:" + x);
                 e.Graphics.DrawString(this.Kprq, new Font("宋体", bigFont), Brushes.Black, x + 70, y + 105);
-                // The freight type code is turned into display text by PrinterFactory.getHy here.
-                // drawRandomData prints the raw Hyfl value instead.
+                // The freight type code is turned into display text by PrinterFactory.getHy here,
+                // as in drawRandomData.
                 e.Graphics.DrawString(PrinterFactory.getHy(this.Hyfl), new Font("宋体", bigFont), Brushes.Black, x + 245, y + 105); //查询货运类型
                 e.Graphics.DrawString("机打号码", new Font("宋体", bigFont), Brushes.Black, x + 560, y + 105);//机打号码
                 e.Graphics.DrawString(this.fphm, new Font("宋体", bigFont), Brushes.Black, x + 630, y + 105);//打印号码
@@ -341,7 +341,7 @@ namespace Brivonor.Bussiness.print
                 Random ra = new Random();
                 int k = 5;
                 e.Graphics.DrawString(this.Kprq, new Font("宋体", bigFont), Brushes.Black, x + ra.Next(k) + 70, y + ra.Next(k) + 105);
-                e.Graphics.DrawString(this.Hyfl, new Font("宋体", bigFont), Brushes.Black, x + ra.Next(k) + 245, y + ra.Next(k) + 105); //查询货运类型
+                e.Graphics.DrawString(PrinterFactory.getHy(this.Hyfl), new Font("宋体", bigFont), Brushes.Black, x + ra.Next(k) + 245, y + ra.Next(k) + 105); //查询货运类型
 
                 e.Graphics.DrawString("付款单位", new Font("宋体", bigFont), Brushes.Black, x + ra.Next(k), y + ra.Next(k) + 135);
                 e.Graphics.DrawString("PAYER", new Font("宋体", bigFont), Brushes.Black, x + ra.Next(k), y + ra.Next(k) + 155);

@@ -187,8 +187,7 @@ namespace Brivonor.Bussiness.print
                 #region 发票信息
                 //机打号码
                 e.Graphics.DrawString(_jdhm, new Font("宋体", bigFont), Brushes.Black, (int)beginX + 70, (int)beginY + 160);
-                // Industry goes through PrinterFactory.getHy here, while the test print draws the
-                // raw Hy value.
+                // Industry goes through PrinterFactory.getHy here, as in the test print.
                 e.Graphics.DrawString(PrinterFactory.getHy(hy), new Font("宋体", bigFont), Brushes.Black, (int)beginX + 70, (int)beginY + 205);
                 //收款单位
                 PrinterFactory.printAdvance(e,_skfdmmc,20,14, new Font("宋体", bigFont), Brushes.Black, (int)beginX+70,(int)beginY+220);
@@ -260,7 +259,7 @@ namespace Brivonor.Bussiness.print
                 #region 发票信息
                 //机打号码
                 e.Graphics.DrawString(_jdhm, new Font("宋体", bigFont), Brushes.Black, (int)(beginX + rd.Next(difference) + 70), (int)(beginY + rd.Next(difference) + 160));
-                e.Graphics.DrawString(hy, new Font("宋体", bigFont), Brushes.Black, (int)(beginX + rd.Next(difference)  + 70), (int)(beginY + rd.Next(difference) + 205));
+                e.Graphics.DrawString(PrinterFactory.getHy(hy), new Font("宋体", bigFont), Brushes.Black, (int)(beginX + rd.Next(difference)  + 70), (int)(beginY + rd.Next(difference) + 205));
                 //收款单位
                 e.Graphics.DrawString(_skfdmmc, new Font("宋体", bigFont), Brushes.Black, (int)(beginX + rd.Next(difference) + 70), (int)(beginY + rd.Next(difference)  + 220));
                 //纳税人识别号

@@ -329,9 +329,8 @@ namespace Brivonor.Bussiness.print
                 //填开时间
                 e.Graphics.DrawString(Date_year, new Font("宋体", bigFont), Brushes.Black, (int)(beginX + rd.Next(difference) + 100), (int)(beginY + rd.Next(difference) + 95));
                 
-                // Industry is drawn as stored here; the real print converts it with
-                // PrinterFactory.getHy.
-                e.Graphics.DrawString(Hy, new Font("宋体", bigFont), Brushes.Black, (int)(beginX + rd.Next(difference) + 300), (int)(beginY + rd.Next(difference) + 95));
+                // Industry is converted with PrinterFactory.getHy, as in the real print.
+                e.Graphics.DrawString(PrinterFactory.getHy(Hy), new Font("宋体", bigFont), Brushes.Black, (int)(beginX + rd.Next(difference) + 300), (int)(beginY + rd.Next(difference) + 95));
                 #endregion
             }
             catch (Exception e1)

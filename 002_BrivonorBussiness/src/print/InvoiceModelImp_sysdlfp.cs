@@ -390,9 +390,8 @@ namespace Brivonor.Bussiness.print {
                 // label and its value can move by different amounts.
                 int mr = 5;
                 e.Graphics.DrawString(this.Kprq, new Font("宋体", this.bigFont), Brushes.Black, beginx + 30 + rd.Next(mr), beginy + 105 + rd.Next(mr));//开票日期
-                // The raw hyfl value is printed here, while drawData passes it through
-                // PrinterFactory.getHy first.
-                e.Graphics.DrawString(hyfl, new Font("宋体", this.bigFont), Brushes.Black, beginx + 240 + rd.Next(mr), beginy + 105 + rd.Next(mr));//行业类别
+                // The hyfl value is passed through PrinterFactory.getHy first, as in drawData.
+                e.Graphics.DrawString(PrinterFactory.getHy(this.hyfl), new Font("宋体", this.bigFont), Brushes.Black, beginx + 240 + rd.Next(mr), beginy + 105 + rd.Next(mr));//行业类别
                 e.Graphics.DrawString("机打代码", new Font("宋体", this.bigFont), Brushes.Black, beginx+rd.Next(mr), beginy + 150 + rd.Next(mr));
                 e.Graphics.DrawString(this.jddm, new Font("宋体", this.bigFont), Brushes.Black, beginx + 70+rd.Next(mr), beginy + 150 + rd.Next(mr));//机打代码
                 e.Graphics.DrawString("机打号码", new Font("宋体", this.bigFont), Brushes.Black, beginx+rd.Next(mr), beginy + 180 + rd.Next(mr));

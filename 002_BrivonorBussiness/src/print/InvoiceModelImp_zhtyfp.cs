@@ -198,8 +198,7 @@ namespace Brivonor.Bussiness.print
                 Console.WriteLine("beginx:" + beginx);
                
                 e.Graphics.DrawString(Date_year, new Font("宋体", bigFont), Brushes.Black, beginx  + 100, beginy + 90);  //年
-                // Hy is drawn through PrinterFactory.getHy here, but drawRandomData prints the raw
-                // Hy.
+                // Hy is drawn through PrinterFactory.getHy here, as in drawRandomData.
                 e.Graphics.DrawString(PrinterFactory.getHy(Hy), new Font("宋体", bigFont), Brushes.Black, beginx + 325, beginy + 90);
                 e.Graphics.DrawString("机打代码：", new Font("宋体", bigFont), Brushes.Black, beginx  + 60, beginy + 130);
                 e.Graphics.DrawString(Jddm, new Font("宋体", bigFont), Brushes.Black, beginx + 130, beginy + 130);//税收机打码
@@ -362,7 +361,7 @@ namespace Brivonor.Bussiness.print
                 // Next(5) returns a value from 0 to 4 inclusive.
                 int arry = 5;
                 e.Graphics.DrawString(Date_year, new Font("宋体", bigFont), Brushes.Black, beginx + randomKp.Next(arry) + 100, beginy + randomKp.Next(arry) + 95);  //年
-                e.Graphics.DrawString(Hy, new Font("宋体", bigFont), Brushes.Black, beginx + randomKp.Next(arry) + 300, beginy + randomKp.Next(arry) + 95);
+                e.Graphics.DrawString(PrinterFactory.getHy(Hy), new Font("宋体", bigFont), Brushes.Black, beginx + randomKp.Next(arry) + 300, beginy + randomKp.Next(arry) + 95);
                
             }
             catch (Exception ex)
