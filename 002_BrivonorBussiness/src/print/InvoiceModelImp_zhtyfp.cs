@@ -255,10 +255,10 @@ namespace Brivonor.Bussiness.print
               
                 //打印品目信息
                 int SumY=0;
-                // currentY already includes beginy, yet each row is drawn at beginy + currentY, so
-                // item rows sit one extra beginy lower than the header line. Any change to beginy
-                // moves the rows twice as far as the header.
-                int currentY = beginy + 240 + addnum+20;
+                // currentY is relative to beginy, and each row is drawn at beginy + currentY, so
+                // item rows line up under the header line. Any change to beginy
+                // moves the rows as far as the header.
+                int currentY = 240 + addnum+20;
                 try
                 {
                     // This cast throws when Pmxxb holds another list type, and the catch below
