@@ -85,9 +85,9 @@ namespace Brivonor.Bussiness.print
                 Margins dialogMargins = PrinterUnitConvert.Convert(new Margins(xml.getLeft() * 10, xml.getRight() * 10, xml.getTop() * 10, xml.getBottom() * 10), PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
                 if (System.Globalization.RegionInfo.CurrentRegion.IsMetric)//页面单位
                 {
-                    // Source and target units are both Display, so this conversion leaves the
-                    // margins unchanged.
-                    dialogMargins = System.Drawing.Printing.PrinterUnitConvert.Convert(dialogMargins, System.Drawing.Printing.PrinterUnit.Display, System.Drawing.Printing.PrinterUnit.Display);
+                    // The dialog reads margins as tenths of a millimetre on metric systems unless it
+                    // converts the hundredths of an inch itself.
+                    pageSetupDialog.EnableMetric = true;
                 }
                 // The dialog works on a clone, so cancelling leaves the document's default
                 // settings untouched.
