@@ -166,6 +166,7 @@ namespace Brivonor.Bussiness.print
             newNodeLheight.InnerText = ("" + PrinterUnitConvert.Convert(ps.Width, PrinterUnit.Display, PrinterUnit.Display));
             XmlNode newNodeLwidth = doc.DocumentElement.SelectSingleNode("height");
             newNodeLwidth.InnerText = ("" + PrinterUnitConvert.Convert(ps.Height, PrinterUnit.Display, PrinterUnit.Display));
+            doc.Save(xmldefname);
         }
         /// <summary>
         /// These setters likewise change only the first matching element directly under the root.
