@@ -197,8 +197,14 @@ namespace Brivonor.Communicate
                     stream.Write(bytes, 0, bytes.Length);
                     bytes = new Byte[16384];
 
-                    Int32 retByte = stream.Read(bytes, 0, bytes.Length);
-                    strRet = strRet + Encoding.UTF8.GetString(bytes, 0, retByte);
+                    MemoryStream ms = new MemoryStream();
+                    Int32 retByte;
+                    do
+                    {
+                        retByte = stream.Read(bytes, 0, bytes.Length);
+                        ms.Write(bytes, 0, retByte);
+                    } while (retByte > 0 && !Encoding.UTF8.GetString(ms.ToArray()).EndsWith("|EOF|", StringComparison.Ordinal));
+                    strRet = strRet + Encoding.UTF8.GetString(ms.ToArray());
                     stream.Close();
                     client.Close();
                 }
