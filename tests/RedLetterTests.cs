@@ -9,6 +9,7 @@ using Brivonor.Bussiness.Business;
 using Brivonor.Bussiness.Controls;
 using Brivonor.Communicate;
 using Brivonor.Entity.Model.Wlfp;
+using Brivonor.Util;
 using Xunit;
 
 /// <summary>
@@ -48,6 +49,31 @@ public class RedLetterTests
                 t.GetMethod("c_click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { uc.Controls.Find("lblSave", true)[0], EventArgs.Empty });
             }
         });
+    }
+
+    /// <summary>Opens the screen in the given month and picks the original code; the original numbers listed.</summary>
+    private static List<string> Listed(string screen, string yfpdm, DateTime month)
+    {
+        DateTime now = Sys_Timer.CurTime;
+        Sys_Timer.CurTime = month;
+        try
+        {
+            Type t = Assembly.LoadFrom(Path.Combine(ProgramFolder.Root, "bin", screen + ".dll")).GetType("Mars.BusiForms." + screen);
+            using (Form form = new Form())
+            {
+                UserControl uc = (UserControl)Activator.CreateInstance(t, user);
+                form.Controls.Add(uc);
+                form.Show();
+                Application.DoEvents();
+                ComboBox codes = (ComboBox)uc.Controls.Find("cboYFPDM", true)[0];
+                codes.SelectedIndex = codes.FindStringExact(yfpdm);
+                return ((ComboBox)uc.Controls.Find("cboYFPHM", true)[0]).Items.Cast<object>().Select(o => o.ToString()).ToList();
+            }
+        }
+        finally
+        {
+            Sys_Timer.CurTime = now;
+        }
     }
 
     /// <summary>Runs the action, answering every message box with Yes; the texts shown.</summary>
@@ -90,6 +116,7 @@ public class RedLetterTests
         string yfphm = screen == "UserControlCHGJHYYCBDLfp" ? "00000002" : "00000001";
         decimal quota = ServerQuota(fpzlbm);
         string next = new ZfChBIZ().select_CHFPHM(user.Kpy_ccode, fpdm);
+        Assert.Contains(yfphm, Listed(screen, fpdm, new DateTime(2024, 5, 20)));
 
         Assert.Contains("冲红成功！", RedLetter(screen, yfphm));
 

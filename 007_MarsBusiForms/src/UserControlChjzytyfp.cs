@@ -646,9 +646,8 @@ namespace Mars.BusiForms
                 // run.
                 this.cboYFPDM.Location  = new System.Drawing.Point(84, 4);
                 InitPage();
-                // The month is not zero-padded, so March gives "<year>-3%" rather than
-                // "<year>-03%".
-                time = Sys_Timer.CurTime.Year + "-" + Sys_Timer.CurTime.Month + "%";
+                // The month is zero-padded, so March gives "<year>-03%".
+                time = Sys_Timer.CurTime.ToString("yyyy-MM") + "%";
                 if (selfInfo.Sdhbz.Equals("1"))
                 {
                     MessageBox.Show("您是双定户，没有发票冲红的权限！");

@@ -759,10 +759,10 @@ namespace Mars.BusiForms
                 int M;
                 y = Sys_Timer.CurTime.Year; //获取当前年份
                 M = Sys_Timer.CurTime.Month; //获取当前月份   
-                // Builds the year, a dash, the month without padding and "%", e.g. month 3 of year
-                // Y gives "Y-3%". It is passed to select_CHZHTYFPHM when the original numbers are
+                // Builds the year, a dash, the zero-padded month and "%", e.g. month 3 of year
+                // Y gives "Y-03%". It is passed to select_CHZHTYFPHM when the original numbers are
                 // loaded.
-                time = y + "-" + M + "%";
+                time = y + "-" + M.ToString("00") + "%";
 
                 //是在判断是否有冲红的权限
                 if (selfInfo.Sdhbz.Equals("1"))

@@ -785,9 +785,9 @@ namespace Mars.BusiForms
                 InitPage();
                 int year = Sys_Timer.CurTime.Year;
                 int month = Sys_Timer.CurTime.Month;
-                // The month is not zero-padded: the year plus "-3%" for March, the year plus
+                // The month is zero-padded: the year plus "-03%" for March, the year plus
                 // "-11%" for November.
-                time = year + "-" + month + "%";
+                time = year + "-" + month.ToString("00") + "%";
                 // Checks run in order. A taxpayer with Sdhbz "1" has no reversal right. Then the
                 // quota must exist and be positive for this invoice kind. Then the invoice codes
                 // must load. Each failure disables panelMain and stops.

@@ -648,8 +648,8 @@ namespace Mars.BusiForms
                 this.cboYFPDM.Location = new Point(83, 5);
                 this.InitPage();
                 // This builds a year-month prefix ending in "%" for the original-number query. The
-                // month is not zero-padded, so March gives "-3%", not "-03%".
-                this.time = (object)Sys_Timer.CurTime.Year + "-" + (object)Sys_Timer.CurTime.Month + "%";
+                // month is zero-padded, so March gives "-03%".
+                this.time = Sys_Timer.CurTime.ToString("yyyy-MM") + "%";
                 // Holders with Sdhbz "1" get a disabled screen.
                 if (this.selfInfo.Sdhbz.Equals("1"))
                 {
