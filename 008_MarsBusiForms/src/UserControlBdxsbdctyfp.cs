@@ -196,7 +196,7 @@ namespace Mars.BusiForms
                                 // A reply of "err" plus sep_col has that prefix stripped before it
                                 // is shown. For example, with a one-character sep_col, the first 4
                                 // characters are dropped.
-                                if (bbs.retmsg.Substring(0, 3 + BussStruct.sep_col.Length) == "err" + BussStruct.sep_col)
+                                if (bbs.retmsg.StartsWith("err" + BussStruct.sep_col))
                                 {
                                     MessageBox.Show("服务器上没有该发票信息：" + bbs.retmsg.Substring(3 + BussStruct.sep_col.Length));
                                     return;
