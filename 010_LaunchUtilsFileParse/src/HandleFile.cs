@@ -45,8 +45,7 @@ namespace Utils.FileParse
         /// <param name="aFilePath"></param>
         public static void CreateFile(string aFilePath)
         {
-            if (File.Exists(aFilePath)) File.Delete(aFilePath);
-            else File.Create(aFilePath).Close();
+            if (!File.Exists(aFilePath)) File.Create(aFilePath).Close();
         }
         public static void CopyFile(string aSourcePath, string aDestionPath)
         {
@@ -59,9 +58,9 @@ namespace Utils.FileParse
         /// <returns></returns>
         public static bool IsEmptyDir(string aDirectoryPath)
         {
-            string[] items = Directory.GetFiles(aDirectoryPath);
-            if (items.Length < 1) return false;
-            else return true;
+            string[] items = Directory.GetFileSystemEntries(aDirectoryPath);
+            if (items.Length < 1) return true;
+            else return false;
         }
 
         /// <summary>
@@ -80,9 +79,8 @@ namespace Utils.FileParse
         /// <param name="aDirectoryPath"></param>
         public static void CreateDirectory(string aDirectoryPath)
         {
-            //如果文件存在就删除
-            if (Directory.Exists(aDirectoryPath)) Directory.Delete(aDirectoryPath);
-            else
+            //如果文件夹不存在就创建
+            if (!Directory.Exists(aDirectoryPath))
             {
                 Directory.CreateDirectory(aDirectoryPath);
             }
