@@ -106,7 +106,7 @@ public class MessageTests
         Assert.Equal(-3, new XmlControl(fpzl).getHeight());
         Assert.Equal("5|lock1|0", Screen(user.Kpy_ccode));
         set = Settings(user);
-        Assert.Equal("lock1", Field<Control>(set, "txtoldpwd").Text);
+        Assert.Equal("", Field<Control>(set, "txtoldpwd").Text);
         Field<Control>(set, "txtoldpwd").Text = "123456";
         Field<Control>(set, "txtSetPwd").Text = "lock2";
         Answering(() => Call(set, "btnOK_Click", null, EventArgs.Empty));

@@ -161,7 +161,7 @@ namespace Brivonor.Bussiness.print
                         if (sn.Attributes["nsrbm"].Value == ccode)
                         {
                             this.txtSetTime.Text = sn.Attributes["time"].Value;
-                            this.txtoldpwd.Text = sn.Attributes["pwd"].Value;
+                            this.txtoldpwd.Text = "";
                             this.txtSetPwd.Text = sn.Attributes["pwd"].Value;
                         }
                     }
@@ -271,6 +271,7 @@ namespace Brivonor.Bussiness.print
                     MessageBox.Show("你输入的数据格式不正确！");
                     input1.Text = "";
                     input1.Focus();
+                    return;
                 }
 
                 try
@@ -282,6 +283,7 @@ namespace Brivonor.Bussiness.print
                     MessageBox.Show("你输入的数据格式不正确！");
                     input2.Text = "";
                     input2.Focus();
+                    return;
                 }
 
                 // The pair is saved for the invoice type that was chosen when mc was last created,
