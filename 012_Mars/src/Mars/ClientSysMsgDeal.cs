@@ -299,6 +299,13 @@ namespace Mars
                 //先处理紧急消息
                 if (li_sysMsgList.Count > 0)
                 {
+                    ithread = new Thread(() =>
+                    {
+                        for (int li_j = 0; li_j < li_sysMsgList.Count; li_j++)
+                        {
+                            ShowSysMsg(li_sysMsgList[li_j], fmain);
+                        }
+                    });
                     ithread.Start();
                     Thread.Sleep(1);
                 }
