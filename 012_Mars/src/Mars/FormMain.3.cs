@@ -469,7 +469,7 @@ namespace Mars
                 }
                 selfInfo.iw_waiting.IncreaseProgress();
 
-                for (int i = 0; i < result.data.Length; i++)
+                for (int i = 0; result.data != null && i < result.data.Length; i++)
                 {
                     if (result.data[i].Length > 0 && result.data[i][0] != "as_return")
                     {
@@ -516,6 +516,9 @@ namespace Mars
                 selfInfo.sysVar.TryGetValue("New_BRIVONORServerIP", out New_BRIVONORServerIP);
                 selfInfo.sysVar.TryGetValue("New_BRIVONORServerPort", out New_BRIVONORServerPort);
                 selfInfo.sysVar.TryGetValue("BRIVONORAutoUpdateTime", out New_BRIVONORAutoUpdateTime);
+
+                if (New_BSTupdateTax != null && New_BSTupdateBrivonor != null && New_BRIVONORServerIP != null && New_BRIVONORServerPort != null)
+                {
 
 
                 string[] New_BSTupdateTax_arr = New_BSTupdateTax.Split(',');
@@ -580,6 +583,7 @@ namespace Mars
                 doc2.DocumentElement.SelectNodes("UserlocalhostPort")[0].InnerText = New_BRIVONORServerPort;
                 doc2.Save("xml\\user_data.xml");
                 #endregion
+                }
 
                 #region "验算缓存权限"
                 if (selfInfo.status == (int)加密卡类型.CA || selfInfo.status == (int)加密卡类型.脱机CA)
