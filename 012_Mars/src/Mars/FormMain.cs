@@ -205,11 +205,11 @@ namespace Mars
         public FormSysImpMsgShow iw_sysimpmsgshow;
 
         /// <summary>
-        /// The signature declares the native arguments and return value as 64-bit longs. Changing
-        /// the types would change how the call is marshalled.
+        /// The signature declares a pointer-sized window handle and 32-bit time, flags and return
+        /// value to match the native function. Changing the types would change how the call is marshalled.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("user32", EntryPoint = "AnimateWindow")]
-        private static extern long AnimateWindow(long hwnd, long dwTime, long dwFlags);
+        private static extern int AnimateWindow(IntPtr hwnd, int dwTime, int dwFlags);
 
         /// <summary>
         /// PlaySound takes the sound name as a string, marshalled under CharSet.Auto. dwFlags
