@@ -70,7 +70,7 @@ namespace UpgradeAutoServer
                 FileDirectory.DelFile(tempSaveNewVersionInfo);
             }
             catch (Exception)
-            { };            
+            { return false; };            
             return true;
         }
     }
