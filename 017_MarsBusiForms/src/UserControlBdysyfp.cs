@@ -1147,8 +1147,14 @@ namespace Mars.BusiForms
                             // other screens may print through it. Leaving it attached would run
                             // this page handler on their jobs, or twice on the next reprint here.
                             selfInfo.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
-                            selfInfo.printDocument1.Print();
-                            selfInfo.printDocument1.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
+                            try
+                            {
+                                selfInfo.printDocument1.Print();
+                            }
+                            finally
+                            {
+                                selfInfo.printDocument1.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
+                            }
                         }
                         else
                         {
