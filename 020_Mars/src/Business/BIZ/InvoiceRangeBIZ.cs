@@ -449,7 +449,7 @@ namespace Mars.Business.BIZ
                     list.Add(addSql);
                 }
                 //中间数据封装
-                for (int i = 2; i < sz.Length-2; i++)
+                for (int i = 2; i < sz.Length-1; i++)
                 {
                     int start = Convert.ToInt32(sz[i]) + 1;
                     int end = Convert.ToInt32(sz[i+1]) - 1;
