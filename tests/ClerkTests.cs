@@ -222,4 +222,16 @@ public class ClerkTests
         Assert.Contains("超出了可分配的号段", rp.retmsg);
         Assert.Empty(Held(ccode));
     }
+
+    [Fact]
+    public void The_clerk_menu_asks_for_a_clerk_when_none_is_chosen()
+    {
+        Type t = System.Reflection.Assembly.LoadFrom(System.IO.Path.Combine(ProgramFolder.Root, "bin", "UserControlKpyxx.dll")).GetType("Mars.BusiForms.UserControlKpyxx");
+        System.Windows.Forms.UserControl screen = (System.Windows.Forms.UserControl)Activator.CreateInstance(t, master);
+        foreach (string menu in new[] { "TSMSetFPHD_Click", "TSMSetCDEBSJE_Click", "分配月限开金额ToolStripMenuItem_Click", "TSMSetHcqx_Click" })
+        {
+            List<string> shown = RedLetterTests.Answering(() => t.GetMethod(menu, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(screen, new object[] { null, EventArgs.Empty }));
+            Assert.Equal(new[] { "请先选择要分配的开票员！" }, shown);
+        }
+    }
 }

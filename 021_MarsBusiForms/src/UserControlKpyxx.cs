@@ -616,6 +616,11 @@ namespace Mars.BusiForms
                     return ;
                 }
             }
+            if (listViewShow.FocusedItem == null)
+            {
+                MessageBox.Show("请先选择要分配的开票员！");
+                return;
+            }
             if (listViewShow.FocusedItem.SubItems[3].Text == "停用")
             {
                 MessageBox.Show("该开票员是停用状态，不能分配发票号段!");
@@ -658,7 +663,13 @@ namespace Mars.BusiForms
                 else
                 {
                     MessageBox.Show("CA读取信息失败：" + err);
+                    return;
                 }
+            }
+            if (listViewShow.FocusedItem == null)
+            {
+                MessageBox.Show("请先选择要分配的开票员！");
+                return;
             }
             if (listViewShow.FocusedItem.SubItems[3].Text == "停用")
             {
@@ -696,7 +707,13 @@ namespace Mars.BusiForms
                 else
                 {
                     MessageBox.Show("CA读取信息失败：" + err);
+                    return;
                 }
+            }
+            if (listViewShow.FocusedItem == null)
+            {
+                MessageBox.Show("请先选择要分配的开票员！");
+                return;
             }
             if (listViewShow.FocusedItem.SubItems[3].Text == "停用")
             {
@@ -735,7 +752,13 @@ namespace Mars.BusiForms
                 else
                 {
                     MessageBox.Show("CA读取信息失败：" + err);
+                    return;
                 }
+            }
+            if (listViewShow.FocusedItem == null)
+            {
+                MessageBox.Show("请先选择要分配的开票员！");
+                return;
             }
             if (listViewShow.FocusedItem.SubItems[3].Text == "停用")
             {
