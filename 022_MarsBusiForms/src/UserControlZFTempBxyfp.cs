@@ -665,8 +665,9 @@ namespace Mars.BusiForms
             }
             catch (Exception ex)
             {
-                // Lookup failures are only logged. The user sees no message, and ZF_BZ keeps
-                // whatever value it had.
+                // Lookup failures are only logged. The user sees no message, and ZF_BZ is reset
+                // to 0 so nothing is voided.
+                ZF_BZ = 0;
                 _log.Error(ex);
             }
         }
