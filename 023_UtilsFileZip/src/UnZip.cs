@@ -57,8 +57,8 @@ namespace Utils.FileZip
 							Directory.CreateDirectory(fileWritePath);
 							continue;
 						}
-						// The stream is reassigned per entry and only the last one is closed in
-						// finally.
+						// Each entry's stream is closed after its copy; finally closes one left
+						// open by an error.
 						fileStreamo = File.Create(fileWritePath);
 						int size = 2048;
 						byte[] data = new byte[2048];
@@ -74,6 +74,7 @@ namespace Utils.FileZip
 								break;
 							}
 						}
+						fileStreamo.Close();
 					}
 				}
 			}

@@ -27,8 +27,7 @@ namespace Utils.FileZip
 			// Only the first entry in the data is read; any others are ignored.
 			ZipEntry theEntry       = s.GetNextEntry();
 			FileStream    aF        = File.Create(aFileName);
-			// A directory entry or one with a zero CRC writes nothing, and the created file is
-			// left open.
+			// A directory entry or one with a zero CRC writes nothing.
 			if (!theEntry.IsDirectory & theEntry.Crc!=0)
 			{
 				int           aSize   = 2048;
@@ -41,8 +40,8 @@ namespace Utils.FileZip
 					else
 						break;
 				}
-				aF.Close();
 			}
+			aF.Close();
 			//关闭流
 			aM.Close();
 			s.Close();
@@ -59,6 +58,7 @@ namespace Utils.FileZip
 			FileStream   aFile    = File.OpenRead(aInputFileName);
 			byte[]       buffer   = new byte[aFile.Length];
 			aFile.Read(buffer, 0, buffer.Length);
+			aFile.Close();
 			// The entry is named after the output path, not the input file.
 			ZipEntry  aEntry = new ZipEntry(aOutPutFileName);
 			s.PutNextEntry(aEntry);
