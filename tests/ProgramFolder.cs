@@ -23,7 +23,7 @@ public sealed class ProgramFolder : IDisposable
     {
         Copy(Path.Combine(Root, "Tax"), Dir);
         Directory.CreateDirectory(Path.Combine(Dir, "db"));
-        File.Copy(Path.Combine(Root, "012_Mars", "db", "schema.sql"), Path.Combine(Dir, "db", "schema.sql"));
+        File.Copy(Path.Combine(Root, "Mars", "db", "schema.sql"), Path.Combine(Dir, "db", "schema.sql"));
         Directory.SetCurrentDirectory(Dir);
         log4net.Config.XmlConfigurator.Configure(new FileInfo("log4net.config"));
 
