@@ -11,8 +11,8 @@ using Mars.Business.Model;
 using Xunit;
 
 /// <summary>
-/// The clerk screen (021 UserControlKpyxx and its quota screens) and the number-range screen (020
-/// UserControlFphdff): each request as the screen builds it, sent through BussSend to the server
+/// The clerk screen (UserControlKpyxx and its quota screens) and the number-range screen
+/// (UserControlFphdff): each request as the screen builds it, sent through BussSend to the server
 /// replacement, and its answer kept by KpyxxBIZ / InvoiceRangeBIZ as the screen keeps it.
 /// </summary>
 [Collection("program")]

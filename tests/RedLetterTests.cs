@@ -13,7 +13,7 @@ using Brivonor.Util;
 using Xunit;
 
 /// <summary>
-/// The red-letter (冲红) screens 007, 009, 018, 019 as plug-ins from bin/, driven as the user does
+/// The red-letter (冲红) screens UserControlChjzytyfp, UserControlCHJCKDLYfp, UserControlCHGJHYYCBDLfp, UserControlChxsbdctyfp as plug-ins from bin/, driven as the user does
 /// (original number keyed in, 冲红 clicked, message boxes answered Yes), against the server
 /// replacement; the originals are the seed's issued invoices, brought in first by the reprint screens.
 /// </summary>

@@ -14,7 +14,7 @@ using Brivonor.Entity;
 using Xunit;
 
 /// <summary>
-/// The reprint screens (补打, 008 and 015-017): an invoice kept only on the server is fetched with
+/// The reprint screens (补打, UserControlBdxsbdctyfp, UserControlBdjckdlyfp, UserControlBdTempBxyfp, UserControlBdysyfp): an invoice kept only on the server is fetched with
 /// 90239, saved locally by the screen's own GetData through BdBIZ and shown from the local copy;
 /// and the printing of an invoice at the offsets of xml/printSetting.xml.
 /// </summary>

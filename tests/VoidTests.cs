@@ -10,7 +10,7 @@ using Brivonor.Communicate;
 using Xunit;
 
 /// <summary>
-/// The void screen (作废, 022 UserControlZFTempBxyfp) as a plug-in from bin/, driven as the user does
+/// The void screen (作废, UserControlZFTempBxyfp) as a plug-in from bin/, driven as the user does
 /// (code and number keyed in, 空白发票 checked for blank ones, 保存 clicked, message boxes answered
 /// Yes) for the insurance agency of the seed, against the server replacement.
 /// </summary>

@@ -1,4 +1,4 @@
-/* Stands in for the CA key's native library ArmorDiskMiddleware.dll (002 CA/CaUtility.cs calls it by
+/* Stands in for the CA key's native library ArmorDiskMiddleware.dll (CA/CaUtility.cs calls it by
  * P/Invoke; Mono finds this file built as libArmorDiskMiddleware.so beside Mars.dll). The key is the
  * folder "cakey" of the current directory (bin/cakey when started from bin/): no folder, no key.
  * cakey/key holds three lines: the PIN, the certificate serial (32 characters) and the server's key.

@@ -1,4 +1,4 @@
-// The tax server's side of the CA key (002 CA/CaUtility.cs, BussPackage/InvoiceCacheDeal.cs): keys
+// The tax server's side of the CA key (CA/CaUtility.cs, BussPackage/InvoiceCacheDeal.cs): keys
 // issued to taxpayers and bound to a clerk (50261, 50263, 87223), the server's key (-99), the upload
 // of invoices kept on a key, and the signature of every reply ("casign:" line) that the client keeps
 // on the key: the keyed hash of stubs/ArmorDiskMiddleware/ArmorDiskMiddleware.c, with the server's key.
@@ -49,7 +49,7 @@ namespace TaxServer
 
         /// <summary>
         /// 87223 the account of the clerk bound to the signing key (the serial ends the casign line);
-        /// refused with the text FormMain.3.cs looks for when the clerk is not bound to it.
+        /// refused with the text FormMain.Login.cs looks for when the clerk is not bound to it.
         /// </summary>
         [Buss("87223")]
         public static string CaAccount(Request req)

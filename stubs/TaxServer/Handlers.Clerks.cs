@@ -1,6 +1,6 @@
 // Stands in for the tax server's clerk and number-range business: the clerks of a taxpayer
-// (021 UserControlKpyxx), their quotas (021 UserControlCdebs, UserControlFpYxkje,
-// UserControlFpYchAndHcje) and the handing out of number ranges (020 UserControlFphdff). The
+// (UserControlKpyxx), their quotas (UserControlCdebs, UserControlFpYxkje,
+// UserControlFpYchAndHcje) and the handing out of number ranges (UserControlFphdff). The
 // request's header userid names the calling taxpayer's clerk; every clerk named must be one of its.
 using System;
 using System.Collections.Generic;

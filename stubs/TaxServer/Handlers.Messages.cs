@@ -1,4 +1,4 @@
-// Stands in for the vendor server's system messages (FormMain.4.cs CheckOnlineState): the stored
+// Stands in for the vendor server's system messages (FormMain.Events.cs CheckOnlineState): the stored
 // messages (table xtxx of seed.sql) handed to each client one at a time, after the newest one the
 // client keeps.
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
-// Stands in for the tax server's storing of red-letter (冲红) invoices sent by the screens 007,
-// 009, 018 and 019 (and the out-of-system red-letter screens): 11633 for wlfp_fpk_bdcja-type
+// Stands in for the tax server's storing of red-letter (冲红) invoices sent by the screens
+// UserControlChjzytyfp, UserControlCHJCKDLYfp, UserControlCHGJHYYCBDLfp and UserControlChxsbdctyfp (and the out-of-system red-letter screens): 11633 for wlfp_fpk_bdcja-type
 // invoices into fpk_bdcja/fpmx_bdcja, 11634 for wlfp_fpk_zhty-type ones into fpk_zhty/fpmx_zhty
 // (seed.sql), as_fpxx (header, hjje at 16) and as_fpmx (lines) in the column order sent.
 using System;

@@ -1,4 +1,4 @@
-// Stands in for the tax server's answer to the reprint screens (补打, 008 and 015-017): an invoice
+// Stands in for the tax server's answer to the reprint screens (补打, UserControlBdxsbdctyfp, UserControlBdjckdlyfp, UserControlBdTempBxyfp and UserControlBdysyfp): an invoice
 // stored on the server, read back by their GetData(data, "1").
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stands in for the tax server's side of the void (作废) screen 022: 76129 voids a stored invoice
+// Stands in for the tax server's side of the void (作废) screen UserControlZFTempBxyfp: 76129 voids a stored invoice
 // (or records a blank number of the clerk as void), 72109 records a blank range of the clerk as
 // void; void invoices are kept in fpk_zhty/fpk_bdcja with fpzt 2 (seed.sql), as 90239 reads them.
 using System.Collections.Generic;

@@ -1,7 +1,7 @@
 // Stands in for the business side of the tax server and the vendor server: one method per business
-// code (005 BussID.cs names them), answering from the SQLite store (made from seed.sql) with the
-// rows and field order that the client's readers take by position (002 Business/LogonDBDeal.cs,
-// BussPackage/SdhAuth.cs, 012 FormMain.3.cs). A new code is one more [Buss] method here.
+// code (BussID.cs names them), answering from the SQLite store (made from seed.sql) with the
+// rows and field order that the client's readers take by position (Business/LogonDBDeal.cs,
+// BussPackage/SdhAuth.cs, FormMain.Login.cs). A new code is one more [Buss] method here.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -80,7 +80,7 @@ namespace TaxServer
         }
 
         /// <summary>
-        /// 55103 logon: checks as_userid/as_pwd and answers one row, read by FormMain.3.cs Login
+        /// 55103 logon: checks as_userid/as_pwd and answers one row, read by FormMain.Login.cs Login
         /// (result.data[0][1..19]): sxh, nsrbm, nsrmc, swjgdm, swjg name, sbh, lxdh, clerk name,
         /// djrq, server time, sfkpy, clerk cflag, hy_dm, hy_mc, yhzh, yhmc, gsdjzh, dz, sdhbz, and
         /// [20] swdjlx for LogonDBDeal.SetKpyxx as_kpyxx[14].
@@ -118,7 +118,7 @@ namespace TaxServer
         /// as_return rows lglsh, swjgdm, nsrbm, fpzlbm, fp_dm, fpqh, fpzh, bjbz, fsrq; as_fptp rows
         /// tplsh, swjgdm, nsrbm, fpzlbm, fp_dm, tpqh, tpzh, tprq; as_hdfp rows id, fpzlbm, fp_dm,
         /// nsrbm, lglsh, ccode, fpqh, fpzh, zjsyh, bjbz, cflag. No purchase is refused with the
-        /// text FormMain.3.cs compares.
+        /// text FormMain.Login.cs compares.
         /// </summary>
         [Buss("41161")]
         public static string Purchases(Request req)
@@ -180,7 +180,7 @@ namespace TaxServer
         }
 
         /// <summary>
-        /// 72161 system variables of class as_bllb, read into selfInfo.sysVar by FormMain.3.cs:
+        /// 72161 system variables of class as_bllb, read into selfInfo.sysVar by FormMain.Login.cs:
         /// rows name, value.
         /// </summary>
         [Buss("72161")]
@@ -193,7 +193,7 @@ namespace TaxServer
         }
 
         /// <summary>
-        /// 10006 (vendor) the clerk's vendor account, read by FormMain.3.cs Login
+        /// 10006 (vendor) the clerk's vendor account, read by FormMain.Login.cs Login
         /// (result.data[0][1..7]): bound account id or " " when none, PayKey, PublicKey, PayHttp,
         /// WjdcHttp, VersionDetails, update_statu.
         /// </summary>
@@ -206,7 +206,7 @@ namespace TaxServer
         }
 
         /// <summary>
-        /// 11111 (vendor) records a client's version at login and exit (FormMain.4.cs SendVersion).
+        /// 11111 (vendor) records a client's version at login and exit (FormMain.Events.cs SendVersion).
         /// </summary>
         [Buss("11111", Vendor = true)]
         public static string ClientVersion(Request req)

@@ -1,7 +1,7 @@
 // Stands in for the two remote servers the client talks to: the tax server (BussSend, address
 // ClassUserInfo.ServerIPs/ServerPort) and the vendor server (BussSend_user, xml/user_data.xml
 // UserlocalhostIP/UserlocalhostPort). This file is the wire as Brivonor.Communicate.SocketBIZ
-// (003 Brivonor.Communicate.cs) and BussSend*.SendMsgToServerConvert/SplitSrvMsg (002 BussPackage)
+// (Brivonor.Communicate.cs) and BussSend*.SendMsgToServerConvert/SplitSrvMsg (BussPackage)
 // build and read it: UTF-8 text, the part before "|EOF|" AES-encrypted (the key and mode SocketBIZ
 // uses) and Base64, then "|EOF|"; one request per connection, answered the same way, then closed.
 // The business codes are answered by the methods of Handlers marked [Buss].

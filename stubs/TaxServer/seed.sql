@@ -117,14 +117,14 @@ create table fpmx_bdcja (iserial text, fpdm text, fphm text, xmmc text, xmbh tex
 create table fpmx_zhty (iserial text, fpdm text, fphm text, xmmc text, xmbh text, jsxm text, bdclph text, mj text, dj text,
   kxxz text, je text, wspzh text, extprop1 text, extprop2 text, extprop3 text, extprop4 text, extprop5 text, zmdm text, cdeje text);
 
--- sale of real estate (screen 008)
+-- sale of real estate (screen UserControlBdxsbdctyfp)
 insert into fpk_bdcja values ('150010920001', '00000150', '20', '15001010000', '示例市税务局第一税务所', '500101000000001', '1', '张三',
   '身份证', '500101199001010011', '1', '示例进出口代理有限公司', '营业执照', '500101000012345', '023-55501234', '1', '850000.00',
   '捌拾伍万元整', '0.00', '0.00', ' ', '示例路1号3栋2单元501', '主管员', '20240510093000', '20240510093000', '0', '500101000000001', '主管员',
   '2', ' ', ' ', '[170000]房地产业', ' ', ' ', ' ', '0.00');
 insert into fpmx_bdcja values ('1', '150010920001', '00000150', '销售建筑物', '060101', ' ', '示例路1号3栋2单元501', '85.00', '10000.00',
   ' ', '850000.00', ' ', '0', '0', ' ', ' ', ' ', 'A', '0.00');
--- import/export agency (screen 015)
+-- import/export agency (screen UserControlBdjckdlyfp)
 insert into fpk_zhty values ('150010950001', '00000101', '50', '15001010000', '示例市税务局第一税务所', '500101000000001', '1', '示例贸易有限公司',
   ' ', ' ', '1', '示例进出口代理有限公司', ' ', ' ', '023-55501234', '1', '3000.00', '叁仟元整', '0.00', '0.00', 'FOB', '代理进口设备',
   '主管员', '20240512100000', '20240512100000', '0', '500101000000001', '主管员', ' ', ' ', ' ', '[190040]进出口代理业', 'HT2024-0101',
@@ -147,14 +147,14 @@ insert into fplg (lglsh, swjgdm, nsrbm, fpzlbm, fp_dm, fpqh, fpzh, bjbz, fsrq) v
 insert into fplg (lglsh, swjgdm, nsrbm, fpzlbm, fp_dm, fpqh, fpzh, bjbz, fsrq) values ('LG2024000301', '15001010000', '500101000000301', '50', '150010950301', '00000001', '00000500', '0', '2024-01-10');
 insert into kpyhd (id, fpzlbm, fp_dm, nsrbm, lglsh, ccode, fpqh, fpzh, zjsyh, bjbz, cflag) values ('HD2024000201', '50', '150010950201', '500101000000201', 'LG2024000201', '500101000000201', '00000001', '00000200', '00000111', '0', '1');
 insert into kpyhd (id, fpzlbm, fp_dm, nsrbm, lglsh, ccode, fpqh, fpzh, zjsyh, bjbz, cflag) values ('HD2024000301', '50', '150010950301', '500101000000301', 'LG2024000301', '500101000000301', '00000001', '00000200', '00000103', '0', '1');
--- insurance agency (screen 016)
+-- insurance agency (screen UserControlBdTempBxyfp)
 insert into fpk_zhty values ('150010950201', '00000102', '50', '15001010000', '示例市税务局第一税务所', '500101000000201', '1', '示例保险股份有限公司',
   ' ', ' ', '1', '示例保险代理有限公司', ' ', ' ', '023-55502222', '1', '5000.00', '伍仟元整', '0.00', '0.00', '保险代理手续费',
   '2024年4月代理手续费', '主管员', '20240513110000', '20240513110000', '0', '500101000000201', '主管员', ' ', ' ', ' ', '[190060]保险代理业',
   ' ', ' ', ' ', ' ', ' ', ' ', ' ', ' ', ' ', ' ', ' ', '示例市示例区示例路2号', ' ', '0.00');
 insert into fpmx_zhty values ('1', '150010950201', '00000102', '保险代理手续费', ' ', ' ', ' ', '0', '0', ' ', '5000.00', ' ',
   '0', '0', ' ', ' ', ' ', 'A', '0.00');
--- international freight (screen 017)
+-- international freight (screen UserControlBdysyfp)
 insert into fpk_zhty values ('150010950301', '00000103', '50', '15001010000', '示例市税务局第一税务所', '500101000000301', '1', '示例航运有限公司',
   ' ', ' ', '1', '示例国际货运代理有限公司', ' ', ' ', '023-55503333', '1', '12000.00', '壹万贰仟元整', '0.00', '0.00', 'COSU1234567', '运费',
   '主管员', '20240514120000', '20240514120000', '0', '500101000000301', '主管员', ' ', ' ', ' ', '[190010]国际货运业', '示例银行示例支行',
@@ -177,9 +177,9 @@ insert into xtxx values ('0000000003', '示例软件服务中心', '01', '01', '
   '1', '2024-05-10 00:00:00', '2030-12-31 00:00:00', '', '管理员', '2024-05-10 00:00:00', '', '', '', '', '', '');
 insert into xtbl values ('00', 'GetSysMsgInterval', '10');
 
--- red-letter (冲红, Handlers.RedLetter.cs, screens 007 009 018 019): issued invoices to red-letter,
+-- red-letter (冲红, Handlers.RedLetter.cs, screens UserControlChjzytyfp, UserControlCHJCKDLYfp, UserControlCHGJHYYCBDLfp, UserControlChxsbdctyfp): issued invoices to red-letter,
 -- whole rows as the program stores an issued invoice, brought into the client by its reprint (补打)
--- screen (008 for types 20 and 40, 015 for type 50); 150010950001-00000003 is beyond the master
+-- screen (UserControlBdxsbdctyfp for types 20 and 40, UserControlBdjckdlyfp for type 50); 150010950001-00000003 is beyond the master
 -- clerk's red-letter quota of type 50. The client takes a number range as open when its cflag is '0'
 -- (WlfpBIZ.LoadFPDM, LoadFPHM, SelectFPHD), so the ranges are handed out with cflag '0' (Handlers.cs 41161).
 insert into fpk_bdcja values ('150010920001', '00000001', '20', '15001010000', '示例市税务局第一税务所', '500101000000001', '1', '王五',
@@ -214,8 +214,8 @@ insert into fpmx_zhty values ('1', '150010950001', '00000003', '代理进口服�
   '20000.00', '0', ' ', ' ', ' ', 'A', '0.00');
 update kpyhd set cflag = '0';
 
--- void (作废, Handlers.Void.cs, screen 022): issued invoices of the insurance agency on the server,
--- brought into the client by its reprint screen (016); 150010950201-00000111 void already
+-- void (作废, Handlers.Void.cs, screen UserControlZFTempBxyfp): issued invoices of the insurance agency on the server,
+-- brought into the client by its reprint screen (UserControlBdTempBxyfp); 150010950201-00000111 void already
 insert into fpk_zhty values ('150010950201', '00000110', '50', '15001010000', '示例市税务局第一税务所', '500101000000201', '1', '示例保险股份有限公司',
   ' ', ' ', '1', '示例保险代理有限公司', ' ', ' ', '023-55502222', '1', '800.00', '捌佰元整', '0.00', '0.00', '保险代理手续费',
   '2024年5月代理手续费', '保险主管员', '20240515100000', '20240515100000', '0', '500101000000201', '保险主管员', ' ', ' ', ' ', '[190060]保险代理业',
@@ -229,7 +229,7 @@ insert into fpk_zhty values ('150010950201', '00000111', '50', '15001010000', '�
 insert into fpmx_zhty values ('1', '150010950201', '00000111', '保险代理手续费', ' ', ' ', ' ', '0', '0', ' ', '600.00', ' ',
   '0', '0', ' ', ' ', ' ', 'A', '0.00');
 
--- international shipping (国际海运业, industry 190050, screen 018 and its 冲红系统外票): a taxpayer,
+-- international shipping (国际海运业, industry 190050, screen UserControlCHGJHYYCBDLfp and its 冲红系统外票): a taxpayer,
 -- its master clerk (password 123456), a range of type 50 and the quotas the screen reads
 insert into nsr (nsrbm, sxh, nsrmc, swjgdm, sbh, lxdh, djrq, hy_dm, hy_mc, yhzh, yhmc, gsdjzh, dz, sdhbz, swdjlx) values ('500101000000401', '000401', '示例国际海运有限公司', '15001010000', '500101000000401', '023-55504444', '2014-03-01',
   '190050', '国际海运业', '6222000000000401', '示例银行示例支行', '500101000012401', '示例市示例区示例路4号', '0', '1');

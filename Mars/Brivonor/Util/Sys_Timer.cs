@@ -1,5 +1,5 @@
 // The missing Brivonor.Util.Sys_Timer: the client clock, seeded from the server's
-// time at login and kept moving by its own thread (FormMain.3.cs starts Run, AppExit sets ib_stop).
+// time at login and kept moving by its own thread (FormMain.Login.cs starts Run, AppExit sets ib_stop).
 using System;
 using System.Diagnostics;
 using System.Globalization;

@@ -11,7 +11,7 @@ using Brivonor.Util;
 namespace Brivonor.Bussiness.Business
 {
     /// <summary>
-    /// Void (作废) of wlfp_fpk_zhty invoices, for the screen 022: an issued invoice (its status
+    /// Void (作废) of wlfp_fpk_zhty invoices, for the screen UserControlZFTempBxyfp: an issued invoice (its status
     /// becomes 2) and a blank number or range (kept as header rows of status 2 and amount 0).
     /// </summary>
     public partial class ZfChBIZ

@@ -15,7 +15,7 @@ using System.Reflection;
 namespace Brivonor.Bussiness.Business
 {
     /// <summary>
-    /// Red-letter (冲红) of issued invoices, for the screens 007, 009, 018 and 019: the checks of the
+    /// Red-letter (冲红) of issued invoices, for the screens UserControlChjzytyfp, UserControlCHJCKDLYfp, UserControlCHGJHYYCBDLfp and UserControlChxsbdctyfp: the checks of the
     /// original and of the new number, the reading of the original from the local tables and the
     /// local record of the negative invoice. Types 20 and 40 are kept in wlfp_fpk_bdcja, the others
     /// in wlfp_fpk_zhty (as WlfpBIZ.IsFPDMAndFPHMRecord).
@@ -359,7 +359,7 @@ namespace Brivonor.Bussiness.Business
         }
             /// <summary>
         /// Red-letter of an invoice not in this program's records (UserControlKJJckdlfp,
-        /// UserControlKJGjhyycbdlfp): sends fpk and its lines with 11634 as screen 009 does and keeps
+        /// UserControlKJGjhyycbdlfp): sends fpk and its lines with 11634 as UserControlCHJCKDLYfp does and keeps
         /// them locally; "" when done, else the refusal.
         /// </summary>
         public string ChXtwfp(ClassUserInfo selfInfo, wlfp_fpk_zhty fpk, List<wlfp_fpmx_zhty> list)

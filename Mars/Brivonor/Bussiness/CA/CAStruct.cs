@@ -1,4 +1,4 @@
-// The missing CAStruct: the flags of the CA key calls in CaUtility that FormMain.3.cs
+// The missing CAStruct: the flags of the CA key calls in CaUtility that FormMain.Login.cs
 // names. Their values are the literals CaUtility and InvoiceCacheDeal pass for the same calls.
 namespace Brivonor.Bussiness.CA
 {

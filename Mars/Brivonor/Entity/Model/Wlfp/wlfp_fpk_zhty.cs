@@ -1,5 +1,6 @@
-// Stands in for the missing entity of table wlfp_fpk_zhty (综合统一版发票表头). Its callers (screens 009,
-// 015-018, 022) use every column of wlfp_fpk_bdcja plus the ten text columns sent after SBM in the
+// Stands in for the missing entity of table wlfp_fpk_zhty (综合统一版发票表头). Its callers (the screens
+// UserControlCHJCKDLYfp, UserControlBdjckdlyfp, UserControlBdTempBxyfp, UserControlBdysyfp,
+// UserControlCHGJHYYCBDLfp, UserControlZFTempBxyfp) use every column of wlfp_fpk_bdcja plus the ten text columns sent after SBM in the
 // as_fpxx message and CDEJE, and they name the SBM column in capitals where wlfp_fpk_bdcja says Sbm.
 using System;
 namespace Brivonor.Entity.Model.Wlfp
