@@ -49,7 +49,7 @@ public class UpdateTests : IDisposable
         bool isUpdate;
 
         // As ManageAutoUpdate calls it: Config.xml's UPDATEURL + \update\, StartupPath + \tp\.
-        UpdateBiz.StratUpdate(url + @"\update\", tp, out isUpdate);
+        Assert.True(UpdateBiz.StratUpdate(url + @"\update\", tp, out isUpdate));
 
         Assert.True(isUpdate);
         Assert.Equal("Release 1.0.2 of the client.\n", File.ReadAllText(Path.Combine(dir, "tp", "LocalUpdate", "UpdateNote.txt")));
@@ -60,6 +60,8 @@ public class UpdateTests : IDisposable
 
         Assert.False(isUpdate);
         Assert.False(File.Exists(Path.Combine(dir, "tp", "LocalUpdate", "UpdateNote.txt")));
+        // An update server that can't be reached is no finished update.
+        Assert.False(UpdateBiz.StratUpdate("http://127.0.0.1:9/update/", tp, out isUpdate));
     }
 
     [Fact]
