@@ -125,9 +125,9 @@ namespace Mars.BusiForms
             foreach (Control control in this.panelTitle.Controls)
             {
                 if (control is Label)
-                    ((Control)control).Click += new EventHandler(this.c_click);
+                    control.Click += new EventHandler(this.c_click);
                 if (control is PictureBox)
-                    ((Control)control).Click += new EventHandler(this.ct_click);
+                    control.Click += new EventHandler(this.ct_click);
             }
             // Combos react to both selection and typed text. The text box reacts only to typed
             // text.
@@ -177,7 +177,7 @@ namespace Mars.BusiForms
             }
             catch (Exception ex)
             {
-                UserControlChxsbdctyfp._log.Error((object)ex);
+                _log.Error(ex);
                 MessageBox.Show(ex.Message);
             }
         }
@@ -371,13 +371,13 @@ namespace Mars.BusiForms
               this.list[i].KXXZ,
               this.list[i].JE.ToString(),
               this.list[i].WSPZH,
-              UserControlChxsbdctyfp.TI_SHI_ONE_NULL,
-              UserControlChxsbdctyfp.TI_SHI_ONE_NULL,
-              UserControlChxsbdctyfp.TI_SHI_ONE_NULL,
-              UserControlChxsbdctyfp.TI_SHI_ONE_NULL,
-              UserControlChxsbdctyfp.TI_SHI_ONE_NULL,
-              UserControlChxsbdctyfp.TI_SHI_ONE_NULL,
-              UserControlChxsbdctyfp.TI_SHI_ONE_NULL
+              TI_SHI_ONE_NULL,
+              TI_SHI_ONE_NULL,
+              TI_SHI_ONE_NULL,
+              TI_SHI_ONE_NULL,
+              TI_SHI_ONE_NULL,
+              TI_SHI_ONE_NULL,
+              TI_SHI_ONE_NULL
                         };
                         ++row;
                     }
@@ -408,7 +408,7 @@ namespace Mars.BusiForms
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
-                UserControlChxsbdctyfp._log.Error((object)ex);
+                _log.Error(ex);
             }
         }
 
@@ -426,7 +426,7 @@ namespace Mars.BusiForms
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
-                UserControlChxsbdctyfp._log.Error((object)ex);
+                _log.Error(ex);
             }
         }
 
@@ -462,7 +462,7 @@ namespace Mars.BusiForms
             catch (Exception ex)
             {
                 MessageBox.Show("冲红发票号码发生改变时发生异常：" + ex.Message);
-                UserControlChxsbdctyfp._log.Error((object)("冲红发票号码发生改变时发生异常：" + (object)ex));
+                _log.Error("冲红发票号码发生改变时发生异常：" + ex);
             }
         }
 
@@ -471,15 +471,15 @@ namespace Mars.BusiForms
             try
             {
                 this.CH_BZ = 0;
-                this.bdcja = (wlfp_fpk_bdcja)null;
+                this.bdcja = null;
                 // A null list makes c_click stop until an original is loaded again.
-                this.list = (List<wlfp_fpmx_bdcja>)null;
+                this.list = null;
                 this.picSave.Enabled = true;
                 this.lblSave.Enabled = true;
                 this.lsvPm.Items.Clear();
                 this.lsvPm.Visible = false;
-                this.cboYFPHM.Text = UserControlChxsbdctyfp.TI_SHI_NULL;
-                this.txthm.Text = UserControlChxsbdctyfp.TI_SHI_NULL;
+                this.cboYFPHM.Text = TI_SHI_NULL;
+                this.txthm.Text = TI_SHI_NULL;
                 if (this.cboYFPHM.Text.Trim().ToString() != "")
                     this.cboYFPHM.Items.Remove(this.cboYFPHM.Text.Trim().ToString());
                 foreach (Control control in this.panelXSBDCTYFP.Controls)
@@ -493,7 +493,7 @@ namespace Mars.BusiForms
             catch (Exception ex)
             {
                 MessageBox.Show("初始化页面发生异常：" + ex.Message);
-                UserControlChxsbdctyfp._log.Error((object)("初始化页面发生异常：" + (object)ex));
+                _log.Error("初始化页面发生异常：" + ex);
             }
         }
 
@@ -507,7 +507,7 @@ namespace Mars.BusiForms
             this.bdcja.BCRQ = Sys_Timer.CurTime;
             this.bdcja.KPRQ = Sys_Timer.CurTime;
             this.bdcja.USERID = this.selfInfo.Kpy_ccode;
-            this.bdcja.BZ = UserControlChxsbdctyfp.TI_SHI_ONE_NULL;
+            this.bdcja.BZ = TI_SHI_ONE_NULL;
             this.bdcja.HJDX = this.lblHJDX.Text.ToString().Trim();
             // With an empty label, HJJE keeps the value loaded from the original.
             if (this.lblHJJE.Text != "")
@@ -517,10 +517,10 @@ namespace Mars.BusiForms
             // refers back to it.
             this.bdcja.EXTPROP1 = this.cboYFPHM.Text.ToString().Trim();
             this.bdcja.EXTPROP2 = this.cboYFPDM.Text.ToString().Trim();
-            this.bdcja.EXTPROP3 = UserControlChxsbdctyfp.TI_SHI_ONE_NULL;
-            this.bdcja.EXTPROP4 = UserControlChxsbdctyfp.TI_SHI_ONE_NULL;
-            this.bdcja.EXTPROP5 = UserControlChxsbdctyfp.TI_SHI_ONE_NULL;
-            this.bdcja.Sbm = UserControlChxsbdctyfp.TI_SHI_ONE_NULL;
+            this.bdcja.EXTPROP3 = TI_SHI_ONE_NULL;
+            this.bdcja.EXTPROP4 = TI_SHI_ONE_NULL;
+            this.bdcja.EXTPROP5 = TI_SHI_ONE_NULL;
+            this.bdcja.Sbm = TI_SHI_ONE_NULL;
         }
 
         private void BindData(wlfp_fpk_bdcja bdcja, List<wlfp_fpmx_bdcja> list)
@@ -578,7 +578,7 @@ namespace Mars.BusiForms
             catch (Exception ex)
             {
                 MessageBox.Show("绑定数据发生异常：" + ex.Message);
-                UserControlChxsbdctyfp._log.Error((object)("绑定数据发生异常：" + (object)ex));
+                _log.Error("绑定数据发生异常：" + ex);
                 this.InitPage();
             }
         }
@@ -644,7 +644,7 @@ namespace Mars.BusiForms
         {
             try
             {
-                WlfpBIZ.IUserControlAddBBH((UserControl)this, (Control)this.panelTitle, this.Name, new decimal(0), " ");
+                WlfpBIZ.IUserControlAddBBH(this, this.panelTitle, this.Name, 0, " ");
                 this.cboYFPDM.Location = new Point(83, 5);
                 this.InitPage();
                 // This builds a year-month prefix ending in "%" for the original-number query. The
@@ -674,7 +674,7 @@ namespace Mars.BusiForms
                                 this.fsje = this.selfInfo.sdhAuth.Id_kkfsje[index];
                                 // With zero or less allowed, the screen is disabled before any
                                 // invoice codes are loaded.
-                                if (this.fsje <= new Decimal(0))
+                                if (this.fsje <= 0)
                                 {
                                     MessageBox.Show("您当前没有可用可开负数金额！");
                                     this.panelMain.Enabled = false;
@@ -693,7 +693,7 @@ namespace Mars.BusiForms
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
-                UserControlChxsbdctyfp._log.Error((object)ex);
+                _log.Error(ex);
             }
         }
 
@@ -775,27 +775,27 @@ namespace Mars.BusiForms
             this.panelTitle.SuspendLayout();
             this.SuspendLayout();
             this.panelTMiddle.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
-            this.panelTMiddle.BackgroundImage = (Image)global::UserControlChxsbdctyfp.Properties.Resources.tt_bg_03;
-            this.panelTMiddle.Controls.Add((Control)this.cboFPDM);
-            this.panelTMiddle.Controls.Add((Control)this.txthm);
-            this.panelTMiddle.Controls.Add((Control)this.label13);
-            this.panelTMiddle.Controls.Add((Control)this.label14);
-            this.panelTMiddle.Controls.Add((Control)this.cboYFPHM);
-            this.panelTMiddle.Controls.Add((Control)this.label3);
-            this.panelTMiddle.Controls.Add((Control)this.cboYFPDM);
-            this.panelTMiddle.Controls.Add((Control)this.label4);
+            this.panelTMiddle.BackgroundImage = global::UserControlChxsbdctyfp.Properties.Resources.tt_bg_03;
+            this.panelTMiddle.Controls.Add(this.cboFPDM);
+            this.panelTMiddle.Controls.Add(this.txthm);
+            this.panelTMiddle.Controls.Add(this.label13);
+            this.panelTMiddle.Controls.Add(this.label14);
+            this.panelTMiddle.Controls.Add(this.cboYFPHM);
+            this.panelTMiddle.Controls.Add(this.label3);
+            this.panelTMiddle.Controls.Add(this.cboYFPDM);
+            this.panelTMiddle.Controls.Add(this.label4);
             this.panelTMiddle.Location = new Point(16, 10);
             this.panelTMiddle.Name = "panelTMiddle";
             this.panelTMiddle.Size = new Size(866, 36);
             this.panelTMiddle.TabIndex = 24;
-            this.cboFPDM.BackColor = Color.FromArgb((int)byte.MaxValue, 242, 249, 255);
+            this.cboFPDM.BackColor = Color.FromArgb(255, 242, 249, 255);
             this.cboFPDM.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cboFPDM.FormattingEnabled = true;
             this.cboFPDM.Location = new Point(436, 5);
             this.cboFPDM.Name = "cboFPDM";
             this.cboFPDM.Size = new Size(99, 20);
             this.cboFPDM.TabIndex = 109;
-            this.txthm.BackColor = Color.FromArgb((int)byte.MaxValue, 242, 249, 255);
+            this.txthm.BackColor = Color.FromArgb(255, 242, 249, 255);
             this.txthm.Location = new Point(598, 4);
             this.txthm.MaxLength = 8;
             this.txthm.Name = "txthm";
@@ -818,7 +818,7 @@ namespace Mars.BusiForms
             this.cboYFPHM.AllowDrop = true;
             this.cboYFPHM.AutoCompleteMode = AutoCompleteMode.Suggest;
             this.cboYFPHM.AutoCompleteSource = AutoCompleteSource.ListItems;
-            this.cboYFPHM.BackColor = Color.FromArgb((int)byte.MaxValue, 242, 249, 255);
+            this.cboYFPHM.BackColor = Color.FromArgb(255, 242, 249, 255);
             this.cboYFPHM.FormattingEnabled = true;
             this.cboYFPHM.Location = new Point(266, 6);
             this.cboYFPHM.MaxLength = 8;
@@ -834,7 +834,7 @@ namespace Mars.BusiForms
             this.label3.Text = "原发票号码";
             this.cboYFPDM.AutoCompleteMode = AutoCompleteMode.Suggest;
             this.cboYFPDM.AutoCompleteSource = AutoCompleteSource.ListItems;
-            this.cboYFPDM.BackColor = Color.FromArgb((int)byte.MaxValue, 242, 249, 255);
+            this.cboYFPDM.BackColor = Color.FromArgb(255, 242, 249, 255);
             this.cboYFPDM.FormattingEnabled = true;
             this.cboYFPDM.Location = new Point(83, 5);
             this.cboYFPDM.MaxLength = 12;
@@ -849,7 +849,7 @@ namespace Mars.BusiForms
             this.label4.TabIndex = 102;
             this.label4.Text = "原发票代码";
             this.pictureBox1.BackColor = Color.Transparent;
-            this.pictureBox1.BackgroundImage = (Image)global::UserControlChxsbdctyfp.Properties.Resources.zt;
+            this.pictureBox1.BackgroundImage = global::UserControlChxsbdctyfp.Properties.Resources.zt;
             this.pictureBox1.Location = new Point(2, 0);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new Size(30, 30);
@@ -865,13 +865,13 @@ namespace Mars.BusiForms
             this.lblSave.TabIndex = 187;
             this.lblSave.Text = "冲红";
             this.picSave.BackColor = Color.Transparent;
-            this.picSave.BackgroundImage = (Image)global::UserControlChxsbdctyfp.Properties.Resources.bc;
+            this.picSave.BackgroundImage = global::UserControlChxsbdctyfp.Properties.Resources.bc;
             this.picSave.Location = new Point(37, 0);
             this.picSave.Name = "picSave";
             this.picSave.Size = new Size(27, 28);
             this.picSave.TabIndex = 186;
             this.picSave.TabStop = false;
-            this.lblTLeft.Image = (Image)global::UserControlChxsbdctyfp.Properties.Resources.tt_bg_01;
+            this.lblTLeft.Image = global::UserControlChxsbdctyfp.Properties.Resources.tt_bg_01;
             this.lblTLeft.Location = new Point(10, 10);
             this.lblTLeft.Name = "lblTLeft";
             this.lblTLeft.Size = new Size(7, 36);
@@ -903,19 +903,19 @@ namespace Mars.BusiForms
             this.lblMRight.Size = new Size(1, 580);
             this.lblMRight.TabIndex = 29;
             this.panelMain.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right));
-            this.panelMain.BackColor = Color.FromArgb((int)byte.MaxValue, 242, 249, 255);
-            this.panelMain.Controls.Add((Control)this.lblDDOWN);
-            this.panelMain.Controls.Add((Control)this.lblDTop);
-            this.panelMain.Controls.Add((Control)this.lblDRight);
-            this.panelMain.Controls.Add((Control)this.lblDleft);
-            this.panelMain.Controls.Add((Control)this.lblMRight);
-            this.panelMain.Controls.Add((Control)this.lblMLeft);
-            this.panelMain.Controls.Add((Control)this.lblMTop);
-            this.panelMain.Controls.Add((Control)this.lblMDown);
-            this.panelMain.Controls.Add((Control)this.lblTRight);
-            this.panelMain.Controls.Add((Control)this.lblTLeft);
-            this.panelMain.Controls.Add((Control)this.panelTMiddle);
-            this.panelMain.Controls.Add((Control)this.panelXSBDCTYFP);
+            this.panelMain.BackColor = Color.FromArgb(255, 242, 249, 255);
+            this.panelMain.Controls.Add(this.lblDDOWN);
+            this.panelMain.Controls.Add(this.lblDTop);
+            this.panelMain.Controls.Add(this.lblDRight);
+            this.panelMain.Controls.Add(this.lblDleft);
+            this.panelMain.Controls.Add(this.lblMRight);
+            this.panelMain.Controls.Add(this.lblMLeft);
+            this.panelMain.Controls.Add(this.lblMTop);
+            this.panelMain.Controls.Add(this.lblMDown);
+            this.panelMain.Controls.Add(this.lblTRight);
+            this.panelMain.Controls.Add(this.lblTLeft);
+            this.panelMain.Controls.Add(this.panelTMiddle);
+            this.panelMain.Controls.Add(this.panelXSBDCTYFP);
             this.panelMain.Location = new Point(-1, 39);
             this.panelMain.Name = "panelMain";
             this.panelMain.Size = new Size(898, 580);
@@ -947,41 +947,41 @@ namespace Mars.BusiForms
             this.lblMDown.Size = new Size(898, 1);
             this.lblMDown.TabIndex = 27;
             this.lblTRight.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right));
-            this.lblTRight.Image = (Image)global::UserControlChxsbdctyfp.Properties.Resources.tt_bg_05;
+            this.lblTRight.Image = global::UserControlChxsbdctyfp.Properties.Resources.tt_bg_05;
             this.lblTRight.Location = new Point(883, 10);
             this.lblTRight.Name = "lblTRight";
             this.lblTRight.Size = new Size(7, 36);
             this.lblTRight.TabIndex = 26;
             this.panelXSBDCTYFP.BackColor = Color.Transparent;
-            this.panelXSBDCTYFP.BackgroundImage = (Image)global::UserControlChxsbdctyfp.Properties.Resources.销售不动产统一发票自开;
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblTN);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblJZ);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblSKFHM);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblHJDX);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblKPRQ);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.label11);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.label10);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.label9);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.label2);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.label6);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.label7);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lsvPm);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblSWJGDM);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblSWJGMC);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblBZ);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblHJJE);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblSKFMC);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblFKFMC);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblSKFZJLX);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblFKFHM);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblFPFZJLX);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblMM);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblJQHM);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblJDHM);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblJDDM);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblKPR);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblFPHM);
-            this.panelXSBDCTYFP.Controls.Add((Control)this.lblFPDM);
+            this.panelXSBDCTYFP.BackgroundImage = global::UserControlChxsbdctyfp.Properties.Resources.销售不动产统一发票自开;
+            this.panelXSBDCTYFP.Controls.Add(this.lblTN);
+            this.panelXSBDCTYFP.Controls.Add(this.lblJZ);
+            this.panelXSBDCTYFP.Controls.Add(this.lblSKFHM);
+            this.panelXSBDCTYFP.Controls.Add(this.lblHJDX);
+            this.panelXSBDCTYFP.Controls.Add(this.lblKPRQ);
+            this.panelXSBDCTYFP.Controls.Add(this.label11);
+            this.panelXSBDCTYFP.Controls.Add(this.label10);
+            this.panelXSBDCTYFP.Controls.Add(this.label9);
+            this.panelXSBDCTYFP.Controls.Add(this.label2);
+            this.panelXSBDCTYFP.Controls.Add(this.label6);
+            this.panelXSBDCTYFP.Controls.Add(this.label7);
+            this.panelXSBDCTYFP.Controls.Add(this.lsvPm);
+            this.panelXSBDCTYFP.Controls.Add(this.lblSWJGDM);
+            this.panelXSBDCTYFP.Controls.Add(this.lblSWJGMC);
+            this.panelXSBDCTYFP.Controls.Add(this.lblBZ);
+            this.panelXSBDCTYFP.Controls.Add(this.lblHJJE);
+            this.panelXSBDCTYFP.Controls.Add(this.lblSKFMC);
+            this.panelXSBDCTYFP.Controls.Add(this.lblFKFMC);
+            this.panelXSBDCTYFP.Controls.Add(this.lblSKFZJLX);
+            this.panelXSBDCTYFP.Controls.Add(this.lblFKFHM);
+            this.panelXSBDCTYFP.Controls.Add(this.lblFPFZJLX);
+            this.panelXSBDCTYFP.Controls.Add(this.lblMM);
+            this.panelXSBDCTYFP.Controls.Add(this.lblJQHM);
+            this.panelXSBDCTYFP.Controls.Add(this.lblJDHM);
+            this.panelXSBDCTYFP.Controls.Add(this.lblJDDM);
+            this.panelXSBDCTYFP.Controls.Add(this.lblKPR);
+            this.panelXSBDCTYFP.Controls.Add(this.lblFPHM);
+            this.panelXSBDCTYFP.Controls.Add(this.lblFPDM);
             this.panelXSBDCTYFP.Location = new Point(15, 50);
             this.panelXSBDCTYFP.Name = "panelXSBDCTYFP";
             this.panelXSBDCTYFP.Size = new Size(770, 496);
@@ -1164,17 +1164,17 @@ namespace Mars.BusiForms
             this.lblFPDM.Size = new Size(0, 12);
             this.lblFPDM.TabIndex = 25;
             this.panelTitle.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
-            this.panelTitle.BackgroundImage = (Image)global::UserControlChxsbdctyfp.Properties.Resources.bg_dhl;
-            this.panelTitle.Controls.Add((Control)this.pictureBox1);
-            this.panelTitle.Controls.Add((Control)this.lblSave);
-            this.panelTitle.Controls.Add((Control)this.picSave);
+            this.panelTitle.BackgroundImage = global::UserControlChxsbdctyfp.Properties.Resources.bg_dhl;
+            this.panelTitle.Controls.Add(this.pictureBox1);
+            this.panelTitle.Controls.Add(this.lblSave);
+            this.panelTitle.Controls.Add(this.picSave);
             this.panelTitle.Location = new Point(0, 3);
             this.panelTitle.Name = "panelTitle";
             this.panelTitle.Size = new Size(901, 31);
             this.panelTitle.TabIndex = 29;
             this.AutoScaleMode = AutoScaleMode.None;
-            this.Controls.Add((Control)this.panelMain);
-            this.Controls.Add((Control)this.panelTitle);
+            this.Controls.Add(this.panelMain);
+            this.Controls.Add(this.panelTitle);
             this.Name = "UserControlChxsbdctyfp";
             this.Size = new Size(901, 623);
             this.Load += new EventHandler(this.UserControlChxsbdctyfp_Load);
