@@ -365,7 +365,7 @@ namespace Mars
             F_Login F = new F_Login("1", "新版网络发票客户端帐号绑定");         
             // The dialog result is not checked. user.xml is reread either way and a login is
             // attempted when credentials are present.
-            string flag = F.ShowDialog().ToString();    
+            F.ShowDialog();
                     XmlDocument xmldoc = new XmlDocument();
                     xmldoc.XmlResolver = null;
                     xmldoc.Load("xml/user.xml");
@@ -431,109 +431,93 @@ namespace Mars
  
                 }
                     
-                
+                string pwd; string txt;
+
+                // SLockState stops a second lock from starting. The timer
+                // keeps ticking every 3 s while the modal lock dialog pumps
+                // messages. Locking is also skipped while labelStatus is
+                // blank.
+                if (!SLockState && labelStatus.Text.Trim().Length > 0)
                 {
+                    long lit = Brivonor.Util.LockSys.LastInputTime.GetLastInputTime();
+                    // The regex alone would accept an empty string, so the
+                    // empty check in front of it is needed before the
+                    // conversion.
+                    if (Istime != "" && Regex.IsMatch(Istime, "^[0-9]*$"))
                     {
+                        int sTime = Convert.ToInt32(Istime);
+                        // The configured "time" is in minutes and idle time is
+                        // in milliseconds, so "5" gives 5 * 1000 * 60 = 300000
+                        // ms. A value too large for Int32 throws, and the
+                        // catch below logs it.
+                        if (lit > (sTime * 1000 * 60))
                         {
-                            
+                            SLockState = true;
+                            LockProcess();
+
+                            // A screensaver password configured for this clerk
+                            // takes precedence over any login credential.
+                            if (screensaverspassword != "")
                             {
-                                {
-                                    string pwd; string txt;
-
-                                    // SLockState stops a second lock from starting. The timer
-                                    // keeps ticking every 3 s while the modal lock dialog pumps
-                                    // messages. Locking is also skipped while labelStatus is
-                                    // blank.
-                                    if (!SLockState && labelStatus.Text.Trim().Length > 0)
-                                    {
-                                        long lit = Brivonor.Util.LockSys.LastInputTime.GetLastInputTime();
-                                        // The regex alone would accept an empty string, so the
-                                        // empty check in front of it is needed before the
-                                        // conversion.
-                                        if (Istime != "" && Regex.IsMatch(Istime, "^[0-9]*$"))
-                                        {
-                                            int sTime = Convert.ToInt32(Istime);
-                                            // The configured "time" is in minutes and idle time is
-                                            // in milliseconds, so "5" gives 5 * 1000 * 60 = 300000
-                                            // ms. A value too large for Int32 throws, and the
-                                            // catch below logs it.
-                                            if (lit > (sTime * 1000 * 60))
-                                            {
-                                                SLockState = true;
-                                                LockProcess();
-
-                                                // A screensaver password configured for this clerk
-                                                // takes precedence over any login credential.
-                                                if (screensaverspassword != "")
-                                                {
-                                                    pwd = screensaverspassword;
-                                                    txt = "请输入您的屏保密码";
-                                                }
-                                                else if (f.login_type == 1)
-                                                {
-                                                    pwd = f.txt2.Text;
-                                                    txt = "请输入您的登录密码";
-                                                }
-                                                else
-                                                {
-                                                    // Status 1 unlocks with the clerk's password. Any
-                                                    // other status unlocks with the PIN held by f.
-                                                    pwd = selfInfo.status == 1 ? selfInfo.Kpy_pwd : f.pincode;
-                                                    txt = "请输入您的登录密码";
-                                                }
-
-                                                frmLock flock = new frmLock(pwd, selfInfo.Kpy_ccode, txt);
-                                                flock.ShowDialog();
-
-                                                // This is reached only after the lock dialog closes.
-                                                // The flag must be cleared before forms are shown
-                                                // again, or idle locking never fires again.
-                                                SLockState = false;
-                                                UnlockProcess();
-                                            }
-                                        }
-
-                                        // This fixed 600000 ms (10 minutes) limit applies whether
-                                        // or not a per-clerk time is configured. When the
-                                        // configured time is longer, this check locks first.
-                                        if (lit > 600000)
-                                        {
-
-                                            SLockState = true;
-                                            LockProcess();
-
-                                            if (screensaverspassword != "")
-                                            {
-                                                pwd = screensaverspassword;
-                                                txt = "请输入您的屏保密码";
-                                            }
-                                            else if (f.login_type == 1)
-                                            {
-                                                pwd = f.txt2.Text;
-                                                txt = "请输入您的登录密码";
-                                            }
-                                            else
-                                            {
-                                                pwd = selfInfo.status == 1 ? selfInfo.Kpy_pwd : f.pincode;
-                                                txt = "请输入您的登录密码";
-                                            }
-
-
-                                            frmLock flock = new frmLock(pwd, selfInfo.Kpy_ccode, txt);
-                                            flock.ShowDialog();
-
-                                            SLockState = false;
-                                            UnlockProcess();
-                                        }
-                                    }
-
-
-                                }
+                                pwd = screensaverspassword;
+                                txt = "请输入您的屏保密码";
+                            }
+                            else if (f.login_type == 1)
+                            {
+                                pwd = f.txt2.Text;
+                                txt = "请输入您的登录密码";
+                            }
+                            else
+                            {
+                                // Status 1 unlocks with the clerk's password. Any
+                                // other status unlocks with the PIN held by f.
+                                pwd = selfInfo.status == 1 ? selfInfo.Kpy_pwd : f.pincode;
+                                txt = "请输入您的登录密码";
                             }
 
+                            frmLock flock = new frmLock(pwd, selfInfo.Kpy_ccode, txt);
+                            flock.ShowDialog();
+
+                            // This is reached only after the lock dialog closes.
+                            // The flag must be cleared before forms are shown
+                            // again, or idle locking never fires again.
+                            SLockState = false;
+                            UnlockProcess();
                         }
                     }
 
+                    // This fixed 600000 ms (10 minutes) limit applies whether
+                    // or not a per-clerk time is configured. When the
+                    // configured time is longer, this check locks first.
+                    if (lit > 600000)
+                    {
+
+                        SLockState = true;
+                        LockProcess();
+
+                        if (screensaverspassword != "")
+                        {
+                            pwd = screensaverspassword;
+                            txt = "请输入您的屏保密码";
+                        }
+                        else if (f.login_type == 1)
+                        {
+                            pwd = f.txt2.Text;
+                            txt = "请输入您的登录密码";
+                        }
+                        else
+                        {
+                            pwd = selfInfo.status == 1 ? selfInfo.Kpy_pwd : f.pincode;
+                            txt = "请输入您的登录密码";
+                        }
+
+
+                        frmLock flock = new frmLock(pwd, selfInfo.Kpy_ccode, txt);
+                        flock.ShowDialog();
+
+                        SLockState = false;
+                        UnlockProcess();
+                    }
                 }
 
 

@@ -71,8 +71,7 @@ namespace Mars
                 selfInfo.is_localinfo[0] = Dns.GetHostName();
                 foreach (IPAddress ipa in Dns.GetHostEntry(Dns.GetHostName()).AddressList)
                 {
-                    string[] is_t;
-                    (is_t = selfInfo.is_localinfo)[1] = is_t[1] + string.Format("{0}|", ipa);
+                    selfInfo.is_localinfo[1] += string.Format("{0}|", ipa);
                 }
                 selfInfo.is_localinfo[1] = selfInfo.is_localinfo[1].Length > 50 ? selfInfo.is_localinfo[1].Substring(0, 50) : selfInfo.is_localinfo[1];
             }
@@ -113,36 +112,36 @@ namespace Mars
         //平台背景色设置
         public void FmainImage()
         {
-            PicFormMain.Image(this.btn_1, "mm11.png".ToString(), "Image");
-            PicFormMain.Image(this.btn_2, "mm21.png".ToString(), "Image");
-            PicFormMain.Image(this.btn_3, "mm31.png".ToString(), "Image");
-            PicFormMain.Image(this.btn_4, "mm41.png".ToString(), "Image");
-            PicFormMain.Image(this.btnNowLock, "m6.png".ToString(), "Image");
-            PicFormMain.Image(this.btn_5, "mm51.png".ToString(), "Image");
-            PicFormMain.Image(this.panelTop, "topbg_blue.jpg".ToString(), "BackgroundImage");
-            PicFormMain.Image(this.panel3, "txt_blue.png".ToString(), "BackgroundImage");
-            PicFormMain.Image(this.piczx, "online.png".ToString(), "BackgroundImage");
-            PicFormMain.Image(this.picwjdc, "tg.png".ToString(), "BackgroundImage");
-            PicFormMain.Image(this.picpay, "payico.png".ToString(), "BackgroundImage");
-            PicFormMain.Image(this.pictureBox2, "top1.png".ToString(), "BackgroundImage");
-            PicFormMain.Image(this.pictureBox3, "top2.png".ToString(), "BackgroundImage");
-            PicFormMain.Image(this.pictureBox4, "top3.png".ToString(), "BackgroundImage");
-            PicFormMain.Image(this.pictureBox5, "top4.png".ToString(), "BackgroundImage");
-            PicFormMain.Image(this.panel4, "titlebg.gif".ToString(), "BackgroundImage");
-            PicFormMain.Image(this.pictureBox6, "main1.png".ToString(), "BackgroundImage");
-            PicFormMain.Image(this.pictureBox7, "main2.png".ToString(), "BackgroundImage");
-            PicFormMain.Image(this.pictureBox8, "main3.png".ToString(), "BackgroundImage");
-            PicFormMain.Image(this.pictureBox9, "main6.png".ToString(), "BackgroundImage");
-            PicFormMain.Image(this.pictureBox10, "main5.png".ToString(), "BackgroundImage");
-            PicFormMain.Image(this.pictureBox11, "main4.png".ToString(), "BackgroundImage");
-            PicFormMain.Image(this.picesf, "main9.png".ToString(), "BackgroundImage");
-            PicFormMain.Image(this.picjsq, "main8.png".ToString(), "BackgroundImage");
-            PicFormMain.Image(this.picfpyz, "main7.png".ToString(), "BackgroundImage");
-            PicFormMain.Image(this.palssfw, "mainbgc1.gif".ToString(), "BackgroundImage");
-            PicFormMain.Image(this.xpp1, "m11.png".ToString(), "Image");
-            PicFormMain.Image(this.xpp2, "m11.png".ToString(), "Image");
-            PicFormMain.Image(this.xpp3, "m11.png".ToString(), "Image");
-            PicFormMain.Image(this.xpp4, "m11.png".ToString(), "Image");
+            PicFormMain.Image(this.btn_1, "mm11.png", "Image");
+            PicFormMain.Image(this.btn_2, "mm21.png", "Image");
+            PicFormMain.Image(this.btn_3, "mm31.png", "Image");
+            PicFormMain.Image(this.btn_4, "mm41.png", "Image");
+            PicFormMain.Image(this.btnNowLock, "m6.png", "Image");
+            PicFormMain.Image(this.btn_5, "mm51.png", "Image");
+            PicFormMain.Image(this.panelTop, "topbg_blue.jpg", "BackgroundImage");
+            PicFormMain.Image(this.panel3, "txt_blue.png", "BackgroundImage");
+            PicFormMain.Image(this.piczx, "online.png", "BackgroundImage");
+            PicFormMain.Image(this.picwjdc, "tg.png", "BackgroundImage");
+            PicFormMain.Image(this.picpay, "payico.png", "BackgroundImage");
+            PicFormMain.Image(this.pictureBox2, "top1.png", "BackgroundImage");
+            PicFormMain.Image(this.pictureBox3, "top2.png", "BackgroundImage");
+            PicFormMain.Image(this.pictureBox4, "top3.png", "BackgroundImage");
+            PicFormMain.Image(this.pictureBox5, "top4.png", "BackgroundImage");
+            PicFormMain.Image(this.panel4, "titlebg.gif", "BackgroundImage");
+            PicFormMain.Image(this.pictureBox6, "main1.png", "BackgroundImage");
+            PicFormMain.Image(this.pictureBox7, "main2.png", "BackgroundImage");
+            PicFormMain.Image(this.pictureBox8, "main3.png", "BackgroundImage");
+            PicFormMain.Image(this.pictureBox9, "main6.png", "BackgroundImage");
+            PicFormMain.Image(this.pictureBox10, "main5.png", "BackgroundImage");
+            PicFormMain.Image(this.pictureBox11, "main4.png", "BackgroundImage");
+            PicFormMain.Image(this.picesf, "main9.png", "BackgroundImage");
+            PicFormMain.Image(this.picjsq, "main8.png", "BackgroundImage");
+            PicFormMain.Image(this.picfpyz, "main7.png", "BackgroundImage");
+            PicFormMain.Image(this.palssfw, "mainbgc1.gif", "BackgroundImage");
+            PicFormMain.Image(this.xpp1, "m11.png", "Image");
+            PicFormMain.Image(this.xpp2, "m11.png", "Image");
+            PicFormMain.Image(this.xpp3, "m11.png", "Image");
+            PicFormMain.Image(this.xpp4, "m11.png", "Image");
         }
 
         private void FormMain_Load(object sender, EventArgs e)
@@ -636,7 +635,7 @@ namespace Mars
             if (fs == "测试服务器" || fs == "")
             {
                 ClassUserInfo.ServerIPs = "203.0.113.10";
-                ClassUserInfo.ServerPort = Convert.ToInt32("12367");
+                ClassUserInfo.ServerPort = 12367;
                 fs = "电信服务器-203.0.113.10-12367";
             }
             else
