@@ -53,19 +53,19 @@ namespace Brivonor.Bussiness.BussPackage
             try
             {
                 Thread.Sleep(1);
-                string str = "";
-                string issue = "";
+                string ls_data = "";
+                string ls_findtime = "";
                 long count = 0L;
-                string str9 = null;
-                if (((this.selfInfo.status == 2) && this.selfInfo.sysVar.TryGetValue("CacheInvoiceOnlineUploadInterval", out str9)) || ((this.selfInfo.status == 3) && this.selfInfo.sysVar.TryGetValue("CacheInvliceOfflineUploadInterval", out str9)))
+                string ls_interval = null;
+                if (((this.selfInfo.status == 2) && this.selfInfo.sysVar.TryGetValue("CacheInvoiceOnlineUploadInterval", out ls_interval)) || ((this.selfInfo.status == 3) && this.selfInfo.sysVar.TryGetValue("CacheInvliceOfflineUploadInterval", out ls_interval)))
                 {
-                    ii_internal = Convert.ToInt32(str9) * 0x3e8;
+                    ii_internal = Convert.ToInt32(ls_interval) * 0x3e8;
                 }
                 while (!ib_stop)
                 {
                     try
                     {
-                        this.UploadCachedInvoice(ref count, ref str, ref issue);
+                        this.UploadCachedInvoice(ref count, ref ls_data, ref ls_findtime);
                     }
                     catch (Exception exception)
                     {
@@ -74,25 +74,25 @@ namespace Brivonor.Bussiness.BussPackage
                     Thread.Sleep(ii_internal);
                 }
             }
-            catch (Exception exception2)
+            catch (Exception ex)
             {
-                _log.Error("缓存线程异常：" + exception2);
+                _log.Error("缓存线程异常：" + ex);
             }
         }
 
-        private void UploadCachedInvoice(ref long count, ref string str, ref string issue)
+        private void UploadCachedInvoice(ref long count, ref string ls_data, ref string ls_findtime)
         {
-            string str4 = null;
+            string ls_errmsg = null;
             string bStrInfo = null;
             int index = 0;
-            string str8 = null;
-            Brivonor.Entity.BussStruct _struct3;
+            string ls_fph = null;
+            Brivonor.Entity.BussStruct bs_hzfpxx;
             if (count < 1L)
             {
-                str4 = CaUtility.Base_GetCAData(1, ref count, ref str, ref issue);
-                if (str4 != "")
+                ls_errmsg = CaUtility.Base_GetCAData((uint)CAStruct.ACTION_TYPE.GET_FPSL, ref count, ref ls_data, ref ls_findtime);
+                if (ls_errmsg != "")
                 {
-                    MessageBox.Show("CA KEY上的信息读取失败：" + BussSend.GetErrorMsgTxt(str4) + this.is_casrvinfo);
+                    MessageBox.Show("CA KEY上的信息读取失败：" + BussSend.GetErrorMsgTxt(ls_errmsg) + this.is_casrvinfo);
                     return;
                 }
             }
@@ -100,76 +100,74 @@ namespace Brivonor.Bussiness.BussPackage
             {
                 return;
             }
-            str4 = CaUtility.Base_GetCAData(4, ref count, ref str, ref issue);
-            if (str4 != "")
+            ls_errmsg = CaUtility.Base_GetCAData((uint)CAStruct.ACTION_TYPE.GET_FPDATA, ref count, ref ls_data, ref ls_findtime);
+            if (ls_errmsg != "")
             {
-                MessageBox.Show("CA KEY上的信息读取失败：" + BussSend.GetErrorMsgTxt(str4) + this.is_casrvinfo);
+                MessageBox.Show("CA KEY上的信息读取失败：" + BussSend.GetErrorMsgTxt(ls_errmsg) + this.is_casrvinfo);
                 return;
             }
-            Brivonor.Entity.BussStruct _struct = CaUtility.FindFPDATA_IN_CA(4, issue);
-            if (_struct.retmsg != "ok")
+            Brivonor.Entity.BussStruct bs_fpxx = CaUtility.FindFPDATA_IN_CA((uint)CAStruct.ACTION_TYPE.GET_FPDATA, ls_findtime);
+            if (bs_fpxx.retmsg != "ok")
             {
-                if (BussSend.GetErrorMsgTxt(_struct.retmsg).Substring(0, "[10020]".Length) != "[10020]")
+                if (BussSend.GetErrorMsgTxt(bs_fpxx.retmsg).Substring(0, CaUtility.cs_InvoiceNotFound.Length) != CaUtility.cs_InvoiceNotFound)
                 {
-                    MessageBox.Show("CA KEY上的信息读取失败：" + BussSend.GetErrorMsgTxt(_struct.retmsg) + this.is_casrvinfo);
+                    MessageBox.Show("CA KEY上的信息读取失败：" + BussSend.GetErrorMsgTxt(bs_fpxx.retmsg) + this.is_casrvinfo);
                 }
                 return;
             }
-            string str11 = _struct.bussid;
-            string sysVersion = ClassUserInfo.Sys_Version;
-            Brivonor.Entity.BussStruct _struct2 = this.bsend.SendMsgToServerDirect(_struct.CaFpxx.Data + "casign:" + _struct.CaFpxx.SignData + _struct.CaFpxx.Zsxlh + "\r\n|EOF|", str11, sysVersion);
-            if ((_struct2.retmsg == "err" + Brivonor.Entity.BussStruct.sep_col + "服务器连接失败！") || (_struct2.retmsg == "err" + Brivonor.Entity.BussStruct.sep_col + "未收到服务器返回信息！|EOF|"))
+            Brivonor.Entity.BussStruct bc = this.bsend.SendMsgToServerDirect(bs_fpxx.CaFpxx.Data + "casign:" + bs_fpxx.CaFpxx.SignData + bs_fpxx.CaFpxx.Zsxlh + "\r\n|EOF|", bs_fpxx.bussid, ClassUserInfo.Sys_Version);
+            if ((bc.retmsg == "err" + Brivonor.Entity.BussStruct.sep_col + "服务器连接失败！") || (bc.retmsg == "err" + Brivonor.Entity.BussStruct.sep_col + "未收到服务器返回信息！|EOF|"))
             {
                 return;
             }
-            if (_struct2.retmsg == "ok")
+            if (bc.retmsg == "ok")
             {
-                str8 = _struct2.data[_struct2.data.Length - 1][1];
-                str4 = CaUtility.Base_ModifyInvoice(2, str8.Substring(0, 0x2c), str8.Substring(0x2c));
-                if (str4 != "")
+                ls_fph = bc.data[bc.data.Length - 1][1];
+                ls_errmsg = CaUtility.Base_ModifyInvoice(2, ls_fph.Substring(0, 0x2c), ls_fph.Substring(0x2c));
+                if (ls_errmsg != "")
                 {
-                    MessageBox.Show("更新CA KEY上的发票状态失败：" + BussSend.GetErrorMsgTxt(str4) + this.is_casrvinfo);
+                    MessageBox.Show("更新CA KEY上的发票状态失败：" + BussSend.GetErrorMsgTxt(ls_errmsg) + this.is_casrvinfo);
                     return;
                 }
-                string str13 = str8.Substring(0x1d, 1);
-                if (str13 == "0")
+                string ls_fp_lx = ls_fph.Substring(0x1d, 1);
+                if (ls_fp_lx == "0")
                 {
-                    CaUtility.Hckp_had_hczs[_struct.data[1][3]]--;
+                    CaUtility.Hckp_had_hczs[bs_fpxx.data[1][3]]--;
                 }
-                else if (str13 == "1")
+                else if (ls_fp_lx == "1")
                 {
-                    bool flag;
-                    decimal num4;
-                    flag = false;
-                    _struct3 = CaUtility.FindFPDATA_IN_CA(1, CaUtility.FPNoJoin(_struct.data[1][1], _struct.data[1][2], "2"));
-                    if (_struct3.retmsg != "ok")
+                    bool lb_notfound;
+                    decimal ldc_hkje;
+                    lb_notfound = false;
+                    bs_hzfpxx = CaUtility.FindFPDATA_IN_CA((uint)CAStruct.ACTION_TYPE.GET_FPKCD, CaUtility.FPNoJoin(bs_fpxx.data[1][1], bs_fpxx.data[1][2], "2"));
+                    if (bs_hzfpxx.retmsg != "ok")
                     {
-                        bStrInfo = BussSend.GetErrorMsgTxt(_struct3.retmsg);
-                        flag = ((bStrInfo.Length > "[10020]".Length) && (bStrInfo.Substring(0, "[10020]".Length) == "[10020]")) && true;
-                        if (!flag)
+                        bStrInfo = BussSend.GetErrorMsgTxt(bs_hzfpxx.retmsg);
+                        lb_notfound = ((bStrInfo.Length > CaUtility.cs_InvoiceNotFound.Length) && (bStrInfo.Substring(0, CaUtility.cs_InvoiceNotFound.Length) == CaUtility.cs_InvoiceNotFound));
+                        if (!lb_notfound)
                         {
-                            MessageBox.Show("读取CA KEY中的发票数据失败：" + BussSend.GetErrorMsgTxt(_struct3.retmsg) + this.is_casrvinfo);
+                            MessageBox.Show("读取CA KEY中的发票数据失败：" + BussSend.GetErrorMsgTxt(bs_hzfpxx.retmsg) + this.is_casrvinfo);
                             return;
                         }
                     }
-                    if (!flag && (_struct3.CaFpxx.Fp_Upload_Flag == "N"))
+                    if (!lb_notfound && (bs_hzfpxx.CaFpxx.Fp_Upload_Flag == "N"))
                     {
-                        num4 = Convert.ToDecimal(_struct.data[1][0x11]);
+                        ldc_hkje = Convert.ToDecimal(bs_fpxx.data[1][0x11]);
                     }
                     else
                     {
-                        num4 = Convert.ToDecimal(_struct.data[1][0x11]);
+                        ldc_hkje = Convert.ToDecimal(bs_fpxx.data[1][0x11]);
                     }
-                    CaUtility.Hckp_had_hcje[_struct.data[1][3]] -= num4;
-                    CaUtility.Hckp_had_hczs[_struct.data[1][3]]--;
+                    CaUtility.Hckp_had_hcje[bs_fpxx.data[1][3]] -= ldc_hkje;
+                    CaUtility.Hckp_had_hczs[bs_fpxx.data[1][3]]--;
                 }
-                if (((str13 == "0") || (str13 == "1")) || (str13 == "2"))
+                if (((ls_fp_lx == "0") || (ls_fp_lx == "1")) || (ls_fp_lx == "2"))
                 {
-                    index = _struct2.Init_retmsg.IndexOf("as_fph:");
-                    str4 = CaUtility.Base_UpdateAuthData(Convert.ToUInt32("61751"), _struct2.Init_retmsg.Substring(0, index), _struct2.Init_casign);
-                    if (str4 != "")
+                    index = bc.Init_retmsg.IndexOf("as_fph:");
+                    ls_errmsg = CaUtility.Base_UpdateAuthData(Convert.ToUInt32("61751"), bc.Init_retmsg.Substring(0, index), bc.Init_casign);
+                    if (ls_errmsg != "")
                     {
-                        MessageBox.Show("更新CA KEY上的权限文件失败：" + BussSend.GetErrorMsgTxt(str4) + this.is_casrvinfo);
+                        MessageBox.Show("更新CA KEY上的权限文件失败：" + BussSend.GetErrorMsgTxt(ls_errmsg) + this.is_casrvinfo);
                         return;
                     }
                 }
@@ -177,7 +175,7 @@ namespace Brivonor.Bussiness.BussPackage
             }
             else
             {
-                MessageBox.Show("发票自动上传失败：\r\n\r\n" + BussSend.GetErrorMsgTxt(_struct2.retmsg) + this.is_bstsrvinfo);
+                MessageBox.Show("发票自动上传失败：\r\n\r\n" + BussSend.GetErrorMsgTxt(bc.retmsg) + this.is_bstsrvinfo);
             }
         }
     }
