@@ -14,6 +14,7 @@ using Brivonor.Entity.Model.Wlfp;
 using Brivonor.Bussiness.CA;
 using Brivonor.Bussiness.BussPackage;
 using Brivonor.Bussiness;
+using Brivonor.Util;
 
 namespace Mars.BusiForms
 {
@@ -160,7 +161,7 @@ namespace Mars.BusiForms
 							BussSend BussSend = new BussSend(ref selfInfo);
 							// datacol lists the parameter names and data pairs each name with its
 							// value. Keep the two arrays listing the same names.
-							BussStruct bsque = new BussStruct() { bussid = "90239", datacol = new string[][] { new string[] { "as_userid" }, new string[] { "as_fpdm" }, new string[] { "as_fphm" }, new string[] { "as_getinfo" } } };
+							BussStruct bsque = new BussStruct() { bussid = BussID.find_fp, datacol = new string[][] { new string[] { "as_userid" }, new string[] { "as_fpdm" }, new string[] { "as_fphm" }, new string[] { "as_getinfo" } } };
 
 							bsque.data = new string[][] { new string[] { "as_userid", selfInfo.Kpy_ccode }, new string[] { "as_fpdm", cboKpdm.Text.Trim() }, new string[] { "as_fphm", cboKphm.Text.Trim() }, new string[] { "as_getinfo", "1" } };
 

@@ -10,6 +10,7 @@ using System;
 using Brivonor.Entity;
 using Brivonor.Bussiness.BussPackage;
 using Brivonor.Bussiness.CA;
+using Brivonor.Util;
 
 namespace Mars.BusiForms
 {
@@ -144,7 +145,7 @@ namespace Mars.BusiForms
                             // value in the same order.
                             Brivonor.Entity.BussStruct bussStruct1 = new Brivonor.Entity.BussStruct()
                             {
-                                bussid = "90239",
+                                bussid = BussID.find_fp,
                                 datacol = new string[][]{
                                     new string[] { "as_userid" },
                                     new string[] { "as_fpdm" },

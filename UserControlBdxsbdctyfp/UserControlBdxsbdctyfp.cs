@@ -177,7 +177,7 @@ namespace Mars.BusiForms
                             // user info.
                             BussSend bsend = new BussSend(ref selfInfo);
                             BussStruct bbs = new BussStruct();
-                            bbs.bussid = "90239";
+                            bbs.bussid = BussID.find_fp;
                             bbs.datacol = new string[][] { 
                                    new string[]{"as_userid"}
                                    ,new string[]{"as_fpdm"}

@@ -18,6 +18,7 @@ using Brivonor.Bussiness.CA;
 using Brivonor.Entity.Model.Wlfp;
 using log4net;
 using System.Collections.Generic;
+using Brivonor.Util;
 #endregion
 namespace Mars.BusiForms
 {
@@ -896,7 +897,7 @@ namespace Mars.BusiForms
 
                             // datacol lists the parameter names. data pairs each name with its
                             // value in the same order.
-                            BussStruct bs = new BussStruct() { bussid = "90239", datacol = new string[][] { new String[]{ "as_userid"}, new string[]{"as_fpdm"},new string[]{"as_fphm"},new string[]{"as_getinfo"}} };
+                            BussStruct bs = new BussStruct() { bussid = BussID.find_fp, datacol = new string[][] { new String[]{ "as_userid"}, new string[]{"as_fpdm"},new string[]{"as_fphm"},new string[]{"as_getinfo"}} };
 
                             bs.data = new string[][] { new String[] { "as_userid", selfInfo.Kpy_ccode }, new string[] { "as_fpdm", this.cboKpdm.Text.Trim() }, new string[] { "as_fphm", this.cboKphm.Text.Trim() }, new string[] { "as_getinfo", "1" } };
                             BussStruct r1 = s.MsgSend(ClassUserInfo.ServerIP, ClassUserInfo.ServerPort, selfInfo.Nsr_sxh, "正在服务器上查找，请稍后……", ref bs);

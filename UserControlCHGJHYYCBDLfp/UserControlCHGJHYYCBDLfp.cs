@@ -303,7 +303,7 @@ namespace Mars.BusiForms
                                 // original invoice.
                                 GetCHFPXX();
                                 BussSend imsg = new BussSend(ref selfInfo);
-                                BussStruct bs = new BussStruct { bussid = "11634" };
+                                BussStruct bs = new BussStruct { bussid = BussID.save_zhty };
                                 // datacol names the columns of each block. Each value row below
                                 // lists its values in the same order, so adding or moving a column
                                 // needs the same change in the matching value row.

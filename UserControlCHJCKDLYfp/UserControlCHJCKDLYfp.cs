@@ -189,7 +189,7 @@ namespace Mars.BusiForms
                                 GetCHFPXX(); //获取最新的发票信息
                                 BussSend bsend = new BussSend(ref this.selfInfo);
                                 BussStruct bs = new BussStruct();
-                                bs.bussid = "11634";
+                                bs.bussid = BussID.save_zhty;
 
                                 bs.datacol = new string[][]
                                 {

@@ -209,7 +209,7 @@ namespace Mars.BusiForms
 
                                         BussSend myBussSend = new BussSend(ref selfInfo);
                                         BussStruct myBussStruct = new BussStruct();
-                                        myBussStruct.bussid = "11633";
+                                        myBussStruct.bussid = BussID.save;
                                         myBussStruct.datacol = new string[3][];
                                         myBussStruct.datacol[0] = new string[] { "as_userid" };
                                         myBussStruct.datacol[1] = new string[] { "as_fpxx", "fpdm", "fphm", "fpzlbm", "swjgdm", "swjgmc", "nsrbm", "fpzt", "fkfmc", "fkfzjlx", "fkfzjhm", "zbrbz", "skfmc", "skfzjlx", "skfzjhm", "skflxdh", "fbrbz", "hjje", "hjdx", "sl", "se", "wspzh", "bz", "kpr", "bcrq", "kprq", "drcs", "userid", "username", "mjlx", "extprop1", "extprop2", "extprop3", "extprop4", "extprop5", "sbm", "cdeje" };

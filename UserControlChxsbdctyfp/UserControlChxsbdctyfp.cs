@@ -219,7 +219,7 @@ namespace Mars.BusiForms
                 {
                     BussSend bussSend = new BussSend(ref this.selfInfo);
                     BussStruct pkg_req = new BussStruct();
-                    pkg_req.bussid = "11633";
+                    pkg_req.bussid = BussID.save;
                     // The first entry of each array names the group. The rows in data must match
                     // these columns in order and count: 37 for as_fpxx and 20 for as_fpmx.
                     pkg_req.datacol = new string[3][] {

@@ -12,6 +12,7 @@ using Brivonor.Bussiness.CA;
 using Brivonor.Bussiness.Business;
 using Mars.Business.BIZ;
 using Mars.Business.Model;
+using Brivonor.Util;
 
 namespace Mars.BusiForms
 {
@@ -282,7 +283,7 @@ namespace Mars.BusiForms
 
                     BussSend bussSend = new BussSend(ref this.selfInfo);
                     BussStruct sp = new BussStruct();
-                    sp.bussid = "65501";
+                    sp.bussid = BussID.hdff;
                     sp.datacol = new string[][]{
                         new string[]{"as_nsrbm"},
                         new string[]{"as_id"},
@@ -330,7 +331,7 @@ namespace Mars.BusiForms
                         sp = null;
                         rp = null;
                         sp = new BussStruct();
-                        sp.bussid = "41161";
+                        sp.bussid = BussID.get_fplgqk;
                         // Status 3 reads the authorisation data from the CA. Any other status asks
                         // the server, with "%" for both invoice type and invoice code.
                         if (selfInfo.status == 3)
@@ -366,7 +367,7 @@ namespace Mars.BusiForms
                         // CA key.
                         if (selfInfo.status == 2)
                         {
-                            String str = CaUtility.Base_UpdateAuthData(Convert.ToUInt32("41161"), rp.Init_retmsg, rp.Init_casign);
+                            String str = CaUtility.Base_UpdateAuthData(Convert.ToUInt32(BussID.get_fplgqk), rp.Init_retmsg, rp.Init_casign);
                             if (str != "")
                             {
                                 MessageBox.Show("更新CA KEY上的权限信息失败：" + str);
@@ -469,7 +470,7 @@ namespace Mars.BusiForms
 
                     BussSend bussSend = new BussSend(ref this.selfInfo);
                     BussStruct sp = new BussStruct();
-                    sp.bussid = "65501";
+                    sp.bussid = BussID.hdff;
                     sp.datacol = new string[][]{
                         new string[]{"as_nsrbm"},
                         new string[]{"as_id"},
@@ -513,7 +514,7 @@ namespace Mars.BusiForms
                         sp = null;
                         rp = null;
                         sp = new BussStruct();
-                        sp.bussid = "41161";
+                        sp.bussid = BussID.get_fplgqk;
                         if (selfInfo.status == 3)
                         {
                             rp = CaUtility.GetAuthFileDataFromCA(sp.bussid);
@@ -542,7 +543,7 @@ namespace Mars.BusiForms
                         }
                         if (selfInfo.status == 2)
                         {
-                            String str = CaUtility.Base_UpdateAuthData(Convert.ToUInt32("41161"), rp.Init_retmsg, rp.Init_casign);
+                            String str = CaUtility.Base_UpdateAuthData(Convert.ToUInt32(BussID.get_fplgqk), rp.Init_retmsg, rp.Init_casign);
                             if (str != "")
                             {
                                 MessageBox.Show("更新CA KEY上的权限信息失败：" + str);
@@ -751,7 +752,7 @@ namespace Mars.BusiForms
                 //获取号段数据
                 BussSend sender = new BussSend(ref this.selfInfo);
                 BussStruct sp = new BussStruct();
-                sp.bussid = "43301";
+                sp.bussid = BussID.loadhd;
                 sp.datacol = new string[1][];
                 sp.datacol[0] = new string[] { "as_nsrbm" };
                 sp.data = new string[1][];

@@ -1,5 +1,6 @@
 using System.Data;
 using Brivonor.Bussiness.Controls;
+using Brivonor.Util;
 
 namespace Mars.BusiForms
 {
@@ -9,7 +10,7 @@ namespace Mars.BusiForms
     public class UserControlCdebs : UserControlQuota
     {
         public UserControlCdebs(ClassUserInfo f, string ccode, string cname)
-            : base(f, ccode, cname, "60889", "超定额补税金额：", "as_cdeje")
+            : base(f, ccode, cname, BussID.nsr_cdebssq, "超定额补税金额：", "as_cdeje")
         {
         }
 

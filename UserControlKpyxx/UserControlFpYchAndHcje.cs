@@ -1,5 +1,6 @@
 using System.Data;
 using Brivonor.Bussiness.Controls;
+using Brivonor.Util;
 
 namespace Mars.BusiForms
 {
@@ -9,7 +10,7 @@ namespace Mars.BusiForms
     public class UserControlFpYchAndHcje : UserControlQuota
     {
         public UserControlFpYchAndHcje(ClassUserInfo f, string ccode, string cname)
-            : base(f, ccode, cname, "73301", "当月可冲红金额：", "as_hcfsje", "缓存金额：", "as_cdebsje")
+            : base(f, ccode, cname, BussID.hcqx_add, "当月可冲红金额：", "as_hcfsje", "缓存金额：", "as_cdebsje")
         {
         }
 

@@ -1,5 +1,6 @@
 using System.Data;
 using Brivonor.Bussiness.Controls;
+using Brivonor.Util;
 
 namespace Mars.BusiForms
 {
@@ -9,7 +10,7 @@ namespace Mars.BusiForms
     public class UserControlFpYxkje : UserControlQuota
     {
         public UserControlFpYxkje(ClassUserInfo f, string ccode, string cname)
-            : base(f, ccode, cname, "73301", "当月可开金额：", "as_hcje")
+            : base(f, ccode, cname, BussID.hcqx_add, "当月可开金额：", "as_hcje")
         {
         }
 

@@ -210,7 +210,7 @@ namespace Mars.BusiForms
                 BussStruct sendBuss = new BussStruct();
                 //下传服务器数据
 
-                sendBuss.bussid = "94501";//新增开票员
+                sendBuss.bussid = BussID.kpyxx_insert;//新增开票员
                 sendBuss.datacol = new[]
                                      {
                                          new[] {"as_ccode"}, new[] {"as_sxh"}, new[] {"as_pwd"},new[] {"as_cname"},
@@ -379,7 +379,7 @@ namespace Mars.BusiForms
                 BussStruct sendBuss = new BussStruct();
                 //下传服务器数据
 
-                sendBuss.bussid = "54844";//修改开票员信息
+                sendBuss.bussid = BussID.kpyxx_update;//修改开票员信息
                 sendBuss.datacol = new[]
                                      {
                                          new[] { "as_ccode" }, new[] { "as_sxh" }, new[] { "as_pwd" },new[] { "as_cname" },
@@ -529,7 +529,7 @@ namespace Mars.BusiForms
                 BussStruct sendBuss = new BussStruct();
                 //下传服务器数据
 
-                sendBuss.bussid = "48157";//更新开票员状态
+                sendBuss.bussid = BussID.kpyxx_flagbyccode;//更新开票员状态
                 sendBuss.datacol = new[] { new[] { "as_ccode" }, new[] { "as_cflag" } };
                 sendBuss.data = new[] { new[] { "as_ccode", as_ccode }, new[] { "as_cflag", as_cflag } };
 
@@ -981,7 +981,7 @@ namespace Mars.BusiForms
             {
                 BussSend busssend = new BussSend(ref selfInfo);
                 BussStruct sendBuss = new BussStruct();
-                sendBuss.bussid = "18425";//查询开票员信息（初始同步）
+                sendBuss.bussid = BussID.kpyxx_select;//查询开票员信息（初始同步）
                 sendBuss.datacol = new[]
                                      {
                                          new[] { "as_ccode"}
@@ -1024,7 +1024,7 @@ namespace Mars.BusiForms
             {
                 BussSend busssend = new BussSend(ref selfInfo);
                 BussStruct sendBuss = new BussStruct();
-                sendBuss.bussid = "72201";//查开票员上次开具发票缓存信息
+                sendBuss.bussid = BussID.hcqx_loadkprhcqx;//查开票员上次开具发票缓存信息
                 sendBuss.datacol = new[]
                                      {
                                          new[] { "as_nsrbm"}

@@ -272,7 +272,7 @@ namespace Mars.BusiForms
                                 BussSend send = new BussSend(ref selfInfo);
                                 BussStruct bs = new BussStruct();
                                 {
-                                    bs.bussid = "76129";
+                                    bs.bussid = BussID.fpzf;
                                     // Each datacol entry names the key that the matching data row
                                     // starts with. Keep both lists in the same order.
                                     bs.datacol = new string[][]{
@@ -472,7 +472,7 @@ namespace Mars.BusiForms
                                 {
                                     // The range void uses a different message, with start (fpqh)
                                     // and end (fpzh) numbers instead of a number and status.
-                                    bs.bussid = "72109";
+                                    bs.bussid = BussID.fpzf_range;
                                     bs.datacol = new string[][]{
                                         new string[]{"as_userid"},
                                         new string[]{"as_fpdm"},
@@ -537,7 +537,7 @@ namespace Mars.BusiForms
                                 {
                                     // A single blank void reuses the normal void message. Its
                                     // status comes from the record built by Bind_zhty_kbfpxx.
-                                    bs.bussid = "76129";
+                                    bs.bussid = BussID.fpzf;
                                     bs.datacol = new string[][]{
                                         new string[]{"as_userid"},
                                         new string[]{"as_fpdm"},

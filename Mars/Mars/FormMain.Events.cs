@@ -335,7 +335,7 @@ namespace Mars
                         {
                             BussSend ibs_06Send = new BussSend(selfInfo);
                             BussStruct bsStruct = new BussStruct();
-                            bsStruct.bussid = "55103";
+                            bsStruct.bussid = BussID.logon;
                             string[][] datacol =
                                {new string[]{"as_userid"},
                                 new string[]{ "as_pwd"}

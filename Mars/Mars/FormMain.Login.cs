@@ -46,7 +46,7 @@ namespace Mars
                 BussStruct bs = new BussStruct();
                 clear_sys();
                 selfInfo.iw_waiting.SetShowText("正在获取纳税人信息，请稍后……");
-                bs.bussid = "55103";
+                bs.bussid = BussID.logon;
 
                 BussStruct result;
                 string ret;
@@ -67,7 +67,7 @@ namespace Mars
                     //如果登录不成功，而且状态为内网卡
                     if (result.retmsg.IndexOf("用户名或密码错") > 0 && selfInfo.status == (int)加密卡类型.CA)
                     {
-                        bs.bussid = "87223";
+                        bs.bussid = BussID.get_kpyzh;
 
                         bs.datacol = new string[][] { new string[] { "as_userid" } };
                         bs.data = new string[][] { new string[] { "as_userid", selfInfo.Kpy_ccode } };
@@ -205,7 +205,7 @@ namespace Mars
                 selfInfo.iw_waiting.SetShowText("正在获取发票种类、发票代码信息，请稍后……");
 
                 bs = new BussStruct();
-                bs.bussid = "57149";
+                bs.bussid = BussID.get_fpzldm;
 
                 if (selfInfo.status == (int)加密卡类型.脱机CA)
                     result = Brivonor.Bussiness.CA.CaUtility.GetAuthFileDataFromCA(bs.bussid);
@@ -253,7 +253,7 @@ namespace Mars
                 selfInfo.iw_waiting.SetShowText("正在获取发票领购相关信息，请稍后……");
 
                 bs = new BussStruct();
-                bs.bussid = "41161";
+                bs.bussid = BussID.get_fplgqk;
 
                 if (selfInfo.status == (int)加密卡类型.脱机CA)
                     result = Brivonor.Bussiness.CA.CaUtility.GetAuthFileDataFromCA(bs.bussid);
@@ -310,7 +310,7 @@ namespace Mars
                 selfInfo.iw_waiting.SetShowText("正在获取纳税人缓存权限设置信息，请稍后……");
 
                 bs = new BussStruct();
-                bs.bussid = "51413";
+                bs.bussid = BussID.get_hcqx;
 
                 if (selfInfo.status == (int)加密卡类型.脱机CA)
                     result = Brivonor.Bussiness.CA.CaUtility.GetAuthFileDataFromCA(bs.bussid);
@@ -356,7 +356,7 @@ namespace Mars
                 selfInfo.iw_waiting.SetShowText("正在获取获取纳税人品目信息，请稍后……");
 
                 bs = new BussStruct();
-                bs.bussid = "87037";
+                bs.bussid = BussID.get_pmxx;
 
                 if (selfInfo.status == (int)加密卡类型.脱机CA)
                     result = Brivonor.Bussiness.CA.CaUtility.GetAuthFileDataFromCA(bs.bussid);
@@ -403,7 +403,7 @@ namespace Mars
                 selfInfo.iw_waiting.SetShowText("正在获取开票员权限信息，请稍后……");
 
                 bs = new BussStruct();
-                bs.bussid = "61751";
+                bs.bussid = BussID.get_dykpqx;
 
                 if (selfInfo.status == (int)加密卡类型.脱机CA)
                     result = Brivonor.Bussiness.CA.CaUtility.GetAuthFileDataFromCA(bs.bussid);
@@ -441,7 +441,7 @@ namespace Mars
                 selfInfo.iw_waiting.SetShowText("正在获取系统变量列表，请稍后……");
 
                 bs = new BussStruct();
-                bs.bussid = "72161";
+                bs.bussid = BussID.get_xtblxx;
                 if (selfInfo.status == (int)加密卡类型.脱机CA)
                 {
                     result = Brivonor.Bussiness.CA.CaUtility.GetAuthFileDataFromCA(bs.bussid);

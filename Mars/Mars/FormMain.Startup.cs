@@ -726,7 +726,7 @@ namespace Mars
                 // loop.
                 do
                 {
-                    Msg = CaUtility.Base_GetAuthData(Convert.ToUInt32("87223"), ref str);
+                    Msg = CaUtility.Base_GetAuthData(Convert.ToUInt32(BussID.get_kpyzh), ref str);
                     if (Msg != "")
                     {
                         // Msg is assumed to be at least seven characters long. A shorter non-empty
@@ -810,7 +810,7 @@ namespace Mars
                     return;
                 }
                 string str = "";
-                Msg = CaUtility.Base_GetAuthData(Convert.ToUInt32("87223"), ref str);
+                Msg = CaUtility.Base_GetAuthData(Convert.ToUInt32(BussID.get_kpyzh), ref str);
 
                 if (Msg != "")
                 {

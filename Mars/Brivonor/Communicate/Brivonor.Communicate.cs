@@ -5,6 +5,7 @@ using System.IO;
 using System.Net.Sockets;
 using System.Net;
 using Brivonor.Bussiness.Business;
+using Brivonor.Util;
 
 namespace Brivonor.Communicate
 {
@@ -126,7 +127,7 @@ namespace Brivonor.Communicate
                 byte[] outStream = Encoding.UTF8.GetBytes(data);
 
                 byte[] bytes;
-                if (see.Equals("30001") || see.Equals("87037"))
+                if (see.Equals(BussID.get_xsbdcXmxx) || see.Equals(BussID.get_pmxx))
                     bytes = new byte[32768];
                 else
                     bytes = new byte[8192];

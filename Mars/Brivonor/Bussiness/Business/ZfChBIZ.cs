@@ -11,6 +11,7 @@ using Brivonor.Entity;
 using Brivonor.Entity.Model.Wlfp;
 using log4net;
 using System.Reflection;
+using Brivonor.Util;
 
 namespace Brivonor.Bussiness.Business
 {
@@ -365,7 +366,7 @@ namespace Brivonor.Bussiness.Business
         public string ChXtwfp(ClassUserInfo selfInfo, wlfp_fpk_zhty fpk, List<wlfp_fpmx_zhty> list)
         {
             BussStruct bs = new BussStruct();
-            bs.bussid = "11634";
+            bs.bussid = BussID.save_zhty;
             bs.datacol = new string[][]
             {
                 new string[] { "as_userid" },

@@ -292,7 +292,7 @@ namespace Brivonor.Bussiness.BussPackage
         /// </summary>
         private string MsgCache(ref Brivonor.Entity.BussStruct bs)
         {
-            if (bs.bussid != "11633" && bs.bussid != "76129" && bs.bussid != "11634" && bs.bussid != "11636")
+            if (bs.bussid != BussID.save && bs.bussid != BussID.fpzf && bs.bussid != BussID.save_zhty && bs.bussid != BussID.save_jzy)
                 return "-1";
 
             // col is data[1] without its name. For 11633, 11634 and 11636: col[0] is the code,
@@ -304,7 +304,7 @@ namespace Brivonor.Bussiness.BussPackage
             decimal ldc_fpje = 0;
             string hc_sync = "";
 
-            if (bs.bussid == "11633" || bs.bussid == "11634" || bs.bussid == "11636")
+            if (bs.bussid == BussID.save || bs.bussid == BussID.save_zhty || bs.bussid == BussID.save_jzy)
             {
                 as_fp_dm = col[0];
                 as_fp_hm = col[1];
@@ -375,7 +375,7 @@ namespace Brivonor.Bussiness.BussPackage
             dc_usr_hcje = Math.Min(dc_usr_hcje, dc_org_hcje);
 
             // 判断是否超出权限上限
-            if (bs.bussid == "11633")
+            if (bs.bussid == BussID.save)
             {
                 //如果是蓝字，判断是否超过了权限额度
                 try
@@ -410,7 +410,7 @@ namespace Brivonor.Bussiness.BussPackage
 
             String lsSql;
             List<System.Data.OleDb.OleDbParameter> insertParams = new List<System.Data.OleDb.OleDbParameter>();
-            if (bs.bussid == "11633")
+            if (bs.bussid == BussID.save)
             {
                 lsSql = "insert into wlfp_fptmp ( nsrbm, msgtype, fpzlbm, fpdm, fphm, fpje, bcrq, kpymc, uploadflag, msglen ) values ( @nsrbm, '01', @fpzlbm, @fpdm, @fphm, @fpje, '" + Sys_Timer.CurTime.ToString("yyyy-MM-dd HH:mm:ss") + @"', @kpymc, '0', " + bt.Length + " )";
                 insertParams.Add(new System.Data.OleDb.OleDbParameter("nsrbm", col[5] ?? ""));
@@ -614,7 +614,7 @@ namespace Brivonor.Bussiness.BussPackage
                         // col there drops the name in element 0. A positive amount gives "1", zero
                         // or negative gives "0". Other bussids give "-1", and no permission update
                         // is made for them.
-                        string c = bs.bussid == "11636" || bs.bussid == "11633" || bs.bussid == "11634" ?
+                        string c = bs.bussid == BussID.save_jzy || bs.bussid == BussID.save || bs.bussid == BussID.save_zhty ?
                             (Convert.ToDecimal(bs.data[1][17]) > 0 ? "1" : "0")
                             : "-1";
                         if (c == "0" || c == "1")
@@ -673,7 +673,7 @@ namespace Brivonor.Bussiness.BussPackage
             {
                 // Local permissions are updated only after the server answers "ok". A failure here
                 // is reported as an error even though the invoice is already saved.
-                string c = bs.bussid == "11636" || bs.bussid == "11633" || bs.bussid == "11634" ? (Convert.ToDecimal(bs.data[1][17]) > 0 ? "1" : "0") : "-1";
+                string c = bs.bussid == BussID.save_jzy || bs.bussid == BussID.save || bs.bussid == BussID.save_zhty ? (Convert.ToDecimal(bs.data[1][17]) > 0 ? "1" : "0") : "-1";
                 if (c == "0" || c == "1")
                 {
                     lsRet = selfInfo.sdhAuth.UpdateSdhAuths_From_Fpxx(bs, c, "0");

@@ -407,9 +407,9 @@ namespace Brivonor.Bussiness.BussPackage
         /// </summary>
         private string MsgCache(ref BussStruct bs)
         {
-            if (bs.bussid != "11633" && bs.bussid != "76129"
-                && bs.bussid != "11634"
-                && bs.bussid != "11636")
+            if (bs.bussid != BussID.save && bs.bussid != BussID.fpzf
+                && bs.bussid != BussID.save_zhty
+                && bs.bussid != BussID.save_jzy)
                 return "-1";
 
             OleDbHelper odh = new OleDbHelper();
@@ -420,8 +420,8 @@ namespace Brivonor.Bussiness.BussPackage
             string isfpdm,isfphm,is_iszxbz,isfpzt;
             decimal idec_hjje;
             idec_hjje = 0;
-            if (bs.bussid == "11633" || bs.bussid == "11634" ||
-                bs.bussid == "11636")
+            if (bs.bussid == BussID.save || bs.bussid == BussID.save_zhty ||
+                bs.bussid == BussID.save_jzy)
             {
                 isfpdm = ls_val[0];
                 isfphm = ls_val[1];
@@ -489,7 +489,7 @@ namespace Brivonor.Bussiness.BussPackage
             kpyhczs = Math.Min(kpyhczs, nsrhczs);
             kpyhcje = Math.Min(kpyhcje, nsrhcje);
 
-            if (bs.bussid == "11633")
+            if (bs.bussid == BussID.save)
             {
                 //判断时间纳税人级别
                 //取最早未上传的时间
@@ -530,7 +530,7 @@ namespace Brivonor.Bussiness.BussPackage
             string ls_str;
             // The amount is written with invariant culture so a comma decimal separator cannot
             // break the SQL number.
-            if (bs.bussid == "11633")
+            if (bs.bussid == BussID.save)
                 ls_str = "insert into wlfp_fptmp ( nsrbm, msgtype, fpzlbm, fpdm, fphm, fpje, bcrq, kpymc, uploadflag, msglen ) values ( '"
                     + SqlText(ls_val[5]) + "', '01', '" + SqlText(ls_val[2])
                     + "', '" + SqlText(ls_val[0]) + "', '" + SqlText(ls_val[1]) + "', " + idec_hjje.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", '" + Brivonor.Util.Sys_Timer.CurTime.ToString("yyyy-MM-dd HH:mm:ss")
@@ -708,7 +708,7 @@ namespace Brivonor.Bussiness.BussPackage
                     {
                         // A cached invoice already counts against local permissions, so they are
                         // updated here just as after a server send.
-                        if (bs.bussid == "11633" || bs.bussid == "11634")
+                        if (bs.bussid == BussID.save || bs.bussid == BussID.save_zhty)
                         {
                             string is_iszf;
                             // A positive value in field 17 sets the flag to "1", anything else
@@ -770,7 +770,7 @@ namespace Brivonor.Bussiness.BussPackage
             bs_ret = this.SendMsgToServerDirect(ls_msg, bs.bussid, "2.1.0.10");
             if (bs_ret.retmsg == "ok")
             {
-                if (bs.bussid == "11633" || bs.bussid == "11634")
+                if (bs.bussid == BussID.save || bs.bussid == BussID.save_zhty)
                 {
                     string is_iszf;
                     if (Convert.ToDecimal(bs.data[1][17]) > 0)

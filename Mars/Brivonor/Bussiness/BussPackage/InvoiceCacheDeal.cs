@@ -164,7 +164,7 @@ namespace Brivonor.Bussiness.BussPackage
                 if (((ls_fp_lx == "0") || (ls_fp_lx == "1")) || (ls_fp_lx == "2"))
                 {
                     index = bc.Init_retmsg.IndexOf("as_fph:");
-                    ls_errmsg = CaUtility.Base_UpdateAuthData(Convert.ToUInt32("61751"), bc.Init_retmsg.Substring(0, index), bc.Init_casign);
+                    ls_errmsg = CaUtility.Base_UpdateAuthData(Convert.ToUInt32(BussID.get_dykpqx), bc.Init_retmsg.Substring(0, index), bc.Init_casign);
                     if (ls_errmsg != "")
                     {
                         MessageBox.Show("更新CA KEY上的权限文件失败：" + BussSend.GetErrorMsgTxt(ls_errmsg) + this.is_casrvinfo);

@@ -240,7 +240,7 @@ namespace Brivonor.Bussiness.BussPackage
                 decimal ld_hjje, ld_fplxdm, ld_hj_se;
                 // The total is read from a different header column depending on bussid: column 46
                 // for "11635", column 17 for anything else.
-                if (bs.bussid == "11635")//正常发票
+                if (bs.bussid == BussID.save_dk_zhty)//正常发票
                 {
                     ld_hjje = Convert.ToDecimal(bs.data[1][46]);
                 }

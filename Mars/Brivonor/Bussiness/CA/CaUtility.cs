@@ -609,7 +609,7 @@ namespace Brivonor.Bussiness.CA
             {
                 BussSend bsend = new BussSend(selfInfo);
                 BussStruct sendData = new BussStruct();
-                sendData.bussid = "-99";
+                sendData.bussid = BussID.get_srvpubkey;
                 sendData.datacol = new string[][] { new string[] { "as_zsxlh" } };
                 sendData.data = new string[][] { new string[] { "as_zsxlh", CA_Zsxlh } };
                 BussStruct bc = bsend.MsgSend("正在获取服务器公钥，请稍后……", ref sendData, CA_Zsxlh, " ");
@@ -657,7 +657,7 @@ namespace Brivonor.Bussiness.CA
 
             BussSend bsend = new BussSend(selfInfo);
             BussStruct sendData = new BussStruct();
-            sendData.bussid = "50261";
+            sendData.bussid = BussID.get_wbdkpy;
             sendData.datacol = new string[][] { new string[] { "as_zsxlh" } };
             sendData.data = new string[][] { new string[] { "as_zsxlh", CA_Zsxlh } };
             BussStruct bc = bsend.MsgSend("正在获取未绑定开票员列表，请稍后……", ref sendData, CA_Zsxlh, " ");
@@ -715,7 +715,7 @@ namespace Brivonor.Bussiness.CA
 
             BussSend bsend = new BussSend(selfInfo);
             BussStruct sendData = new BussStruct();
-            sendData.bussid = "50263";
+            sendData.bussid = BussID.ca_bdkpy;
             sendData.datacol = new string[][] { new string[] { "as_userid" }, new string[] { "as_zsxlh" }, new string[] { "as_flag" } };
             sendData.data = new string[][] { new string[] { "as_userid", as_ccode }, new string[] { "as_zsxlh", CA_Zsxlh }, new string[] { "as_flag", "1" } };
             BussStruct bc = bsend.MsgSend("正在绑定开票员账号，请稍后……", ref sendData, CA_Zsxlh, " ");
@@ -726,7 +726,7 @@ namespace Brivonor.Bussiness.CA
                 return ls_ret;
             }
             //绑定后已经更新了权限证书，retmsg返回的是获取到权限证书的数据结果集
-            ls_ret = Base_UpdateAuthData(System.Convert.ToUInt32("87223"), bc.Init_retmsg, bc.Init_casign);
+            ls_ret = Base_UpdateAuthData(System.Convert.ToUInt32(BussID.get_kpyzh), bc.Init_retmsg, bc.Init_casign);
             if (ls_ret != "") { return ls_ret; }
             return ls_ret;
         }
@@ -804,9 +804,9 @@ namespace Brivonor.Bussiness.CA
         /// <returns>成功返回空；以[err^前缀]开头表示操作失败；-1表示当前开票金额已达最大限额或超出允许时间；-2表示不支持该服务</returns>
         public static string MsgCache(string as_msg, BussStruct bs)
         {
-            if (bs.bussid != "11633" && bs.bussid != "11634"
-                && bs.bussid != "76129"
-                && bs.bussid != "11635" && bs.bussid != "11636")
+            if (bs.bussid != BussID.save && bs.bussid != BussID.save_zhty
+                && bs.bussid != BussID.fpzf
+                && bs.bussid != BussID.save_dk_zhty && bs.bussid != BussID.save_jzy)
             {
                 return "-2";
             }
@@ -828,17 +828,17 @@ namespace Brivonor.Bussiness.CA
             string ls_fp_lx;
             decimal ldc_hkje = 0;
 
-            if (bs.bussid == "11633"
-                || bs.bussid == "11634"
-                || bs.bussid == "11635"
-                || bs.bussid == "11636")
+            if (bs.bussid == BussID.save
+                || bs.bussid == BussID.save_zhty
+                || bs.bussid == BussID.save_dk_zhty
+                || bs.bussid == BussID.save_jzy)
             {
                 #region 蓝票开具
                 ls_fp_dm_real = lsa_data_est[FPMsg_DataCol_FPDM_Real];
                 ls_fp_dm = lsa_data_est[FPMsg_DataCol_FPDM];
                 ls_fp_hm = lsa_data_est[FPMsg_DataCol_FPHM];
                 ls_yzfpbz = lsa_data_est[FPMsg_DataCol_YZFPBZ];
-                if (bs.bussid == "11635")//为蓝字发票红冲
+                if (bs.bussid == BussID.save_dk_zhty)//为蓝字发票红冲
                 {
                     ldc_hkje = System.Convert.ToDecimal(lsa_data_est[RED_DataCol_TotalAmount]);
                 }
