@@ -484,12 +484,11 @@ namespace Mars.BusiForms
         {
             try
             {
-                // 113 and 114 are the values of Keys.F2 and Keys.F3.
-                if (e.KeyValue == 113)//查看
+                if (e.KeyCode == Keys.F2)//查看
                 {
                     lblSave_Click(sender, e);
                 }
-                if (e.KeyValue == 114)//打印
+                if (e.KeyCode == Keys.F3)//打印
                 {
                     lblPrint_Click(sender, e);
                 }
@@ -503,7 +502,7 @@ namespace Mars.BusiForms
         private void cboKpdm_KeyUp(object sender, KeyEventArgs e)
         {
             // 13 is Enter and 39 is the Right arrow key.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 cboKphm.Items.Clear();
                 DataTable dt = BdBIZ.GetAllFphm(cboKpdm.Text.Trim(), selfInfo.Kpy_ccode, selfInfo.Nsrbm);
@@ -524,7 +523,7 @@ namespace Mars.BusiForms
                     PlushData();
                 }
             }
-            if (e.KeyValue == 39)
+            if (e.KeyCode == Keys.Right)
             {
                 cboKphm.Focus();
             }
@@ -545,12 +544,12 @@ namespace Mars.BusiForms
 
         private void cboKphm_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 lblSave_Click(sender, e);
             }
             // Left (37) and Right (39) both move focus back to the code box.
-            if (e.KeyValue == 37 || e.KeyValue == 39)
+            if (e.KeyCode == Keys.Left || e.KeyCode == Keys.Right)
             {
                 cboKpdm.Focus();
             }

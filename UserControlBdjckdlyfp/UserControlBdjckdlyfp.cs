@@ -448,7 +448,7 @@ namespace Mars.BusiForms
         private void cboKpdm_KeyUp(object sender, KeyEventArgs e)
         {
             // 13 is Enter, 39 is Right arrow.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 this.cboKphm.Items.Clear();
                 System.Data.DataTable dtfphm = BdBIZ.GetAllFphm(this.cboKpdm.Text.Trim(), selfInfo.Kpy_ccode, selfInfo.Nsrbm);
@@ -469,7 +469,7 @@ namespace Mars.BusiForms
                     PlushData();
                 }
             }
-            if (e.KeyValue == 39)
+            if (e.KeyCode == Keys.Right)
             {
                 cboKphm.Focus();
             }
@@ -487,12 +487,12 @@ namespace Mars.BusiForms
 
         private void cboKphm_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 lblSave_Click(sender, e);
             }
             // Both Left (37) and Right (39) return focus to the code box.
-            if (e.KeyValue == 37 || e.KeyValue == 39)
+            if (e.KeyCode == Keys.Left || e.KeyCode == Keys.Right)
             {
                 cboKpdm.Focus();
             }

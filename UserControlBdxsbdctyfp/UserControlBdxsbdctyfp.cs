@@ -596,19 +596,19 @@ namespace Mars.BusiForms
         {
             try
             {
-                if (e.KeyValue == 112) //F1-帮助
+                if (e.KeyCode == Keys.F1) //F1-帮助
                 {
                     MessageBox.Show("help");
                 }
-                if (e.KeyValue == 113) //F2-查看发票
+                if (e.KeyCode == Keys.F2) //F2-查看发票
                 {
                     lblSave_Click(sender, e);
                 }
-                if (e.KeyValue == 114) //F3-补打发票
+                if (e.KeyCode == Keys.F3) //F3-补打发票
                 {
                     labelSave_Click(sender, e);
                 }
-                if (e.KeyValue == 115) //F4-页面设置
+                if (e.KeyCode == Keys.F4) //F4-页面设置
                 {
                     lblPrintPage_Click(sender,e);
                 }
@@ -625,7 +625,7 @@ namespace Mars.BusiForms
 
         private void cboKpdm_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 cboKphm.Items.Clear();
                 DataTable dt = BdBIZ.GetAllFphm_bdcja(cboKpdm.Text.Trim(),selfInfo.Kpy_ccode,selfInfo.Nsrbm);
@@ -649,16 +649,16 @@ namespace Mars.BusiForms
             }
             // Right arrow moves to the number box. In the number box, left and right arrow both
             // move back.
-            if (e.KeyValue == 39)
+            if (e.KeyCode == Keys.Right)
             {
                 cboKphm.Focus();
             }
             // F9 prints and F10 looks up, the same as in the number box.
-            if (e.KeyValue == 120)
+            if (e.KeyCode == Keys.F9)
             {
                 labelSave_Click(sender, e);
             }
-            if (e.KeyValue == 121)
+            if (e.KeyCode == Keys.F10)
             {
                 lblSave_Click(sender, e);
             }
@@ -666,19 +666,19 @@ namespace Mars.BusiForms
 
         private void cboKphm_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 lblSave_Click(sender, e);
             }
-            if (e.KeyValue == 37 || e.KeyValue == 39)
+            if (e.KeyCode == Keys.Left || e.KeyCode == Keys.Right)
             {
                 cboKpdm.Focus();
             }
-            if (e.KeyValue == 120)
+            if (e.KeyCode == Keys.F9)
             {
                 labelSave_Click(sender, e);
             }
-            if (e.KeyValue == 121)
+            if (e.KeyCode == Keys.F10)
             {
                 lblSave_Click(sender, e);
             }

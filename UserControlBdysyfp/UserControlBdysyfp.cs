@@ -1251,19 +1251,19 @@ namespace Mars.BusiForms
             {
                 // F1 through F4 key codes. F2 runs the lookup, F3 prints, and F4 calls the
                 // page-setup handler.
-                if (e.KeyValue == 112)
+                if (e.KeyCode == Keys.F1)
                 {
                     MessageBox.Show("help");
                 }
-                if (e.KeyValue == 113)
+                if (e.KeyCode == Keys.F2)
                 {
                     this.lblSave_Click(sender, e);
                 }
-                if (e.KeyValue == 114)
+                if (e.KeyCode == Keys.F3)
                 {
                     this.lblPrint_Click(sender, e);
                 }
-                if (e.KeyValue == 115)
+                if (e.KeyCode == Keys.F4)
                 {
                     this.lblPrintPage_Click(sender, e);
                 }            
@@ -1287,7 +1287,7 @@ namespace Mars.BusiForms
             {
                 // Enter reloads the numbers for the typed code. If none exist, the message is
                 // written into the box and selected, so the next keystroke replaces it.
-                if (e.KeyValue == 13)
+                if (e.KeyCode == Keys.Enter)
                 {
                     cboKphm.Items.Clear();
                     DataTable dt = BdBIZ.GetAllFphm(cboKpdm.Text.Trim(), selfInfo.Kpy_ccode, selfInfo.Nsrbm);
@@ -1308,7 +1308,7 @@ namespace Mars.BusiForms
                     }
                 }
                 // The right arrow moves to the number box without running a lookup.
-                if (e.KeyValue == 39)
+                if (e.KeyCode == Keys.Right)
                 {
                     cboKphm.Focus();
                 }
@@ -1328,12 +1328,12 @@ namespace Mars.BusiForms
 
         private void cboKphm_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 this.lblSave_Click(sender, e);
             }
             // The left or right arrow returns to the code box.
-            if (e.KeyValue == 37 || e.KeyValue == 39)
+            if (e.KeyCode == Keys.Left || e.KeyCode == Keys.Right)
             {
                 cboKpdm.Focus();
             }

@@ -694,16 +694,16 @@ namespace Mars.BusiForms
             // Enter starts an allocation, then falls through to the digit filter, which suppresses
             // the key. Backspace passes, and any other non-digit is dropped. Pasted text bypasses
             // this filter.
-            if (e.KeyChar == (Char)13)
+            if (e.KeyChar == '\r')
             {
                 labelInsert_Click(sender, e);
             }
-            if (e.KeyChar == (Char)8)
+            if (e.KeyChar == '\b')
             {
                 e.Handled = false;
                 return;
             }
-            if (e.KeyChar < (Char)48 || e.KeyChar > (Char)57)
+            if (e.KeyChar < '0' || e.KeyChar > '9')
             {
                 e.Handled = true;
             }
@@ -714,16 +714,16 @@ namespace Mars.BusiForms
         /// </summary>
         private void textBox3_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (Char)13)
+            if (e.KeyChar == '\r')
             {
                 labelInsert_Click(sender, e);
             }
-            if (e.KeyChar == (Char)8)
+            if (e.KeyChar == '\b')
             {
                 e.Handled = false;
                 return;
             }
-            if (e.KeyChar < (Char)48 || e.KeyChar > (Char)57)
+            if (e.KeyChar < '0' || e.KeyChar > '9')
             {
                 e.Handled = true;
             }

@@ -192,7 +192,7 @@ namespace Mars.BusiForms
                 fpdm = cboZFFPDM.Text.ToString().Trim();
                 fphm = cboZFFPHM.Text.ToString().Trim();
                 #region 回车监测
-                if (cboZFFPHM.Text.Length == 8 && e.KeyValue == 13)
+                if (cboZFFPHM.Text.Length == 8 && e.KeyCode == Keys.Enter)
                 {
                     if (sender.GetType().Name.Equals("ComboBox"))
                     {
