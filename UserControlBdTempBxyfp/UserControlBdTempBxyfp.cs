@@ -52,7 +52,7 @@ namespace Mars.BusiForms
 
                 if (cl is TabControl || cl is System.Windows.Forms.Panel || cl is GroupBox)
                 {
-                    Login_KeyUp(cl);
+                    AddKeyUpHandlers(cl);
                 }
                 else
                 {
@@ -455,7 +455,7 @@ namespace Mars.BusiForms
         #endregion
 
         #region "*******快键操作********"
-        private void Login_KeyUp(System.Windows.Forms.Control cl)
+        private void AddKeyUpHandlers(System.Windows.Forms.Control cl)
         {
             try
             {
@@ -463,7 +463,7 @@ namespace Mars.BusiForms
                 {
                     if (ctrl is TabControl || ctrl is System.Windows.Forms.Panel || ctrl is GroupBox)
                     {
-                        Login_KeyUp(ctrl);
+                        AddKeyUpHandlers(ctrl);
                     }
                     else
                     {

@@ -40,7 +40,7 @@ namespace Mars.BusiForms
             {
                 if (cl is System.Windows.Forms.TabControl || cl is Panel || cl is GroupBox)
                 {
-                    Login_KeyUp(cl);
+                    AddKeyUpHandlers(cl);
                 }
                 else
                 {
@@ -570,7 +570,7 @@ namespace Mars.BusiForms
             PrintService.printManager(this.invoice, PrinterFactory.getPrintName(this.selfInfo.printDocument1), e, this.selfInfo.printDocument1);
         }
 
-        private void Login_KeyUp(Control cl)
+        private void AddKeyUpHandlers(Control cl)
         {
             try
             {
@@ -578,7 +578,7 @@ namespace Mars.BusiForms
                 {
                     if (c is System.Windows.Forms.TabControl || c is Panel || c is GroupBox)
                     {
-                        Login_KeyUp(c);
+                        AddKeyUpHandlers(c);
                     }
                     else
                     {

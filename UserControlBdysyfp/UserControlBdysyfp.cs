@@ -781,7 +781,7 @@ namespace Mars.BusiForms
             {
                 if (c is TabControl || c is Panel || c is GroupBox)
                 {   
-                    Login_KeyUp(c);
+                    AddKeyUpHandlers(c);
                 }
                 else
                 {
@@ -1216,7 +1216,7 @@ namespace Mars.BusiForms
         /// 给当前控件内所有的子控件添加快捷键 KeyUp 事件
         /// </summary>
         /// <param name="cl">父控件</param>
-        private void Login_KeyUp(Control cl)
+        private void AddKeyUpHandlers(Control cl)
         {
             try
             {
@@ -1226,7 +1226,7 @@ namespace Mars.BusiForms
                 {
                     if (c is TabControl || c is Panel || c is GroupBox)
                     {
-                        Login_KeyUp(c);
+                        AddKeyUpHandlers(c);
                     }
                     else
                     {

@@ -595,16 +595,16 @@ namespace Mars.BusiForms
 
         private void TSMSetFPHD_Click(object sender, EventArgs e)
         {
-            long refnum = 0;
-            string refdesc = "";
-            string refversion = "";
+            long ll_wsczs = 0;
+            string ls_data = "";
+            string ls_data_for_find = "";
             string err;
             if (this.selfInfo.status == 2 || this.selfInfo.status == 3)
             {
-                err = CaUtility.Base_GetCAData(1, ref refnum, ref refdesc, ref refversion);
+                err = CaUtility.Base_GetCAData(1, ref ll_wsczs, ref ls_data, ref ls_data_for_find);
                 if (err == "")
                 {
-                    if (refnum > 0)
+                    if (ll_wsczs > 0)
                     {
                         MessageBox.Show("您还有发票未上传，请上传成功之后再进行权限分配！");
                         return;
@@ -645,16 +645,16 @@ namespace Mars.BusiForms
 
         private void TSMSetCDEBSJE_Click(object sender, EventArgs e)
         {
-            long refnum = 0;
-            string refdesc = "";
-            string refversion = "";
+            long ll_wsczs = 0;
+            string ls_data = "";
+            string ls_data_for_find = "";
             string err;
             if (this.selfInfo.status == 2 || this.selfInfo.status == 3)
             {
-                err = CaUtility.Base_GetCAData(1, ref refnum, ref refdesc, ref refversion);
+                err = CaUtility.Base_GetCAData(1, ref ll_wsczs, ref ls_data, ref ls_data_for_find);
                 if (err == "")
                 {
-                    if (refnum > 0)
+                    if (ll_wsczs > 0)
                     {
                         MessageBox.Show("您还有发票未上传，请上传成功之后再进行权限分配！");
                         return;
@@ -689,16 +689,16 @@ namespace Mars.BusiForms
 
         private void 分配月限开金额ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            long refnum = 0;
-            string refdesc = "";
-            string refversion = "";
+            long ll_wsczs = 0;
+            string ls_data = "";
+            string ls_data_for_find = "";
             string err;
             if (this.selfInfo.status == 2 || this.selfInfo.status == 3)
             {
-                err = CaUtility.Base_GetCAData(1, ref refnum, ref refdesc, ref refversion);
+                err = CaUtility.Base_GetCAData(1, ref ll_wsczs, ref ls_data, ref ls_data_for_find);
                 if (err == "")
                 {
-                    if (refnum > 0)
+                    if (ll_wsczs > 0)
                     {
                         MessageBox.Show("您还有发票未上传，请上传成功之后再进行权限分配！");
                         return;
@@ -734,16 +734,16 @@ namespace Mars.BusiForms
 
         private void TSMSetHcqx_Click(object sender, EventArgs e)
         {
-            long refnum = 0;
-            string refdesc = "";
-            string refversion = "";
+            long ll_wsczs = 0;
+            string ls_data = "";
+            string ls_data_for_find = "";
             string err;
             if (this.selfInfo.status == 2 || this.selfInfo.status == 3)
             {
-                err = CaUtility.Base_GetCAData(1, ref refnum, ref refdesc, ref refversion);
+                err = CaUtility.Base_GetCAData(1, ref ll_wsczs, ref ls_data, ref ls_data_for_find);
                 if (err == "")
                 {
-                    if (refnum > 0)
+                    if (ll_wsczs > 0)
                     {
                         MessageBox.Show("您还有发票未上传，请上传成功之后再进行权限分配！");
                         return;

@@ -38,8 +38,8 @@ namespace Mars
                     selfInfo.iw_waiting.SetMaxProgress(8);
 
                 BussSend bussSend = new BussSend(selfInfo);
-                System.Threading.Thread March = new System.Threading.Thread(new System.Threading.ThreadStart(ShowWaitFormRun));
-                March.Start();
+                System.Threading.Thread waitThread = new System.Threading.Thread(new System.Threading.ThreadStart(ShowWaitFormRun));
+                waitThread.Start();
 
                 LogonDBDeal logonDBDeal = new LogonDBDeal(selfInfo, ref selfInfo.iw_waiting);
 
@@ -62,7 +62,7 @@ namespace Mars
 
                 if (result.retmsg != "ok")
                 {
-                    CloseWaitForm(March);
+                    CloseWaitForm(waitThread);
 
                     //如果登录不成功，而且状态为内网卡
                     if (result.retmsg.IndexOf("用户名或密码错") > 0 && selfInfo.status == (int)加密卡类型.CA)
@@ -99,7 +99,7 @@ namespace Mars
                         ret = CaUtility.Base_UpdateAuthData(Convert.ToUInt32(bs.bussid), result.Init_retmsg, result.Init_casign);
                         if (ret != "")
                         {
-                            CloseWaitForm(March);
+                            CloseWaitForm(waitThread);
                             selfInfo.iw_waiting.ShowMessageBox("更新CA KEY上的权限信息失败：" + ret);
                             ReadLogin(false,cg_flag);
                             return;
@@ -175,7 +175,7 @@ namespace Mars
                     });
                 if (ret != "")
                 {
-                    CloseWaitForm(March);
+                    CloseWaitForm(waitThread);
                     MessageBox.Show("登录处理失败：" + ret);
                     ReadLogin(false,cg_flag);
                     return;
@@ -195,7 +195,7 @@ namespace Mars
                     ret = CaUtility.Base_UpdateAuthData(Convert.ToUInt32(bs.bussid), result.Init_retmsg, result.Init_casign);
                     if (ret != "")
                     {
-                        CloseWaitForm(March);
+                        CloseWaitForm(waitThread);
                         MessageBox.Show("更新CA KEY上的权限信息失败：" + ret);
                         ReadLogin(false,cg_flag);
                         return;
@@ -218,7 +218,7 @@ namespace Mars
 
                 if (result.retmsg != "ok")
                 {
-                    CloseWaitForm(March);
+                    CloseWaitForm(waitThread);
 
                     MessageBox.Show("登录处理失败：" + BussSend.GetErrorMsgTxt(result.retmsg));
                     ReadLogin(false,cg_flag);
@@ -231,7 +231,7 @@ namespace Mars
                 ret = logonDBDeal.SetFpzldm(result);
                 if (ret != "")
                 {
-                    CloseWaitForm(March);
+                    CloseWaitForm(waitThread);
                     MessageBox.Show("登录处理失败：" + ret);
                     ReadLogin(false,cg_flag);
                     return;
@@ -243,7 +243,7 @@ namespace Mars
                     ret = CaUtility.Base_UpdateAuthData(Convert.ToUInt32(bs.bussid), result.Init_retmsg, result.Init_casign);
                     if (ret != "")
                     {
-                        CloseWaitForm(March);
+                        CloseWaitForm(waitThread);
                         MessageBox.Show("更新CA KEY上的权限信息失败：" + ret);
                         ReadLogin(false,cg_flag);
                         return;
@@ -275,7 +275,7 @@ namespace Mars
                     }
                     else
                     {
-                        CloseWaitForm(March);
+                        CloseWaitForm(waitThread);
                         MessageBox.Show("登录处理失败：" + BussSend.GetErrorMsgTxt(result.retmsg));
                         ReadLogin(false,cg_flag);
                         return;
@@ -289,7 +289,7 @@ namespace Mars
                     ret = logonDBDeal.SetFplgxx(result);
                     if (ret != "")
                     {
-                        CloseWaitForm(March);
+                        CloseWaitForm(waitThread);
                         MessageBox.Show("登录处理失败：" + ret);
                         ReadLogin(false, cg_flag);
                         return;
@@ -299,7 +299,7 @@ namespace Mars
                         ret = CaUtility.Base_UpdateAuthData(Convert.ToUInt32(bs.bussid), result.Init_retmsg, result.Init_casign);
                         if (ret != "")
                         {
-                            CloseWaitForm(March);
+                            CloseWaitForm(waitThread);
                             MessageBox.Show("更新CA KEY上的权限信息失败：" + ret);
                             ReadLogin(false, cg_flag);
                             return;
@@ -323,7 +323,7 @@ namespace Mars
 
                 if (result.retmsg != "ok")
                 {
-                    CloseWaitForm(March);
+                    CloseWaitForm(waitThread);
                     MessageBox.Show("登录处理失败：" + BussSend.GetErrorMsgTxt(result.retmsg));
                     ReadLogin(false,cg_flag);
                     return;
@@ -335,7 +335,7 @@ namespace Mars
                 ret = logonDBDeal.SetHcqx(result, selfInfo);
                 if (ret != "")
                 {
-                    CloseWaitForm(March);
+                    CloseWaitForm(waitThread);
                     MessageBox.Show("登录处理失败：" + ret);
                     ReadLogin(false,cg_flag);
                     return;
@@ -346,7 +346,7 @@ namespace Mars
                     ret = CaUtility.Base_UpdateAuthData(Convert.ToUInt32(bs.bussid), result.Init_retmsg, result.Init_casign);
                     if (ret != "")
                     {
-                        CloseWaitForm(March);
+                        CloseWaitForm(waitThread);
                         MessageBox.Show("更新CA KEY上的权限信息失败：" + ret);
                         ReadLogin(false,cg_flag);
                         return;
@@ -369,7 +369,7 @@ namespace Mars
 
                 if (result.retmsg != "ok")
                 {
-                    CloseWaitForm(March);
+                    CloseWaitForm(waitThread);
                     MessageBox.Show("登录处理失败：" + BussSend.GetErrorMsgTxt(result.retmsg));
                     ReadLogin(false,cg_flag);
                     return;
@@ -383,7 +383,7 @@ namespace Mars
                 ret = logonDBDeal.SetPmxx(result, selfInfo);
                 if (ret != "")
                 {
-                    CloseWaitForm(March);
+                    CloseWaitForm(waitThread);
                     MessageBox.Show("登录处理失败：" + ret);
                     ReadLogin(false, cg_flag);
                     return;
@@ -393,7 +393,7 @@ namespace Mars
                     ret = CaUtility.Base_UpdateAuthData(Convert.ToUInt32(bs.bussid), result.Init_retmsg, result.Init_casign);
                     if (ret != "")
                     {
-                        CloseWaitForm(March);
+                        CloseWaitForm(waitThread);
                         MessageBox.Show("更新CA KEY上的权限信息失败：" + ret);
                         ReadLogin(false, cg_flag);
                         return;
@@ -416,7 +416,7 @@ namespace Mars
 
                 if (result.retmsg != "ok")
                 {
-                    CloseWaitForm(March);
+                    CloseWaitForm(waitThread);
                     MessageBox.Show("登录处理失败：" + BussSend.GetErrorMsgTxt(result.retmsg));
                     ReadLogin(false, cg_flag);
                     return;
@@ -431,7 +431,7 @@ namespace Mars
                     ret = CaUtility.Base_UpdateAuthData(Convert.ToUInt32(bs.bussid), result.Init_retmsg, result.Init_casign);
                     if (ret != "")
                     {
-                        CloseWaitForm(March);
+                        CloseWaitForm(waitThread);
                         MessageBox.Show("更新CA KEY上的权限信息失败：" + ret);
                         ReadLogin(false, cg_flag);
                         return;
@@ -447,7 +447,7 @@ namespace Mars
                     result = Brivonor.Bussiness.CA.CaUtility.GetAuthFileDataFromCA(bs.bussid);
                     if (result.retmsg != "ok" && BussSend.GetErrorMsgTxt(result.retmsg).Substring(0, "[10020]".Length) != "[10020]")
                     {
-                        CloseWaitForm(March);
+                        CloseWaitForm(waitThread);
                         MessageBox.Show("登录处理失败：" + BussSend.GetErrorMsgTxt(result.retmsg));
                         ReadLogin(false, cg_flag);
                         return;
@@ -461,7 +461,7 @@ namespace Mars
                     result = bussSend.MsgSend("正在获取系统变量列表，请稍后……", ref bs, true, selfInfo.iw_waiting);
                     if (result.retmsg != "ok")
                     {
-                        CloseWaitForm(March);
+                        CloseWaitForm(waitThread);
                         MessageBox.Show("登录处理失败：" + BussSend.GetErrorMsgTxt(result.retmsg));
                         ReadLogin(false, cg_flag);
                         return;
@@ -487,7 +487,7 @@ namespace Mars
                     ret = CaUtility.Base_UpdateAuthData(Convert.ToUInt32(bs.bussid), result.Init_retmsg, result.Init_casign);
                     if (ret != "")
                     {
-                        CloseWaitForm(March);
+                        CloseWaitForm(waitThread);
                         MessageBox.Show("更新CA KEY上的权限信息失败：" + ret);
                         ReadLogin(false, cg_flag);
                         return;
@@ -597,7 +597,7 @@ namespace Mars
                         ret = Brivonor.Bussiness.CA.CaUtility.Base_GetCAData((uint)Brivonor.Bussiness.CA.CAStruct.ACTION_TYPE.GET_FPSL, ref ll_count, ref ls_vArrayFp, ref ls_vArrayJe);
                         if (ret != "")
                         {
-                            CloseWaitForm(March);
+                            CloseWaitForm(waitThread);
                             MessageBox.Show("读取CA KEY上的统计信息失败：" + ret);
                             ReadLogin(false, cg_flag);
                             return;
@@ -609,7 +609,7 @@ namespace Mars
                         {
                             if (BussSend.GetErrorMsgTxt(ret).Substring(0, "[10020]".Length) != "[10020]")
                             {
-                                CloseWaitForm(March);
+                                CloseWaitForm(waitThread);
                                 MessageBox.Show("读取CA KEY上的统计信息失败1：" + ret);
                                 ReadLogin(false, cg_flag);
                                 return;
@@ -625,7 +625,7 @@ namespace Mars
                                 BussStruct bussStruct_fpxx = Brivonor.Bussiness.CA.CaUtility.FindFPDATA_IN_CA((uint)Brivonor.Bussiness.CA.CAStruct.ACTION_TYPE.GET_FPDATA, ls_vArrayJe);
                                 if (bussStruct_fpxx.retmsg != "ok")
                                 {
-                                    CloseWaitForm(March);
+                                    CloseWaitForm(waitThread);
                                     MessageBox.Show("读取CA KEY上的发票信息失败：[" + i + "]" + BussSend.GetErrorMsgTxt(bussStruct_fpxx.retmsg));
                                     ReadLogin(false, cg_flag);
                                     return;
@@ -648,7 +648,7 @@ namespace Mars
                                     {
                                         if (BussSend.GetErrorMsgTxt(bussStruct_hzfpxx.retmsg).Substring(0, "[10020]".Length) != "[10020]")
                                         {
-                                            CloseWaitForm(March);
+                                            CloseWaitForm(waitThread);
                                             MessageBox.Show("读取CA KEY上的发票信息失败：" + BussSend.GetErrorMsgTxt(bussStruct_hzfpxx.retmsg));
                                             ReadLogin(false, cg_flag);
                                             return;
@@ -666,7 +666,7 @@ namespace Mars
 
                                 if (ret != "")
                                 {
-                                    CloseWaitForm(March);
+                                    CloseWaitForm(waitThread);
                                     MessageBox.Show("缓存发票权限检查失败：[" + i + "]" + ret);
                                     ReadLogin(false, cg_flag);
                                     return;
@@ -679,7 +679,7 @@ namespace Mars
                     catch (Exception ex1)
                     {
                         _log.Error(ex1);
-                        CloseWaitForm(March);
+                        CloseWaitForm(waitThread);
                         MessageBox.Show("缓存发票权限检查失败：" + ex1.Message);
                         ReadLogin(false, cg_flag);
                         return;
@@ -708,7 +708,7 @@ namespace Mars
                     {
                         _log.Error(result.retmsg);
                         selfInfo.iw_waiting.ShowMessageBox("宝稅通服务器：" + result.retmsg.Replace("err|@|", ""));
-                        CloseWaitForm(March);
+                        CloseWaitForm(waitThread);
                         lb_download_failed = true;
                     }
                     else
@@ -749,7 +749,7 @@ namespace Mars
                     #region "宝税通调用，客户端版本验证  "
                     SendVersion("登录");
                     #endregion
-                    CloseWaitForm(March);
+                    CloseWaitForm(waitThread);
                 }
 
                 if (selfInfo.status == (int)加密卡类型.CA || selfInfo.status == (int)加密卡类型.脱机CA)

@@ -31,14 +31,14 @@ namespace Utils.FileZip
 			{
 				baseFolder += Path.DirectorySeparatorChar;
 			}
-			ZipInputStream ipaulo = null;
+			ZipInputStream zipStream = null;
 
 		    ZipEntry ent = null;
-			FileStream fileStreamo = null;
+			FileStream fileStream = null;
 			try
 			{
-				ipaulo = new ZipInputStream(File.OpenRead(FileToUpZip));//指定被压缩的文件
-				while ((ent = ipaulo.GetNextEntry())!=null)
+				zipStream = new ZipInputStream(File.OpenRead(FileToUpZip));//指定被压缩的文件
+				while ((ent = zipStream.GetNextEntry())!=null)
 				{
 					// Entries with an empty name are skipped.
 					if (!string.Equals(ent.Name,string.Empty))
@@ -59,41 +59,41 @@ namespace Utils.FileZip
 						}
 						// Each entry's stream is closed after its copy; finally closes one left
 						// open by an error.
-						fileStreamo = File.Create(fileWritePath);
+						fileStream = File.Create(fileWritePath);
 						int size = 2048;
 						byte[] data = new byte[2048];
 						while (true)
 						{
-							size = ipaulo.Read(data, 0, data.Length);
+							size = zipStream.Read(data, 0, data.Length);
 							if (size > 0)
 							{
-								fileStreamo.Write(data, 0, size);
+								fileStream.Write(data, 0, size);
 							}
 							else
 							{
 								break;
 							}
 						}
-						fileStreamo.Close();
+						fileStream.Close();
 					}
 				}
 			}
 			finally
 			{
-				if ( fileStreamo != null)
+				if ( fileStream != null)
 				{
-					fileStreamo.Close();
-					fileStreamo = null;
+					fileStream.Close();
+					fileStream = null;
 				}
 
 				if (ent != null)
 				{
 					ent = null;
 				}
-				if (ipaulo != null)
+				if (zipStream != null)
 				{
-					ipaulo.Close();
-					ipaulo = null;
+					zipStream.Close();
+					zipStream = null;
 				}
 				// The forced collections run whether or not extraction succeeded.
 				GC.Collect();

@@ -26,8 +26,8 @@ namespace Utils.UnInstall
 					{
 						continue;
 					}
-					object aa= aimdir1.GetValue("SystemComponent");
-					if (aa != null && aa.ToString() == "1")
+					object systemComponent= aimdir1.GetValue("SystemComponent");
+					if (systemComponent != null && systemComponent.ToString() == "1")
 						continue;
 					box.Add(aimdir1.GetValue("DisplayName"));
                     _log.Error(aimdir1.ToString() + "  "+  aimdir1.GetValue("DisplayName") +" 安装路径为:"+aimdir1.GetValue("InstallLocation"));
@@ -55,21 +55,21 @@ namespace Utils.UnInstall
 			}
 			else
 			{
-				bool people = false;
+				bool isInstalled = false;
 
 				try
 				{
-                    foreach (object aaa in tmp)
+                    foreach (object installedName in tmp)
 					{
 						// Only exact, case-sensitive matches after trimming both sides count as
 						// installed.
-						if (aName.Trim().Equals(aaa.ToString().Trim()))
+						if (aName.Trim().Equals(installedName.ToString().Trim()))
 						{
-							people = true;
+							isInstalled = true;
 							break;
 						}						
 					}
-					return people;
+					return isInstalled;
 				}
 				catch (Exception ex)
 				{
@@ -152,7 +152,6 @@ namespace Utils.UnInstall
         }
 		public static string GetUninstallDir(string aName,string myKey)
 		{			
-			ArrayList box = new ArrayList();
 			string dir = string.Empty;
 			try
 			{
@@ -169,10 +168,10 @@ namespace Utils.UnInstall
 					object tmpValue= aimdir1.GetValue("SystemComponent");
 					if (tmpValue != null && tmpValue.ToString() == "1")
 						continue;
-                    string tt =aimdir1.GetValue("DisplayName").ToString().Trim();
+                    string displayName =aimdir1.GetValue("DisplayName").ToString().Trim();
 					// The stored name is trimmed but aName is not, so leading or trailing spaces
 					// in aName prevent a match.
-					if (tt.Equals(aName))
+					if (displayName.Equals(aName))
 					{
 						// A matching entry that lacks myKey makes ToString throw on null, and the
 						// exception propagates to the caller.
