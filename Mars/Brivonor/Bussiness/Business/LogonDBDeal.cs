@@ -285,8 +285,8 @@ namespace Brivonor.Bussiness.Business
         {
             int li_ret = 0;
             int li_row = 0;
-            bool lfp_nodata = false;
-            bool lkpy_nodata = false;
+            bool lfp_found = false;
+            bool lkpy_found = false;
 
             string ls_nsrbm = "";
             string ls_kpyccode = "";
@@ -375,7 +375,7 @@ namespace Brivonor.Bussiness.Business
                                         bs.data[li_row][6], bs.data[li_row][7], bs.data[li_row][8],
                                         bs.data[li_row][9]);
                         li_ret = cmd.ExecuteNonQuery();
-                        lfp_nodata = true;    // 如果存在税务机关领购发票的信息
+                        lfp_found = true;    // 如果存在税务机关领购发票的信息
                     }
 
                     try
@@ -422,7 +422,7 @@ namespace Brivonor.Bussiness.Business
                                         bs.data[li_row][9], bs.data[li_row][10],
                                         bs.data[li_row][11]);
                         li_ret = cmd.ExecuteNonQuery();
-                        lkpy_nodata = true;   // 如果存在开票员的发票号段信息
+                        lkpy_found = true;   // 如果存在开票员的发票号段信息
                     }
                     trans.Commit();
                 }
@@ -434,12 +434,12 @@ namespace Brivonor.Bussiness.Business
                     _log.Error("更新发票领购、发票退库以及开票员号段信息失败：" + e.StackTrace);
                     return "更新发票领购、发票退库以及开票员号段信息失败！";
                 }
-                if (!lfp_nodata)
+                if (!lfp_found)
                 {
                     if (selfInfo != null && selfInfo.iw_waiting != null) 
                         selfInfo.iw_waiting.ShowMessageBox("未找到发票领购信息，请先到主管税务机关领购发票！");
                 }
-                else if (!lkpy_nodata)
+                else if (!lkpy_found)
                 {
                     if (selfInfo != null && selfInfo.iw_waiting != null) 
                         selfInfo.iw_waiting.ShowMessageBox("当前操作员未被分配有效的发票号段，在分配前不能进行开票操作！");
@@ -458,7 +458,7 @@ namespace Brivonor.Bussiness.Business
         {
             int li_ret = 0;
             int li_row = 0;
-            Dictionary<string, decimal> hrkp_nsrbm_hcje = new Dictionary<string, decimal> { };
+            Dictionary<string, decimal> hrkp_fpzl_dzkpxe = new Dictionary<string, decimal> { };
 
             trans = conn.BeginTransaction();
             cmd.Transaction = trans;
@@ -516,7 +516,7 @@ namespace Brivonor.Bussiness.Business
                         if (bs.data[li_row].Length != 0 && bs.data[li_row][0] != "as_return") { break; }
                         if (bs.data[li_row].Length < 6) { continue; } // 数组元素格式不正确
 
-                        hrkp_nsrbm_hcje[bs.data[li_row][2]] = Convert.ToDecimal(bs.data[li_row][6]);
+                        hrkp_fpzl_dzkpxe[bs.data[li_row][2]] = Convert.ToDecimal(bs.data[li_row][6]);
 
                         String ls_qxyf = bs.data[li_row][10];
                         if (ls_qxyf.Length == 8)
@@ -533,7 +533,7 @@ namespace Brivonor.Bussiness.Business
                                         bs.data[li_row][11], bs.data[li_row][12]);
                         li_ret = cmd.ExecuteNonQuery();
                     }
-                    selfInfo.sdhAuth.SetNsrDzkpxe(hrkp_nsrbm_hcje);
+                    selfInfo.sdhAuth.SetNsrDzkpxe(hrkp_fpzl_dzkpxe);
 
                     // 批量更新开票员的缓存权限设置
                     for (; li_row < bs.data.Length; li_row++)

@@ -48,7 +48,7 @@ namespace Brivonor.Bussiness.Business
         /// When true, exceptions caught in ILoadFPHM and SetXX are also shown to the user in a
         /// message box, not only logged.
         /// </summary>
-        public static bool AAA = true;
+        public static bool ShowErrors = true;
         public static string SBH = "纳税人识别号";
         #region 参数定义
         /// <summary>
@@ -478,7 +478,7 @@ namespace Brivonor.Bussiness.Business
             catch (Exception e)
             {
                 _log.Error(e);
-                if (AAA)
+                if (ShowErrors)
                 {
                     MessageBox.Show(e.Message);
                 }
@@ -1497,7 +1497,7 @@ namespace Brivonor.Bussiness.Business
             catch (Exception f)
             {
                 _log.Error(f);
-                if (AAA)
+                if (ShowErrors)
                 {
                     MessageBox.Show(f.Message);
                 }

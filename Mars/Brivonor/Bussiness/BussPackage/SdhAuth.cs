@@ -237,7 +237,7 @@ namespace Brivonor.Bussiness.BussPackage
                 {
                     return "";
                 }
-                decimal ld_hjje, ld_fplxdm, ld_hj_se;
+                decimal ld_hjje, ld_je, ld_hj_se;
                 // The total is read from a different header column depending on bussid: column 46
                 // for "11635", column 17 for anything else.
                 if (bs.bussid == BussID.save_dk_zhty)//正常发票
@@ -309,10 +309,10 @@ namespace Brivonor.Bussiness.BussPackage
                     //直接查询CA         '可能存在重复操作，在删除发票缓存时可以不统计！
                     else if (as_direct == "3")
                     {
-                        // This reuses ld_fplxdm to hold the amount to take back out of the cached
+                        // ld_je holds the amount to take back out of the cached
                         // sum. It is reset to zero when the invoice was found cached and not yet
                         // uploaded.
-                        ld_fplxdm = ld_hjje;
+                        ld_je = ld_hjje;
                         BussStruct ref_dataout = CaUtility.FindFPDATA_IN_CA(1, CaUtility.FPNoJoin(bs.data[1][1], bs.data[1][2], "2"));
                         if (ref_dataout.retmsg != "ok")
                         {
@@ -328,10 +328,10 @@ namespace Brivonor.Bussiness.BussPackage
                         {
                             if (ref_dataout.CaFpxx.Fp_Upload_Flag == "N")
                             {
-                                ld_fplxdm = 0;  // 已缓存且未传输发票，则缓存冲红数据金额为0
+                                ld_je = 0;  // 已缓存且未传输发票，则缓存冲红数据金额为0
                             }
                         }
-                        CaUtility.Hckp_had_hcje[is_fpzlbm] -= ld_fplxdm;
+                        CaUtility.Hckp_had_hcje[is_fpzlbm] -= ld_je;
                         CaUtility.Hckp_had_hczs[is_fpzlbm]--;
                     }
                     //不支持调入
@@ -408,7 +408,7 @@ namespace Brivonor.Bussiness.BussPackage
                 {
                     if (bs.data[i][0] == "as_fpmx" && !(bs.data[i][1] == BussStruct.rowSeperator || bs.data[i][1] == BussStruct.tblSeperator))
                     {
-                        ld_fplxdm = Convert.ToDecimal(bs.data[i][11]);
+                        ld_je = Convert.ToDecimal(bs.data[i][11]);
                         is_zmdm = bs.data[i][18];
                         // A blank code, or Sdhbz "0", falls back to "A", so such lines are charged
                         // to the "A" allowance row.
@@ -444,7 +444,7 @@ namespace Brivonor.Bussiness.BussPackage
                                 // allowances. For example, a line of 1000 with 200 in cell 19
                                 // takes 800 from the remaining amount and 200 from the over-quota
                                 // balance.
-                                ls_ret = UpdateAuths_Specal(is_fpzlbm, is_zmdm, 0, ld_fplxdm - ld_hj_se, true);
+                                ls_ret = UpdateAuths_Specal(is_fpzlbm, is_zmdm, 0, ld_je - ld_hj_se, true);
                                 if (ls_ret != "") { return ls_ret; }
                                 if (ld_hj_se > 0)
                                 {
@@ -456,7 +456,7 @@ namespace Brivonor.Bussiness.BussPackage
                             {
                                 // For a non-seller, the line amount is added back to the remaining
                                 // amount without a check.
-                                ls_ret = UpdateAuths_Specal(is_fpzlbm, is_zmdm, 0, -ld_fplxdm, false);
+                                ls_ret = UpdateAuths_Specal(is_fpzlbm, is_zmdm, 0, -ld_je, false);
                                 if (ls_ret != "") { return ls_ret; }
                             }
                         }
@@ -473,7 +473,7 @@ namespace Brivonor.Bussiness.BussPackage
                             {
                                 // Otherwise both allowances are raised by the line amounts,
                                 // without a check.
-                                ls_ret = UpdateAuths_Specal(is_fpzlbm, is_zmdm, 0, -Math.Abs(ld_fplxdm), false);
+                                ls_ret = UpdateAuths_Specal(is_fpzlbm, is_zmdm, 0, -Math.Abs(ld_je), false);
                                 if (ls_ret != "") { return ls_ret; }
                                 if (ld_hj_se > 0)
                                 {

@@ -105,92 +105,92 @@ namespace Brivonor.Bussiness.print
             {
                 XmlControl ctrl = new XmlControl("50");
         
-                int width = ctrl.getWidth() * 3 + ctrl.getLeft() + printer.BeginPoint.X;
-                int height = ctrl.getHeight() * 3 + ctrl.getTop() + printer.BeginPoint.Y;
+                int beginx = ctrl.getWidth() * 3 + ctrl.getLeft() + printer.BeginPoint.X;
+                int beginy = ctrl.getHeight() * 3 + ctrl.getTop() + printer.BeginPoint.Y;
                 Console.WriteLine("X:" + printer.BeginPoint.X);
-                Console.WriteLine("beginx:" + width);
+                Console.WriteLine("beginx:" + beginx);
 
-               e.Graphics.DrawString(kprq, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + 30, height + 110);
-               e.Graphics.DrawString(PrinterFactory.getHy(hyfl), new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + 240, height + 110);
+               e.Graphics.DrawString(kprq, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + 30, beginy + 110);
+               e.Graphics.DrawString(PrinterFactory.getHy(hyfl), new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + 240, beginy + 110);
 
-			   e.Graphics.DrawString("机打代码:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width, height + 155);
-			   e.Graphics.DrawString("Printed Code",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width, height + 170);
-			   e.Graphics.DrawString(this.fpdm,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 80, height + 155);
+			   e.Graphics.DrawString("机打代码:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx, beginy + 155);
+			   e.Graphics.DrawString("Printed Code",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx, beginy + 170);
+			   e.Graphics.DrawString(this.fpdm,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 80, beginy + 155);
 
-			   e.Graphics.DrawString("机打号码:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width, height + 200);
-			   e.Graphics.DrawString("Printed Number.",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width, height + 215);
-			   e.Graphics.DrawString(this.fphm,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 80, height + 200);
+			   e.Graphics.DrawString("机打号码:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx, beginy + 200);
+			   e.Graphics.DrawString("Printed Number.",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx, beginy + 215);
+			   e.Graphics.DrawString(this.fphm,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 80, beginy + 200);
 
-			   e.Graphics.DrawString("付款人:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width +350, height + 155);
-			   e.Graphics.DrawString("Payer",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width +350, height + 170);
-			   PrinterFactory.printAdvance(e,this.fkr,40,14,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 420, height + 155);
+			   e.Graphics.DrawString("付款人:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx +350, beginy + 155);
+			   e.Graphics.DrawString("Payer",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx +350, beginy + 170);
+			   PrinterFactory.printAdvance(e,this.fkr,40,14,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 420, beginy + 155);
 
-			   e.Graphics.DrawString("付款事由/承保险种:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 350, height + 200);
-			   e.Graphics.DrawString("Cause of Payment/Coverage",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width +350, height + 215);
-			   e.Graphics.DrawString(this.sksycbyz,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 500, height + 200);
+			   e.Graphics.DrawString("付款事由/承保险种:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 350, beginy + 200);
+			   e.Graphics.DrawString("Cause of Payment/Coverage",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx +350, beginy + 215);
+			   e.Graphics.DrawString(this.sksycbyz,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 500, beginy + 200);
 
-			   e.Graphics.DrawString("保险单号:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width, height + 245);
-			   e.Graphics.DrawString("Policy No.",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width, height + 260);
-			   e.Graphics.DrawString(this.bxdh,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 90, height + 245);
+			   e.Graphics.DrawString("保险单号:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx, beginy + 245);
+			   e.Graphics.DrawString("Policy No.",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx, beginy + 260);
+			   e.Graphics.DrawString(this.bxdh,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 90, beginy + 245);
 
-			   e.Graphics.DrawString("代收车船税(小写):",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 400, height + 245);
-			   e.Graphics.DrawString("Vehicle _Vessel Tax(In Figures)",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 400, height + 260);
-			   e.Graphics.DrawString(this.dsccsxx,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width +550, height + 245);
+			   e.Graphics.DrawString("代收车船税(小写):",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 400, beginy + 245);
+			   e.Graphics.DrawString("Vehicle _Vessel Tax(In Figures)",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 400, beginy + 260);
+			   e.Graphics.DrawString(this.dsccsxx,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx +550, beginy + 245);
 
-			   e.Graphics.DrawString("批单号:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width, height + 290);
-			   e.Graphics.DrawString("End.No.",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width, height + 305);
-			   e.Graphics.DrawString(this.pdh,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 70, height + 290);
+			   e.Graphics.DrawString("批单号:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx, beginy + 290);
+			   e.Graphics.DrawString("End.No.",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx, beginy + 305);
+			   e.Graphics.DrawString(this.pdh,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 70, beginy + 290);
 
-			    e.Graphics.DrawString("滞纳金(小写):",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 400, height + 290);
-				e.Graphics.DrawString("Overdue fine (In Figures)",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 400, height + 305);
-				e.Graphics.DrawString(this.znj,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 520, height + 290);
+			    e.Graphics.DrawString("滞纳金(小写):",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 400, beginy + 290);
+				e.Graphics.DrawString("Overdue fine (In Figures)",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 400, beginy + 305);
+				e.Graphics.DrawString(this.znj,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 520, beginy + 290);
 
-			    e.Graphics.DrawString("保险费金额(大写):",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width , height + 335);
-				e.Graphics.DrawString("Premium Amount(In Words)",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width , height + 350);
-				e.Graphics.DrawString(this.bxfjedx,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 130, height + 335);
+			    e.Graphics.DrawString("保险费金额(大写):",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx , beginy + 335);
+				e.Graphics.DrawString("Premium Amount(In Words)",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx , beginy + 350);
+				e.Graphics.DrawString(this.bxfjedx,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 130, beginy + 335);
 
-				e.Graphics.DrawString("保险费(小写):",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 500, height+ 335);
-				e.Graphics.DrawString("(In Figures)",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 500, height + 350);
-				e.Graphics.DrawString(this.bxfjexx,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 600, height + 335);
+				e.Graphics.DrawString("保险费(小写):",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 500, beginy+ 335);
+				e.Graphics.DrawString("(In Figures)",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 500, beginy + 350);
+				e.Graphics.DrawString(this.bxfjexx,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 600, beginy + 335);
 
-				e.Graphics.DrawString("合计(大写):",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width, height + 380);
-				e.Graphics.DrawString("Consist(In Words)",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width , height + 395);
-				e.Graphics.DrawString(this.hjdx,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 100, height + 380);
+				e.Graphics.DrawString("合计(大写):",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx, beginy + 380);
+				e.Graphics.DrawString("Consist(In Words)",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx , beginy + 395);
+				e.Graphics.DrawString(this.hjdx,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 100, beginy + 380);
 
-				e.Graphics.DrawString("(小写):",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 500, height + 380);
-				e.Graphics.DrawString("(In Figures)",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 500, height + 395);
-				e.Graphics.DrawString(this.hjxx,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 590, height + 380);
+				e.Graphics.DrawString("(小写):",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 500, beginy + 380);
+				e.Graphics.DrawString("(In Figures)",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 500, beginy + 395);
+				e.Graphics.DrawString(this.hjxx,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 590, beginy + 380);
 
-				e.Graphics.DrawString("附注:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width , height + 425);
-				e.Graphics.DrawString("(Remarks)",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width, height + 440);
-		        PrinterFactory.printAdvance(e,this.fz,50,14,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 80, height + 425);
+				e.Graphics.DrawString("附注:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx , beginy + 425);
+				e.Graphics.DrawString("(Remarks)",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx, beginy + 440);
+		        PrinterFactory.printAdvance(e,this.fz,50,14,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 80, beginy + 425);
 
-			     e.Graphics.DrawString("保险公司名称:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width , height+ 500);
-				 e.Graphics.DrawString("Insurance Company",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width , height+515);
-				 e.Graphics.DrawString(this.bxgsmc,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 100, height + 500);
+			     e.Graphics.DrawString("保险公司名称:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx , beginy+ 500);
+				 e.Graphics.DrawString("Insurance Company",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx , beginy+515);
+				 e.Graphics.DrawString(this.bxgsmc,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 100, beginy + 500);
 
-			     e.Graphics.DrawString("纳税人识别号:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 450, height + 500);
-				 e.Graphics.DrawString("Taxpayer Identification",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 450, height + 515);
-				 e.Graphics.DrawString(this.nsrsbm,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 550, height + 500);
+			     e.Graphics.DrawString("纳税人识别号:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 450, beginy + 500);
+				 e.Graphics.DrawString("Taxpayer Identification",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 450, beginy + 515);
+				 e.Graphics.DrawString(this.nsrsbm,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 550, beginy + 500);
 
-				 e.Graphics.DrawString("地址:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width , height + 545);
-				 e.Graphics.DrawString("Add",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width , height + 560);
-				 e.Graphics.DrawString(this.dz,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 60, height + 545);
+				 e.Graphics.DrawString("地址:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx , beginy + 545);
+				 e.Graphics.DrawString("Add",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx , beginy + 560);
+				 e.Graphics.DrawString(this.dz,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 60, beginy + 545);
 
-				 e.Graphics.DrawString("电话:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 450, height + 545);
-				 e.Graphics.DrawString("Tel",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 450, height + 560);
-				 e.Graphics.DrawString(this.dh,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 500, height + 545);
+				 e.Graphics.DrawString("电话:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 450, beginy + 545);
+				 e.Graphics.DrawString("Tel",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 450, beginy + 560);
+				 e.Graphics.DrawString(this.dh,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 500, beginy + 545);
 				
-			     e.Graphics.DrawString("保险公司签章:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width, height + 590);
-				 e.Graphics.DrawString("Stamped by Insurance",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width, height + 605);
+			     e.Graphics.DrawString("保险公司签章:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx, beginy + 590);
+				 e.Graphics.DrawString("Stamped by Insurance",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx, beginy + 605);
 	 
-				 e.Graphics.DrawString("复核人:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 300, height + 590);
-				 e.Graphics.DrawString("Checked by",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width +300, height + 605);
-				 e.Graphics.DrawString(this.fh,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 360, height + 590);
+				 e.Graphics.DrawString("复核人:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 300, beginy + 590);
+				 e.Graphics.DrawString("Checked by",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx +300, beginy + 605);
+				 e.Graphics.DrawString(this.fh,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 360, beginy + 590);
 
-			     e.Graphics.DrawString("经手人:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 550, height + 590);
-				 e.Graphics.DrawString("Handler",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width + 550, height + 605);
-				 e.Graphics.DrawString(this.jsr,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, width +600, height + 590);
+			     e.Graphics.DrawString("经手人:",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 550, beginy + 590);
+				 e.Graphics.DrawString("Handler",new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx + 550, beginy + 605);
+				 e.Graphics.DrawString(this.jsr,new System.Drawing.Font("宋体", this.bigFont),Brushes.Black, beginx +600, beginy + 590);
             }
             catch (Exception exp)
             {
@@ -205,87 +205,87 @@ namespace Brivonor.Bussiness.print
             {
                 XmlControl ctrl = new XmlControl("50");
                 //开票日期与行业
-                int width = ctrl.getWidth() * 3 + ctrl.getLeft() + printer.BeginPoint.X;
-                int height = ctrl.getHeight() * 3 + ctrl.getTop() + printer.BeginPoint.Y;
+                int beginx = ctrl.getWidth() * 3 + ctrl.getLeft() + printer.BeginPoint.X;
+                int beginy = ctrl.getHeight() * 3 + ctrl.getTop() + printer.BeginPoint.Y;
                 Random ro = new Random();
                 int temp = 5;
                 
                 Console.WriteLine("X:" + printer.BeginPoint.X);
-                Console.WriteLine("beginx:" + width);
+                Console.WriteLine("beginx:" + beginx);
 
-                e.Graphics.DrawString(kprq, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 30, height + ro.Next(temp) + 110);
-                e.Graphics.DrawString(PrinterFactory.getHy(hyfl), new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 240, height + ro.Next(temp) + 110);
+                e.Graphics.DrawString(kprq, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 30, beginy + ro.Next(temp) + 110);
+                e.Graphics.DrawString(PrinterFactory.getHy(hyfl), new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 240, beginy + ro.Next(temp) + 110);
 
-                e.Graphics.DrawString("付款人:", new System.Drawing.Font("宋体", this.bigFont), System.Drawing.Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 155);
-                e.Graphics.DrawString("Payer", new System.Drawing.Font("宋体", this.bigFont), System.Drawing.Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 170);
-                e.Graphics.DrawString(fkr, new System.Drawing.Font("宋体", this.bigFont), System.Drawing.Brushes.Black, width + ro.Next(temp) + 70, height + ro.Next(temp) + 155);
+                e.Graphics.DrawString("付款人:", new System.Drawing.Font("宋体", this.bigFont), System.Drawing.Brushes.Black, beginx + ro.Next(temp), beginy + ro.Next(temp) + 155);
+                e.Graphics.DrawString("Payer", new System.Drawing.Font("宋体", this.bigFont), System.Drawing.Brushes.Black, beginx + ro.Next(temp), beginy + ro.Next(temp) + 170);
+                e.Graphics.DrawString(fkr, new System.Drawing.Font("宋体", this.bigFont), System.Drawing.Brushes.Black, beginx + ro.Next(temp) + 70, beginy + ro.Next(temp) + 155);
 
-                e.Graphics.DrawString("付款事由/承保险种:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 200);
-                e.Graphics.DrawString("Cause of Payment/Coverage", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 215);
-                e.Graphics.DrawString(sksycbyz, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 140, height + ro.Next(temp) + 200);
+                e.Graphics.DrawString("付款事由/承保险种:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp), beginy + ro.Next(temp) + 200);
+                e.Graphics.DrawString("Cause of Payment/Coverage", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp), beginy + ro.Next(temp) + 215);
+                e.Graphics.DrawString(sksycbyz, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 140, beginy + ro.Next(temp) + 200);
 
-                e.Graphics.DrawString("保险单号:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 245);
-                e.Graphics.DrawString("Policy No.", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 260);
-                e.Graphics.DrawString(bxdh, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 90, height + ro.Next(temp) + 245);
+                e.Graphics.DrawString("保险单号:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp), beginy + ro.Next(temp) + 245);
+                e.Graphics.DrawString("Policy No.", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp), beginy + ro.Next(temp) + 260);
+                e.Graphics.DrawString(bxdh, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 90, beginy + ro.Next(temp) + 245);
 
-                e.Graphics.DrawString("代收车船税(小写):", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 400, height + ro.Next(temp) + 245);
-                e.Graphics.DrawString("Vehicle _Vessel Tax(In Figures)", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 400, height + ro.Next(temp) + 260);
-                e.Graphics.DrawString(dsccsxx, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 550, height + ro.Next(temp) + 245);
+                e.Graphics.DrawString("代收车船税(小写):", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 400, beginy + ro.Next(temp) + 245);
+                e.Graphics.DrawString("Vehicle _Vessel Tax(In Figures)", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 400, beginy + ro.Next(temp) + 260);
+                e.Graphics.DrawString(dsccsxx, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 550, beginy + ro.Next(temp) + 245);
 
-                e.Graphics.DrawString("批单号:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 290);
-                e.Graphics.DrawString("End.No.", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 305);
-                e.Graphics.DrawString(pdh, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 70, height + ro.Next(temp) + 290);
+                e.Graphics.DrawString("批单号:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp), beginy + ro.Next(temp) + 290);
+                e.Graphics.DrawString("End.No.", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp), beginy + ro.Next(temp) + 305);
+                e.Graphics.DrawString(pdh, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 70, beginy + ro.Next(temp) + 290);
 
-                e.Graphics.DrawString("滞纳金(小写):", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 400, height + ro.Next(temp) + 290);
-                e.Graphics.DrawString("Overdue fine (In Figures)", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 400, height + ro.Next(temp) + 305);
-                e.Graphics.DrawString(znj, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 520, height + ro.Next(temp) + 290);
+                e.Graphics.DrawString("滞纳金(小写):", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 400, beginy + ro.Next(temp) + 290);
+                e.Graphics.DrawString("Overdue fine (In Figures)", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 400, beginy + ro.Next(temp) + 305);
+                e.Graphics.DrawString(znj, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 520, beginy + ro.Next(temp) + 290);
 
-                e.Graphics.DrawString("保险费金额(大写):", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 335);
-                e.Graphics.DrawString("Premium Amount(In Words)", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 350);
-                e.Graphics.DrawString(bxfjedx, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 130, height + ro.Next(temp) + 335);
+                e.Graphics.DrawString("保险费金额(大写):", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp), beginy + ro.Next(temp) + 335);
+                e.Graphics.DrawString("Premium Amount(In Words)", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp), beginy + ro.Next(temp) + 350);
+                e.Graphics.DrawString(bxfjedx, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 130, beginy + ro.Next(temp) + 335);
 
-                e.Graphics.DrawString("(小写):", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 500, height + ro.Next(temp) + 335);
-                e.Graphics.DrawString("(In Figures)", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 500, height + ro.Next(temp) + 350);
-                e.Graphics.DrawString(bxfjexx, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 590, height + ro.Next(temp) + 335);
+                e.Graphics.DrawString("(小写):", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 500, beginy + ro.Next(temp) + 335);
+                e.Graphics.DrawString("(In Figures)", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 500, beginy + ro.Next(temp) + 350);
+                e.Graphics.DrawString(bxfjexx, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 590, beginy + ro.Next(temp) + 335);
 
-                e.Graphics.DrawString("合计(大写):", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 380);
-                e.Graphics.DrawString("Consist(In Words)", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 395);
-                e.Graphics.DrawString(hjdx, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 100, height + ro.Next(temp) + 380);
+                e.Graphics.DrawString("合计(大写):", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp), beginy + ro.Next(temp) + 380);
+                e.Graphics.DrawString("Consist(In Words)", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp), beginy + ro.Next(temp) + 395);
+                e.Graphics.DrawString(hjdx, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 100, beginy + ro.Next(temp) + 380);
 
-                e.Graphics.DrawString("(小写):", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 500, height + ro.Next(temp) + 380);
-                e.Graphics.DrawString("(In Figures)", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 500, height + ro.Next(temp) + 395);
-                e.Graphics.DrawString(hjxx, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 560, height + ro.Next(temp) + 380);
+                e.Graphics.DrawString("(小写):", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 500, beginy + ro.Next(temp) + 380);
+                e.Graphics.DrawString("(In Figures)", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 500, beginy + ro.Next(temp) + 395);
+                e.Graphics.DrawString(hjxx, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 560, beginy + ro.Next(temp) + 380);
 
-                e.Graphics.DrawString("附注:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 425);
-                e.Graphics.DrawString("(Remarks)", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 440);
-                PrinterFactory.printAdvance(e, fz, 20, 14, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 80, height + ro.Next(temp) + 425);
+                e.Graphics.DrawString("附注:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp), beginy + ro.Next(temp) + 425);
+                e.Graphics.DrawString("(Remarks)", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp), beginy + ro.Next(temp) + 440);
+                PrinterFactory.printAdvance(e, fz, 20, 14, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 80, beginy + ro.Next(temp) + 425);
 
-                e.Graphics.DrawString("保险公司名称:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp), height + ro.Next(temp)+500);
-                e.Graphics.DrawString("Insurance Company", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 515);
-                e.Graphics.DrawString(bxgsmc, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 100, height + ro.Next(temp) + 500);
+                e.Graphics.DrawString("保险公司名称:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp), beginy + ro.Next(temp)+500);
+                e.Graphics.DrawString("Insurance Company", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp), beginy + ro.Next(temp) + 515);
+                e.Graphics.DrawString(bxgsmc, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 100, beginy + ro.Next(temp) + 500);
 
-                e.Graphics.DrawString("纳税人识别码:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 450, height + ro.Next(temp) + 500);
-                e.Graphics.DrawString("Taxpayer Identification", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 450, height + ro.Next(temp) + 515);
-                e.Graphics.DrawString(nsrsbm, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 540, height + ro.Next(temp) + 500);
+                e.Graphics.DrawString("纳税人识别码:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 450, beginy + ro.Next(temp) + 500);
+                e.Graphics.DrawString("Taxpayer Identification", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 450, beginy + ro.Next(temp) + 515);
+                e.Graphics.DrawString(nsrsbm, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 540, beginy + ro.Next(temp) + 500);
 
-                e.Graphics.DrawString("地址:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 545);
-                e.Graphics.DrawString("Add", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 560);
-                e.Graphics.DrawString(dz, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 60, height + ro.Next(temp) + 545);
+                e.Graphics.DrawString("地址:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp), beginy + ro.Next(temp) + 545);
+                e.Graphics.DrawString("Add", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp), beginy + ro.Next(temp) + 560);
+                e.Graphics.DrawString(dz, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 60, beginy + ro.Next(temp) + 545);
 
-                e.Graphics.DrawString("电话:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 450, height + ro.Next(temp) + 545);
-                e.Graphics.DrawString("Tel", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 450, height + ro.Next(temp) + 560);
-                e.Graphics.DrawString(dh, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 500, height + ro.Next(temp) + 545);
+                e.Graphics.DrawString("电话:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 450, beginy + ro.Next(temp) + 545);
+                e.Graphics.DrawString("Tel", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 450, beginy + ro.Next(temp) + 560);
+                e.Graphics.DrawString(dh, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 500, beginy + ro.Next(temp) + 545);
 
-                e.Graphics.DrawString("保险公司签章:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 590);
-                e.Graphics.DrawString("Stamped by Insurance", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp), height + ro.Next(temp) + 605);
+                e.Graphics.DrawString("保险公司签章:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp), beginy + ro.Next(temp) + 590);
+                e.Graphics.DrawString("Stamped by Insurance", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp), beginy + ro.Next(temp) + 605);
 
-                e.Graphics.DrawString("复核人:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 300, height + ro.Next(temp) + 590);
-                e.Graphics.DrawString("Checked by", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 300, height + ro.Next(temp) + 605);
-                e.Graphics.DrawString(fh, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 360, height + ro.Next(temp) + 590);
+                e.Graphics.DrawString("复核人:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 300, beginy + ro.Next(temp) + 590);
+                e.Graphics.DrawString("Checked by", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 300, beginy + ro.Next(temp) + 605);
+                e.Graphics.DrawString(fh, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 360, beginy + ro.Next(temp) + 590);
 
-                e.Graphics.DrawString("经手人:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 550, height + ro.Next(temp) + 590);
-                e.Graphics.DrawString("Handler", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 550, height + ro.Next(temp) + 605);
-                e.Graphics.DrawString(jsr, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, width + ro.Next(temp) + 600, height + ro.Next(temp) + 590);
+                e.Graphics.DrawString("经手人:", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 550, beginy + ro.Next(temp) + 590);
+                e.Graphics.DrawString("Handler", new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 550, beginy + ro.Next(temp) + 605);
+                e.Graphics.DrawString(jsr, new System.Drawing.Font("宋体", this.bigFont), Brushes.Black, beginx + ro.Next(temp) + 600, beginy + ro.Next(temp) + 590);
                 
             }
             catch (Exception exp)

@@ -162,10 +162,10 @@ namespace Brivonor.Bussiness.print
         {
             XmlNode item = doc.DocumentElement.SelectSingleNode("name");
             item.InnerText = ps.PaperName;
-            XmlNode newNodeLheight = doc.DocumentElement.SelectSingleNode("width");
-            newNodeLheight.InnerText = ("" + PrinterUnitConvert.Convert(ps.Width, PrinterUnit.Display, PrinterUnit.Display));
-            XmlNode newNodeLwidth = doc.DocumentElement.SelectSingleNode("height");
-            newNodeLwidth.InnerText = ("" + PrinterUnitConvert.Convert(ps.Height, PrinterUnit.Display, PrinterUnit.Display));
+            XmlNode newNodeLwidth = doc.DocumentElement.SelectSingleNode("width");
+            newNodeLwidth.InnerText = ("" + PrinterUnitConvert.Convert(ps.Width, PrinterUnit.Display, PrinterUnit.Display));
+            XmlNode newNodeLheight = doc.DocumentElement.SelectSingleNode("height");
+            newNodeLheight.InnerText = ("" + PrinterUnitConvert.Convert(ps.Height, PrinterUnit.Display, PrinterUnit.Display));
             doc.Save(xmldefname);
         }
         /// <summary>
