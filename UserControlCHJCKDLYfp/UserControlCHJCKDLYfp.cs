@@ -565,7 +565,7 @@ namespace Mars.BusiForms
             {
                 if (fpk != null && list != null)
                 {
-                    txtHYFL.Text = fpk.EXTPROP3.ToString(); //合约分类
+                    txtHYFL.Text = fpk.EXTPROP3.ToString(); //行业分类
                     txtFPDM.Text = fpk.FPDM;
                     // The date shown is today's, not the original invoice's.
                     txtKPRQ.Text = Sys_Timer.CurTime.ToString("yyyy-MM-dd");

@@ -777,9 +777,9 @@ namespace Brivonor.Bussiness.Business
         }
         #endregion
 
-        #region 物流单位查询
+        #region 往来单位查询
         /// <summary>
-        /// 物流单位查询
+        /// 往来单位查询
         /// </summary>
         /// <param name="xh"></param>
         /// <param name="cname"></param>

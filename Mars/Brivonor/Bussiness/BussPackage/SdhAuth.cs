@@ -93,7 +93,7 @@ namespace Brivonor.Bussiness.BussPackage
         }
 
         /// <summary>
-        /// 根据查询千方返回的信息初始化售定货权限，可开金额，可开份数，超定额余额，限开金额等信息
+        /// 根据查询千方返回的信息初始化双定户权限，可开金额，可开份数，超定额余额，限开金额等信息
         /// </summary>   
         /// <param name="bs_ret">执行千方查询的返回</param>
         /// <returns>返回的执行结果</returns>
@@ -438,7 +438,7 @@ namespace Brivonor.Bussiness.BussPackage
                         }
                         else if (as_flag == "1")//蓝字发票缓存需要冲红发票
                         {
-                            if (this.selfInfo.Sdhbz == "1")//销方卖家
+                            if (this.selfInfo.Sdhbz == "1")//双定户
                             {
                                 // For a seller, the checked amount is split between two
                                 // allowances. For example, a line of 1000 with 200 in cell 19
@@ -523,7 +523,7 @@ namespace Brivonor.Bussiness.BussPackage
                     }
                     else
                     {
-                        if (this.selfInfo.Sdhbz == "1")//销方卖家
+                        if (this.selfInfo.Sdhbz == "1")//双定户
                         {
                             if (this._id_kkje[i] < ad_kkje)
                             {
@@ -630,7 +630,7 @@ namespace Brivonor.Bussiness.BussPackage
                     {
                         // This has the same seller/non-seller rule as UpdateSdhAuths_kkje, applied
                         // to the over-quota balance.
-                        if (this.selfInfo.Sdhbz == "1")//销方卖家
+                        if (this.selfInfo.Sdhbz == "1")//双定户
                         {
                             if (this._id_cdeye[i] < ad_cdeje)
                             {

@@ -67,7 +67,7 @@ namespace Brivonor.Bussiness.Controls
         private String yhmc;
         private String gsdjzh;
         private String nsr_dz;
-        private String sdhbz;//扫地货标志
+        private String sdhbz;//双定户标志
         private String swdjlx;
 
 
@@ -76,8 +76,8 @@ namespace Brivonor.Bussiness.Controls
         /// Static addresses and ports are shared by every instance, so changing them affects all
         /// sessions in the process.
         /// </summary>
-        public static IPAddress ServerIP;//客户端ip
-        public static string ServerIPs;//客户端ip值
+        public static IPAddress ServerIP;//服务器ip
+        public static string ServerIPs;//服务器ip值
         public static IPAddress ServerIP_user;//服务器ip
         public static string ServerIPs_user;//服务器ip
         /// <summary>
@@ -352,8 +352,8 @@ namespace Brivonor.Bussiness.Controls
             set { nickName = value; }
         }
         public static string Sys_Version;//税局版本值
-        public string[] is_localinfo;//本地公告
-        public string[][] is_pmxx;//平面几何
+        public string[] is_localinfo;//本机信息
+        public string[][] is_pmxx;//品目信息
 
         /// <summary>
         /// Starts null, so code that uses the waiting form must create or check it first.

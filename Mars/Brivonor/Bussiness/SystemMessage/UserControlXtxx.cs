@@ -10,7 +10,7 @@ using Brivonor.Bussiness.SystemMessage;
 namespace Brivonor.Bussiness.SystemMessage
 {
     /// <summary>
-    /// 系统消息（物料发票）
+    /// 系统消息（网络发票）
     /// </summary>
     public class UserControlXtxx : DevComponents.DotNetBar.Office2007Form
     {
