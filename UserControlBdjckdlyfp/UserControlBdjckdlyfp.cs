@@ -76,7 +76,7 @@ namespace Mars.BusiForms
             }
             catch (Exception ex)
             {
-                _log.Error(ex); ;
+                _log.Error(ex);
             }
 
         }
@@ -180,7 +180,7 @@ namespace Mars.BusiForms
             }
             catch (Exception ex)
             {
-                _log.Error(ex); ;
+                _log.Error(ex);
             }
         }
 
@@ -497,6 +497,6 @@ namespace Mars.BusiForms
                 cboKpdm.Focus();
             }
         }
-        private static readonly log4net.ILog _log = log4net.LogManager.GetLogger((System.Type)System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
+        private static readonly log4net.ILog _log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
     }
 }

@@ -57,7 +57,7 @@ namespace Mars.BusiForms
         /// Negative-amount quota for this invoice kind, read at load. It stays 0.00 if no entry
         /// matches.
         /// </summary>
-        private decimal fsje = decimal.Parse("0.00");
+        private decimal fsje = 0.00m;
         /// <summary>
         /// 1 only after BindData has filled the form from a checked original invoice, 0 otherwise.
         /// The reversal requires 1.

@@ -44,7 +44,7 @@ namespace Mars.BusiForms
         /// <summary>
         /// Negative-amount quota for fpzlbm, read in the Load handler.
         /// </summary>
-        private decimal fsje = decimal.Parse("0.00");
+        private decimal fsje = 0.00m;
         private string hymc = "[190040]进出口代理业";
         private static readonly string TI_SHI_NULL = "";
 

@@ -51,7 +51,7 @@ namespace Mars.BusiForms
         /// This holds the quota for kind "40" set in Load. It stays 0.00 when no quota entry
         /// carries that kind.
         /// </summary>
-        private decimal fsje = decimal.Parse("0.00");
+        private decimal fsje = 0.00m;
         /// <summary>
         /// Only BindData sets this to 1. InitPage and a failed get_fpstate set it back to 0, and
         /// Save proceeds only while it is 1.
@@ -72,12 +72,12 @@ namespace Mars.BusiForms
             {
                 if (c is Label)
                 {
-                    ((Label)c).Click += new EventHandler(c_click);
+                    c.Click += new EventHandler(c_click);
                 }
 
                 if (c is PictureBox)
                 {
-                    ((PictureBox)c).Click += new EventHandler(ct_click);
+                    c.Click += new EventHandler(ct_click);
                 }
 
             }

@@ -50,7 +50,7 @@ namespace Mars.BusiForms
         /// Invoice type code passed to every check and used to find the allowed negative amount.
         /// </summary>
         private string fpzlbm = "20";
-        private decimal fsje = decimal.Parse("0.00");
+        private decimal fsje = 0.00m;
         private IContainer components;
         private Panel panelTMiddle;
         private PictureBox pictureBox1;

@@ -63,11 +63,11 @@ namespace Mars.BusiForms
                 // then filters the sender by name.
                 if (ct is Label)
                 {
-                    ((Label)ct).Click += new EventHandler(zf_click);
+                    ct.Click += new EventHandler(zf_click);
                 }
                 if (ct is PictureBox)
                 {
-                    ((PictureBox)ct).Click += new EventHandler(pb_click);
+                    ct.Click += new EventHandler(pb_click);
                 }
             }
             foreach (Control ct in panelTMiddle.Controls)
@@ -76,7 +76,7 @@ namespace Mars.BusiForms
                 // just rereads code and number.
                 if (ct is Label)
                 {
-                    ((Label)ct).Click += new EventHandler(c_click);
+                    ct.Click += new EventHandler(c_click);
                 }
                 if (ct is ComboBox)
                 {
@@ -89,7 +89,7 @@ namespace Mars.BusiForms
                 }
                 if (ct is CheckBox)
                 {
-                    ((CheckBox)ct).Click += new EventHandler(c_click);
+                    ct.Click += new EventHandler(c_click);
                 }
             }
         }

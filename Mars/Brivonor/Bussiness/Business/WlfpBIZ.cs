@@ -2138,7 +2138,7 @@ namespace Brivonor.Bussiness.Business
                     }
                     else
                     {
-                        p.Text = "当前版本：" + bz; ;
+                        p.Text = "当前版本：" + bz;
                     }
                 }
                 else

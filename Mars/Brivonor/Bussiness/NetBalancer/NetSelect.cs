@@ -114,7 +114,7 @@ namespace Brivonor.Bussiness.NetBalancer
             _log.Error("Telnet:aip:" + aip + "   aPort:" + aPort);
             try
             {
-                IPAddress[] arrIp = Dns.GetHostAddresses(aip); ;
+                IPAddress[] arrIp = Dns.GetHostAddresses(aip);
                 // Only the first resolved address is tried.
                 IPAddress ip = arrIp[0];
                 IPEndPoint point = new IPEndPoint(ip, int.Parse(aPort));
