@@ -186,20 +186,20 @@ namespace Brivonor.Bussiness.print
                 Console.WriteLine("beginx:" + beginX); 
                 #region 发票信息
                 //机打号码
-                e.Graphics.DrawString(_jdhm, new Font("宋体", bigFont), Brushes.Black, (int)beginX + 70, (int)beginY + 160);
+                e.Graphics.DrawString(_jdhm, new Font("宋体", bigFont), Brushes.Black, beginX + 70, beginY + 160);
                 // Industry goes through PrinterFactory.getHy here, as in the test print.
-                e.Graphics.DrawString(PrinterFactory.getHy(hy), new Font("宋体", bigFont), Brushes.Black, (int)beginX + 70, (int)beginY + 205);
+                e.Graphics.DrawString(PrinterFactory.getHy(hy), new Font("宋体", bigFont), Brushes.Black, beginX + 70, beginY + 205);
                 //收款单位
-                PrinterFactory.printAdvance(e,_skfdmmc,20,14, new Font("宋体", bigFont), Brushes.Black, (int)beginX+70,(int)beginY+220);
+                PrinterFactory.printAdvance(e,_skfdmmc,20,14, new Font("宋体", bigFont), Brushes.Black, beginX+70,beginY+220);
                 //纳税人识别号
-                e.Graphics.DrawString(nsrbm, new Font("宋体", bigFont), Brushes.Black, (int)beginX + 90, (int)beginY + 265);
+                e.Graphics.DrawString(nsrbm, new Font("宋体", bigFont), Brushes.Black, beginX + 90, beginY + 265);
                 //填发时间
-                e.Graphics.DrawString(_date_year, new Font("宋体", bigFont), Brushes.Black, (int)beginX + 70, (int)beginY + 285);
+                e.Graphics.DrawString(_date_year, new Font("宋体", bigFont), Brushes.Black, beginX + 70, beginY + 285);
                 // The operator name shares the date's line at 285, placed 145 to the right of the
                 // date.
-                PrinterFactory.printAdvance(e, Kpyname, 6, 14, new Font("宋体", bigFont), Brushes.Black, (int)beginX + 215, (int)beginY + 285);
+                PrinterFactory.printAdvance(e, Kpyname, 6, 14, new Font("宋体", bigFont), Brushes.Black, beginX + 215, beginY + 285);
                 //付款方
-                PrinterFactory.printAdvance(e, _fkfmc,18,14, new Font("宋体", bigFont), Brushes.Black, (int)beginX + 110, (int)beginY + 315);
+                PrinterFactory.printAdvance(e, _fkfmc,18,14, new Font("宋体", bigFont), Brushes.Black, beginX + 110, beginY + 315);
                
                 //具体明细
                 List<Pmxx> list = (List<Pmxx>)pmxxb;
@@ -213,19 +213,19 @@ namespace Brivonor.Bussiness.print
                     Pmxx pmxx = (Pmxx)list[i];
                     // Columns sit at +0 name, +100 price, +155 quantity and +200 amount from tX.
                     // The test print uses a different column order and spacing.
-                    e.Graphics.DrawString(pmxx.Pmmc.ToString(), new Font("宋体", commonFont), Brushes.Black, (int)beginX + tX, (int)beginY + tY);
-                    e.Graphics.DrawString(pmxx.Price.ToString(), new Font("宋体", commonFont), Brushes.Black, (int)beginX + tX+100, (int)beginY + tY);
-                    e.Graphics.DrawString(pmxx.Number.ToString(), new Font("宋体", commonFont), Brushes.Black, (int)beginX + tX + 155, (int)beginY + tY);
-                    e.Graphics.DrawString(pmxx.Je.ToString(), new Font("宋体", commonFont), Brushes.Black, (int)beginX + tX + 200, (int)beginY + tY);
+                    e.Graphics.DrawString(pmxx.Pmmc.ToString(), new Font("宋体", commonFont), Brushes.Black, beginX + tX, beginY + tY);
+                    e.Graphics.DrawString(pmxx.Price.ToString(), new Font("宋体", commonFont), Brushes.Black, beginX + tX+100, beginY + tY);
+                    e.Graphics.DrawString(pmxx.Number.ToString(), new Font("宋体", commonFont), Brushes.Black, beginX + tX + 155, beginY + tY);
+                    e.Graphics.DrawString(pmxx.Je.ToString(), new Font("宋体", commonFont), Brushes.Black, beginX + tX + 200, beginY + tY);
                     tY = tY + 25;
                 }
                 //付款方识别号
-                e.Graphics.DrawString("付款方识别号：", new Font("宋体", bigFont), Brushes.Black, (int)beginX + 20, (int)beginY + 530);
-                e.Graphics.DrawString(_fkfsbh, new Font("宋体", bigFont), Brushes.Black, (int)beginX + 115, (int)beginY + 530);
+                e.Graphics.DrawString("付款方识别号：", new Font("宋体", bigFont), Brushes.Black, beginX + 20, beginY + 530);
+                e.Graphics.DrawString(_fkfsbh, new Font("宋体", bigFont), Brushes.Black, beginX + 115, beginY + 530);
                 //小写
-                e.Graphics.DrawString(Hjjexx, new Font("宋体",bigFont), Brushes.Black, (int)beginX + 70, (int)beginY +550);
+                e.Graphics.DrawString(Hjjexx, new Font("宋体",bigFont), Brushes.Black, beginX + 70, beginY +550);
                 //大写
-                e.Graphics.DrawString(Hjjedx, new Font("宋体",bigFont), Brushes.Black, (int)beginX + 70, (int)beginY + 570);
+                e.Graphics.DrawString(Hjjedx, new Font("宋体",bigFont), Brushes.Black, beginX + 70, beginY + 570);
                 #endregion
 
             }
@@ -258,17 +258,17 @@ namespace Brivonor.Bussiness.print
                 int difference = 5;
                 #region 发票信息
                 //机打号码
-                e.Graphics.DrawString(_jdhm, new Font("宋体", bigFont), Brushes.Black, (int)(beginX + rd.Next(difference) + 70), (int)(beginY + rd.Next(difference) + 160));
-                e.Graphics.DrawString(PrinterFactory.getHy(hy), new Font("宋体", bigFont), Brushes.Black, (int)(beginX + rd.Next(difference)  + 70), (int)(beginY + rd.Next(difference) + 205));
+                e.Graphics.DrawString(_jdhm, new Font("宋体", bigFont), Brushes.Black, (beginX + rd.Next(difference) + 70), (beginY + rd.Next(difference) + 160));
+                e.Graphics.DrawString(PrinterFactory.getHy(hy), new Font("宋体", bigFont), Brushes.Black, (beginX + rd.Next(difference)  + 70), (beginY + rd.Next(difference) + 205));
                 //收款单位
-                e.Graphics.DrawString(_skfdmmc, new Font("宋体", bigFont), Brushes.Black, (int)(beginX + rd.Next(difference) + 70), (int)(beginY + rd.Next(difference)  + 220));
+                e.Graphics.DrawString(_skfdmmc, new Font("宋体", bigFont), Brushes.Black, (beginX + rd.Next(difference) + 70), (beginY + rd.Next(difference)  + 220));
                 //纳税人识别号
-                e.Graphics.DrawString(nsrbm, new Font("宋体", bigFont), Brushes.Black, (int)(beginX + rd.Next(difference) + 80), (int)(beginY + rd.Next(difference)  + 265));
+                e.Graphics.DrawString(nsrbm, new Font("宋体", bigFont), Brushes.Black, (beginX + rd.Next(difference) + 80), (beginY + rd.Next(difference)  + 265));
                 //填发时间
-                e.Graphics.DrawString(_date_year, new Font("宋体", bigFont), Brushes.Black, (int)(beginX + rd.Next(difference) + 60), (int)(beginY + rd.Next(difference)  + 285));
-                PrinterFactory.printAdvance(e, Kpyname, 6, 14, new Font("宋体", bigFont), Brushes.Black, (int)(beginX + rd.Next(difference) + 205), (int)(beginY + rd.Next(difference)  + 285));
+                e.Graphics.DrawString(_date_year, new Font("宋体", bigFont), Brushes.Black, (beginX + rd.Next(difference) + 60), (beginY + rd.Next(difference)  + 285));
+                PrinterFactory.printAdvance(e, Kpyname, 6, 14, new Font("宋体", bigFont), Brushes.Black, (beginX + rd.Next(difference) + 205), (beginY + rd.Next(difference)  + 285));
                 //付款方
-                PrinterFactory.printAdvance(e, _fkfmc,18,14, new Font("宋体", bigFont), Brushes.Black, (int)(beginX + rd.Next(difference) + 100), (int)(beginY + rd.Next(difference) + 315));
+                PrinterFactory.printAdvance(e, _fkfmc,18,14, new Font("宋体", bigFont), Brushes.Black, (beginX + rd.Next(difference) + 100), (beginY + rd.Next(difference) + 315));
                
                 //具体明细
                 List<Pmxx> list = (List<Pmxx>)pmxxb;
@@ -277,18 +277,18 @@ namespace Brivonor.Bussiness.print
                 for (int i = 0; i < list.Count; i++)
                 {
                     Pmxx pmxx = (Pmxx)list[i];
-                    e.Graphics.DrawString(pmxx.Pmmc.ToString(), new Font("宋体", commonFont), Brushes.Black, (int)(beginX + rd.Next(difference) + tX), (int)(beginY + rd.Next(difference) + tY));
+                    e.Graphics.DrawString(pmxx.Pmmc.ToString(), new Font("宋体", commonFont), Brushes.Black, (beginX + rd.Next(difference) + tX), (beginY + rd.Next(difference) + tY));
                     // Test columns run name, quantity +80, price +120, amount +155. The real print
                     // uses name, price, quantity, amount.
-                    e.Graphics.DrawString(pmxx.Number.ToString(), new Font("宋体", commonFont), Brushes.Black, (int)(beginX + rd.Next(difference) + tX + 80), (int)(beginY + rd.Next(difference) + tY));
-                    e.Graphics.DrawString(pmxx.Price.ToString(), new Font("宋体", commonFont), Brushes.Black, (int)(beginX + rd.Next(difference) + tX + 120), (int)(beginY + rd.Next(difference) + tY));
-                    e.Graphics.DrawString(pmxx.Je.ToString(), new Font("宋体", commonFont), Brushes.Black, (int)(beginX + rd.Next(difference) + tX + 155), (int)(beginY + rd.Next(difference) + tY));
+                    e.Graphics.DrawString(pmxx.Number.ToString(), new Font("宋体", commonFont), Brushes.Black, (beginX + rd.Next(difference) + tX + 80), (beginY + rd.Next(difference) + tY));
+                    e.Graphics.DrawString(pmxx.Price.ToString(), new Font("宋体", commonFont), Brushes.Black, (beginX + rd.Next(difference) + tX + 120), (beginY + rd.Next(difference) + tY));
+                    e.Graphics.DrawString(pmxx.Je.ToString(), new Font("宋体", commonFont), Brushes.Black, (beginX + rd.Next(difference) + tX + 155), (beginY + rd.Next(difference) + tY));
                     tY = tY + 25;
                 }
                 //小写
-                e.Graphics.DrawString(Hjjexx, new Font("宋体", bigFont), Brushes.Black, (int)(beginX + rd.Next(difference) + 70), (int)(beginY + rd.Next(difference) + 550));
+                e.Graphics.DrawString(Hjjexx, new Font("宋体", bigFont), Brushes.Black, (beginX + rd.Next(difference) + 70), (beginY + rd.Next(difference) + 550));
                 //大写
-                e.Graphics.DrawString(Hjjedx, new Font("宋体", bigFont), Brushes.Black, (int)(beginX + rd.Next(difference) + 70), (int)(beginY + rd.Next(difference)+ 570));
+                e.Graphics.DrawString(Hjjedx, new Font("宋体", bigFont), Brushes.Black, (beginX + rd.Next(difference) + 70), (beginY + rd.Next(difference)+ 570));
                 #endregion
 
             }

@@ -183,29 +183,29 @@ namespace Brivonor.Bussiness.print
                 Console.WriteLine("beginx:" + beginX); 
                 #region 发票信息
                 //填开时间
-                e.Graphics.DrawString(Date_year, new Font("宋体", bigFont), Brushes.Black, (int)beginX + 70, (int)beginY + 95);
+                e.Graphics.DrawString(Date_year, new Font("宋体", bigFont), Brushes.Black, beginX + 70, beginY + 95);
                 
-                e.Graphics.DrawString(PrinterFactory.getHy(Hy), new Font("宋体", bigFont), Brushes.Black, (int)beginX + 280, (int)beginY + 95);
+                e.Graphics.DrawString(PrinterFactory.getHy(Hy), new Font("宋体", bigFont), Brushes.Black, beginX + 280, beginY + 95);
                 
                 //机打代码
-                e.Graphics.DrawString("机打代码：", new Font("宋体", bigFont), Brushes.Black, (int)beginX + 20, (int)beginY + 120);
-                e.Graphics.DrawString(Jddm, new Font("宋体", bigFont), Brushes.Black, (int)beginX + 90, (int)beginY + 120);
+                e.Graphics.DrawString("机打代码：", new Font("宋体", bigFont), Brushes.Black, beginX + 20, beginY + 120);
+                e.Graphics.DrawString(Jddm, new Font("宋体", bigFont), Brushes.Black, beginX + 90, beginY + 120);
                 //机打号码
-                e.Graphics.DrawString("机打号码：", new Font("宋体", bigFont), Brushes.Black, (int)beginX + 20, (int)beginY + 150);
-                e.Graphics.DrawString(Jdhm, new Font("宋体", bigFont), Brushes.Black, (int)beginX + 90, (int)beginY + 150);
+                e.Graphics.DrawString("机打号码：", new Font("宋体", bigFont), Brushes.Black, beginX + 20, beginY + 150);
+                e.Graphics.DrawString(Jdhm, new Font("宋体", bigFont), Brushes.Black, beginX + 90, beginY + 150);
                 //主管税务机关
-                e.Graphics.DrawString("主管税务机关名称：", new Font("宋体", bigFont), Brushes.Black, (int)beginX + 250, (int)beginY + 120);
-                PrinterFactory.printAdvance(e, Swjgmc, 28, 15, new Font("宋体", bigFont), Brushes.Black, (int)beginX + 370, (int)beginY + 115);
+                e.Graphics.DrawString("主管税务机关名称：", new Font("宋体", bigFont), Brushes.Black, beginX + 250, beginY + 120);
+                PrinterFactory.printAdvance(e, Swjgmc, 28, 15, new Font("宋体", bigFont), Brushes.Black, beginX + 370, beginY + 115);
                 //纳税人编码
                 if (Dkbz.Trim().Length==0)
                 {
-                    e.Graphics.DrawString("纳税人识别号：", new Font("宋体", bigFont), Brushes.Black, (int)beginX + 250, (int)beginY + 150);
-                    e.Graphics.DrawString(nsrbm, new Font("宋体", bigFont), Brushes.Black, (int)beginX + 350, (int)beginY + 150);
+                    e.Graphics.DrawString("纳税人识别号：", new Font("宋体", bigFont), Brushes.Black, beginX + 250, beginY + 150);
+                    e.Graphics.DrawString(nsrbm, new Font("宋体", bigFont), Brushes.Black, beginX + 350, beginY + 150);
                 }
                 else
                 {
-                    e.Graphics.DrawString("收款方证件号：", new Font("宋体", bigFont), Brushes.Black, (int)beginX + 250, (int)beginY + 150);
-                    e.Graphics.DrawString(Skfdm, new Font("宋体", bigFont), Brushes.Black, (int)beginX + 350, (int)beginY + 150);
+                    e.Graphics.DrawString("收款方证件号：", new Font("宋体", bigFont), Brushes.Black, beginX + 250, beginY + 150);
+                    e.Graphics.DrawString(Skfdm, new Font("宋体", bigFont), Brushes.Black, beginX + 350, beginY + 150);
                 }
                 //行间距
                 int hjj = 0;
@@ -218,17 +218,17 @@ namespace Brivonor.Bussiness.print
                     hjj = 15;
                 }
                 //付款单位
-                e.Graphics.DrawString("付款单位：", new Font("宋体", bigFont), Brushes.Black, (int)beginX + 20, (int)beginY + 170);
-                PrinterFactory.printAdvance(e, _fkfmc,20,15, new Font("宋体", bigFont), Brushes.Black, (int)beginX + 90, (int)beginY + 170);
+                e.Graphics.DrawString("付款单位：", new Font("宋体", bigFont), Brushes.Black, beginX + 20, beginY + 170);
+                PrinterFactory.printAdvance(e, _fkfmc,20,15, new Font("宋体", bigFont), Brushes.Black, beginX + 90, beginY + 170);
                 //收款单位
-                e.Graphics.DrawString("收款单位：", new Font("宋体", bigFont), Brushes.Black, (int)beginX + 250, (int)beginY + 170);
-                PrinterFactory.printAdvance(e, _skfdmmc,36,20, new Font("宋体", bigFont), Brushes.Black, (int)beginX + 330, (int)beginY + 170);
+                e.Graphics.DrawString("收款单位：", new Font("宋体", bigFont), Brushes.Black, beginX + 250, beginY + 170);
+                PrinterFactory.printAdvance(e, _skfdmmc,36,20, new Font("宋体", bigFont), Brushes.Black, beginX + 330, beginY + 170);
                 
                 //项目名称
-                e.Graphics.DrawString("品目", new Font("宋体", bigFont), Brushes.Black, (int)beginX + 20, (int)beginY + 200+hjj);
-                e.Graphics.DrawString("单价", new Font("宋体", bigFont), Brushes.Black, (int)beginX + 200, (int)beginY + 200 +hjj);
-                e.Graphics.DrawString("数量", new Font("宋体", bigFont), Brushes.Black, (int)beginX + 280, (int)beginY + 200 +hjj);
-                e.Graphics.DrawString("金额", new Font("宋体", bigFont), Brushes.Black, (int)beginX + 350, (int)beginY + 200 +hjj);
+                e.Graphics.DrawString("品目", new Font("宋体", bigFont), Brushes.Black, beginX + 20, beginY + 200+hjj);
+                e.Graphics.DrawString("单价", new Font("宋体", bigFont), Brushes.Black, beginX + 200, beginY + 200 +hjj);
+                e.Graphics.DrawString("数量", new Font("宋体", bigFont), Brushes.Black, beginX + 280, beginY + 200 +hjj);
+                e.Graphics.DrawString("金额", new Font("宋体", bigFont), Brushes.Black, beginX + 350, beginY + 200 +hjj);
                 int tX=0;
                 // Items start 20 below the header, at 220 plus the payer-name shift.
                 int tY = 220+hjj;
@@ -249,21 +249,21 @@ namespace Brivonor.Bussiness.print
                         // with the name's last printed line. Every row then steps a further 15.
                         if (PrinterFactory.getChar(pmxx.Pmmc) > 40)
                         {
-                            PrinterFactory.printAdvance(e, pmxx.Pmmc, 20, 14, new Font("宋体", commonFont), Brushes.Black, (int)beginX + tX + 20, (int)beginY + tY);
+                            PrinterFactory.printAdvance(e, pmxx.Pmmc, 20, 14, new Font("宋体", commonFont), Brushes.Black, beginX + tX + 20, beginY + tY);
                             tY = tY + 28;
                         }
                         else if (PrinterFactory.getChar(pmxx.Pmmc) > 20)
                         {
-                            PrinterFactory.printAdvance(e, pmxx.Pmmc, 20, 14, new Font("宋体", commonFont), Brushes.Black, (int)beginX + tX + 20, (int)beginY + tY);
+                            PrinterFactory.printAdvance(e, pmxx.Pmmc, 20, 14, new Font("宋体", commonFont), Brushes.Black, beginX + tX + 20, beginY + tY);
                             tY = tY + 14;
                         }
                         else
                         {
-                            e.Graphics.DrawString(pmxx.Pmmc, new Font("宋体", commonFont), Brushes.Black, (int)beginX + tX + 20, (int)beginY + tY);
+                            e.Graphics.DrawString(pmxx.Pmmc, new Font("宋体", commonFont), Brushes.Black, beginX + tX + 20, beginY + tY);
                         }
-                        e.Graphics.DrawString(pmxx.Price.ToString(), new Font("宋体", commonFont), Brushes.Black, (int)beginX + tX + 200, (int)beginY + tY);
-                        e.Graphics.DrawString(pmxx.Number.ToString(), new Font("宋体", commonFont), Brushes.Black, (int)beginX + tX + 280, (int)beginY + tY);
-                        e.Graphics.DrawString(pmxx.Je.ToString(), new Font("宋体", commonFont), Brushes.Black, (int)beginX + tX + 350, (int)beginY + tY);
+                        e.Graphics.DrawString(pmxx.Price.ToString(), new Font("宋体", commonFont), Brushes.Black, beginX + tX + 200, beginY + tY);
+                        e.Graphics.DrawString(pmxx.Number.ToString(), new Font("宋体", commonFont), Brushes.Black, beginX + tX + 280, beginY + tY);
+                        e.Graphics.DrawString(pmxx.Je.ToString(), new Font("宋体", commonFont), Brushes.Black, beginX + tX + 350, beginY + tY);
                         tY = tY + 15;
                     }
                 }
@@ -276,26 +276,26 @@ namespace Brivonor.Bussiness.print
                     {
                         Brivonor.Entity.Model.Wlfp.wlfp_fpmx_zhty pmxx = (Brivonor.Entity.Model.Wlfp.wlfp_fpmx_zhty)list[i];
                         // This path has no long-name wrapping, so each row takes exactly 15.
-                        e.Graphics.DrawString(pmxx.XMMC, new Font("宋体", commonFont), Brushes.Black, (int)beginX + tX + 20, (int)beginY + tY);
-                        e.Graphics.DrawString(pmxx.DJ.ToString(), new Font("宋体", commonFont), Brushes.Black, (int)beginX + tX + 200, (int)beginY + tY);
-                        e.Graphics.DrawString(pmxx.MJ.ToString(), new Font("宋体", commonFont), Brushes.Black, (int)beginX + tX + 280, (int)beginY + tY);
-                        e.Graphics.DrawString(pmxx.JE.ToString(), new Font("宋体", commonFont), Brushes.Black, (int)beginX + tX + 350, (int)beginY + tY);
+                        e.Graphics.DrawString(pmxx.XMMC, new Font("宋体", commonFont), Brushes.Black, beginX + tX + 20, beginY + tY);
+                        e.Graphics.DrawString(pmxx.DJ.ToString(), new Font("宋体", commonFont), Brushes.Black, beginX + tX + 200, beginY + tY);
+                        e.Graphics.DrawString(pmxx.MJ.ToString(), new Font("宋体", commonFont), Brushes.Black, beginX + tX + 280, beginY + tY);
+                        e.Graphics.DrawString(pmxx.JE.ToString(), new Font("宋体", commonFont), Brushes.Black, beginX + tX + 350, beginY + tY);
                         tY = tY + 15;
                     }
                 }
                 //备注
-                e.Graphics.DrawString("备注", new Font("宋体", bigFont), Brushes.Black, (int)beginX + 430, (int)beginY + 200);
+                e.Graphics.DrawString("备注", new Font("宋体", bigFont), Brushes.Black, beginX + 430, beginY + 200);
                 //备注信息
-                PrinterFactory.printAdvance(e, bz,20,18, new Font("宋体", bigFont), Brushes.Black, (int)beginX + 410, (int)beginY +215);
+                PrinterFactory.printAdvance(e, bz,20,18, new Font("宋体", bigFont), Brushes.Black, beginX + 410, beginY +215);
                 //大写，小写
                 //合计人民币（大写）：
-                e.Graphics.DrawString("合计人民币（大写）",new Font("宋体", bigFont), Brushes.Black, (int)beginX + 20, (int)beginY + 320-15);
-                e.Graphics.DrawString(Hjjedx, new Font("宋体", bigFont), Brushes.Black, (int)beginX + 160, (int)beginY + 320-15);
-                e.Graphics.DrawString("（小写）", new Font("宋体", bigFont), Brushes.Black, (int)beginX + 400, (int)beginY + 320 - 15);
-                e.Graphics.DrawString(Hjjexx, new Font("宋体", bigFont), Brushes.Black, (int)beginX + 470, (int)beginY + 320 - 15);
+                e.Graphics.DrawString("合计人民币（大写）",new Font("宋体", bigFont), Brushes.Black, beginX + 20, beginY + 320-15);
+                e.Graphics.DrawString(Hjjedx, new Font("宋体", bigFont), Brushes.Black, beginX + 160, beginY + 320-15);
+                e.Graphics.DrawString("（小写）", new Font("宋体", bigFont), Brushes.Black, beginX + 400, beginY + 320 - 15);
+                e.Graphics.DrawString(Hjjexx, new Font("宋体", bigFont), Brushes.Black, beginX + 470, beginY + 320 - 15);
                 //税控编开票员
-                e.Graphics.DrawString("开票人", new Font("宋体", bigFont), Brushes.Black, (int)beginX + 400, (int)beginY + 320);
-                e.Graphics.DrawString(Kpyname, new Font("宋体", bigFont), Brushes.Black, (int)beginX + 470, (int)beginY + 320);
+                e.Graphics.DrawString("开票人", new Font("宋体", bigFont), Brushes.Black, beginX + 400, beginY + 320);
+                e.Graphics.DrawString(Kpyname, new Font("宋体", bigFont), Brushes.Black, beginX + 470, beginY + 320);
                 #endregion
 
             }
@@ -327,10 +327,10 @@ namespace Brivonor.Bussiness.print
                 // right and down by 0 to 4 units per axis.
                 int difference = 5;
                 //填开时间
-                e.Graphics.DrawString(Date_year, new Font("宋体", bigFont), Brushes.Black, (int)(beginX + rd.Next(difference) + 100), (int)(beginY + rd.Next(difference) + 95));
+                e.Graphics.DrawString(Date_year, new Font("宋体", bigFont), Brushes.Black, (beginX + rd.Next(difference) + 100), (beginY + rd.Next(difference) + 95));
                 
                 // Industry is converted with PrinterFactory.getHy, as in the real print.
-                e.Graphics.DrawString(PrinterFactory.getHy(Hy), new Font("宋体", bigFont), Brushes.Black, (int)(beginX + rd.Next(difference) + 300), (int)(beginY + rd.Next(difference) + 95));
+                e.Graphics.DrawString(PrinterFactory.getHy(Hy), new Font("宋体", bigFont), Brushes.Black, (beginX + rd.Next(difference) + 300), (beginY + rd.Next(difference) + 95));
                 #endregion
             }
             catch (Exception e1)

@@ -261,7 +261,7 @@ namespace Brivonor.Bussiness.print
                // Rows start at the same height as the item name, beginY+380, and each row moves
                // down 20. With beginY 100, rows print at 480, 500, 520 and so on. No limit is
                // applied, so a long list keeps printing downward.
-               float svalue = float.Parse(beginY.ToString()) + float.Parse("380");
+               float svalue = beginY + 380f;
 
                 // Each row fills the columns at +220, +340, +463, +530 and +630, leaving +0 and
                 // +100 for the item name and number above.
@@ -326,7 +326,7 @@ namespace Brivonor.Bussiness.print
                 PrinterFactory.printAdvance(e, this._bz, 58, 13, new System.Drawing.Font("宋体", bigFont), System.Drawing.Brushes.Black, beginX + 45, beginY + 550);
                
                 // Row heights follow the same rule as drawData: beginY+380, then +20 for each row.
-                float svalue = float.Parse(beginY.ToString()) + float.Parse("380");
+                float svalue = beginY + 380f;
 
                 foreach (Bdcxx b in (List<Bdcxx>)this.Bdcxx)
                 {
@@ -397,7 +397,7 @@ namespace Brivonor.Bussiness.print
 
                 // In this loop only X is jittered; every cell in a row shares the same svalue, so
                 // rows stay level and 20 units apart.
-                float svalue = float.Parse(beginY.ToString()) + float.Parse("380");
+                float svalue = beginY + 380f;
 
                 foreach (Bdcxx b in (List<Bdcxx>)this.Bdcxx)
                 {

@@ -320,7 +320,7 @@ namespace Brivonor.Bussiness.print
 
                 // Project rows start 370 below the origin, the same height as the project name
                 // above.
-                float ftempy = Convert.ToSingle(y.ToString()) + Convert.ToSingle("370");
+                float ftempy = y + 370f;
                 // Gcxx must hold a List of Gcxmxx; a null value or any other type throws and is
                 // reported through the catch below.
                 foreach (Gcxmxx gcxmxx in (List<Gcxmxx>)Gcxx)
@@ -381,7 +381,7 @@ namespace Brivonor.Bussiness.print
 
                 PrinterFactory.printAdvance(e, _bz, 58, 13, new Font("宋体", bigFont), Brushes.Black, x + 125, y + 540);
 
-                float ftempy = Convert.ToSingle(y.ToString()) + Convert.ToSingle("370");
+                float ftempy = y + 370f;
                 foreach (Gcxmxx gcxmxx in (List<Gcxmxx>)Gcxx)
                 {
                     // Name and number here come from each row, so rows with different projects
@@ -445,7 +445,7 @@ namespace Brivonor.Bussiness.print
                 // Remarks start at x + 105 here and not at x + 125 as in the other two layouts.
                 PrinterFactory.printAdvance(e, _bz, 58, 13, new Font("宋体", bigFont), Brushes.Black, x + myrandom.Next(random) + 105, y + myrandom.Next(random) + 540);
 
-                float ftempy = Convert.ToSingle(y.ToString()) + Convert.ToSingle("370");
+                float ftempy = y + 370f;
                 foreach (Gcxmxx gcxmxx in (List<Gcxmxx>)Gcxx)
                 {
                     // Row values are drawn at commonFont without wrapping, and only x is shifted;
