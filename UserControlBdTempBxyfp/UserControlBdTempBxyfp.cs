@@ -330,7 +330,7 @@ namespace Mars.BusiForms
             // serial number.
             for (int i = 0; i < data.Length; i++)
             {
-                if (data[i][0] == "as_fpmx" && data[i][1] != "{[rowsep]}")
+                if (data[i][0] == "as_fpmx" && data[i][1] != BussStruct.rowSeperator)
                 {
                     Pmxx mxxx = new Pmxx();
                     mxxx.Iserial = Convert.ToInt32(data[i][1].ToString());

@@ -315,7 +315,7 @@ namespace Mars.BusiForms
             // a separator and is skipped. Otherwise column 1 must parse as an int.
             for (int i = 0; i < data.Length; i++)
             {
-                if (data[i][0] == "as_fpmx" && data[i][1] != "{[rowsep]}")
+                if (data[i][0] == "as_fpmx" && data[i][1] != BussStruct.rowSeperator)
                 {
                     Pmxx pmmx = new Pmxx();
                     pmmx.Iserial = Convert.ToInt32(data[i][1].ToString());

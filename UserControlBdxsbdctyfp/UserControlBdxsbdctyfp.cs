@@ -358,7 +358,7 @@ namespace Mars.BusiForms
                         return;
                     }
 
-                    if (data[i][0] == "as_fpxx" && data[i][1] != "{[rowsep]}")
+                    if (data[i][0] == "as_fpxx" && data[i][1] != BussStruct.rowSeperator)
                     {
                         // Header fields are always read from row 1 at fixed column positions 3 to
                         // 35, whichever row carries the as_fpxx key. FPDM and FPHM come from the
@@ -445,7 +445,7 @@ namespace Mars.BusiForms
                         wlfpk.Sbm = data[1][35].ToString();
                         wlfpk.SWJGMC = selfInfo.Nsr_swjgmc;
                     }
-                    if (data[i][0] == "as_fpmx" && data[i][1] != "{[rowsep]}")
+                    if (data[i][0] == "as_fpmx" && data[i][1] != BussStruct.rowSeperator)
                     {
                         wlfp_fpmx_bdcja wlfpm = new wlfp_fpmx_bdcja();
                         wlfpm.ISERIAL = Convert.ToDecimal(data[i][1]);

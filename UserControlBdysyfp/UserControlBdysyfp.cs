@@ -1081,7 +1081,7 @@ namespace Mars.BusiForms
             // Convert.ToInt32 throws.
             for (int i = 0; i < data.Length; i++)
             {
-                if (data[i][0] == "as_fpmx" && data[i][1] != "{[rowsep]}")
+                if (data[i][0] == "as_fpmx" && data[i][1] != BussStruct.rowSeperator)
                 {
                     Pmxx px = new Pmxx();
                     px.Iserial = Convert.ToInt32(data[i][1].ToString());

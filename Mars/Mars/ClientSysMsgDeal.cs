@@ -244,7 +244,7 @@ namespace Mars
                 for (int li_i = 0; li_i < ds.Tables[0].Rows.Count; li_i++)
                 {
                     string as_grp = ds.Tables[0].Rows[li_i][0].ToString();
-                    string[] ls_tmp = as_grp.Split(new string[] { "|@|" }, StringSplitOptions.None);
+                    string[] ls_tmp = as_grp.Split(new string[] { BussStruct.sep_col }, StringSplitOptions.None);
                     if (ls_tmp.Length >= TB_WLFP_XTXXB.gi_tb_wlfp_xtxxb_colnum)
                     {
                         TB_WLFP_XTXXB xtxxb = new TB_WLFP_XTXXB();

@@ -113,7 +113,7 @@ namespace Brivonor.Communicate
                 }
                 catch (Exception ex)
                 {
-                    strRet = "err" + "|@|" + GetMsgTimeOut;
+                    strRet = "err" + Brivonor.Entity.BussStruct.sep_col + GetMsgTimeOut;
                     _log.Error("消息接收失败：" + ex);
                 }
             }
@@ -144,7 +144,7 @@ namespace Brivonor.Communicate
                 {
                     Sock.Shutdown(SocketShutdown.Both);
                     Sock.Close();
-                    strRet = "err" + "|@|" + GetMsgTimeOut;
+                    strRet = "err" + Brivonor.Entity.BussStruct.sep_col + GetMsgTimeOut;
                     _log.Error("消息发送失败：" + ex_send);
                     return strRet;
                 }
@@ -175,7 +175,7 @@ namespace Brivonor.Communicate
                 }
                 catch (Exception ex_receive)
                 {
-                    strRet = "err" + "|@|" + GetMsgTimeOut;
+                    strRet = "err" + Brivonor.Entity.BussStruct.sep_col + GetMsgTimeOut;
                     _log.Error("消息接收失败：" + ex_receive);
                 }
                 finally

@@ -271,7 +271,7 @@ namespace Mars.Business.BIZ
                 {
                     // Skips the "as_return" marker row and row-separator rows. Columns 1..11 map
                     // in order to the insert columns, and column 0 is not stored.
-                    if (data[i][0] != "as_return" && data[i][1] != "{[rowsep]}")
+                    if (data[i][0] != "as_return" && data[i][1] != Brivonor.Entity.BussStruct.rowSeperator)
                     {
                         string addsql = "insert into wlfp_kpyhd(id,fpzlbm,fp_dm,nsrbm,lglsh,ccode,fpqh,fpzh,zjsyh,bjbz,cflag) values ('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}')";
                         addsql = string.Format(addsql, EscapeSql(data[i][1].ToString()), EscapeSql(data[i][2].ToString()), EscapeSql(data[i][3].ToString()), EscapeSql(data[i][4].ToString()), EscapeSql(data[i][5].ToString()), EscapeSql(data[i][6].ToString()),EscapeSql(data[i][7].ToString()),EscapeSql(data[i][8].ToString()),EscapeSql(data[i][9].ToString()),EscapeSql(data[i][10].ToString()),EscapeSql(data[i][11].ToString()));
@@ -567,7 +567,7 @@ namespace Mars.Business.BIZ
             {
                 for (int i = 0; i < data.Length; i++)
                 {
-                    if (data[i][0] != "as_return" && data[i][1] != "{[rowsep]}")
+                    if (data[i][0] != "as_return" && data[i][1] != Brivonor.Entity.BussStruct.rowSeperator)
                     {
                         string addsql = "insert into wlfp_kpyhd(id,fpzlbm,fp_dm,nsrbm,lglsh,ccode,fpqh,fpzh,zjsyh,bjbz,cflag) values ('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}')";
                         addsql = string.Format(addsql, EscapeSql(data[i][1].ToString()), EscapeSql(data[i][2].ToString()), EscapeSql(data[i][3].ToString()), EscapeSql(data[i][4].ToString()), EscapeSql(data[i][5].ToString()), EscapeSql(data[i][6].ToString()),EscapeSql(data[i][7].ToString()),EscapeSql(data[i][8].ToString()),EscapeSql(data[i][9].ToString()),EscapeSql(data[i][10].ToString()),EscapeSql(data[i][11].ToString()));
