@@ -50,10 +50,10 @@ static void sig(const char *key, const unsigned char *d, u32 n, char *out)
 }
 
 /* The server's signature, as CaUtility hands it on decoded from Base64, checked against the data. */
-static int verify(const unsigned char *d, u32 n, const unsigned char *s, u32 sn_len)
+static int verify(const unsigned char *d, u32 n, const unsigned char *s, u32 sig_len)
 {
     char want[172], got[172];
-    if (sn_len != 128) return 52420;
+    if (sig_len != 128) return 52420;
     sig(srvkey, d, n, want);
     base64(s, got);
     return memcmp(want, got, 172) ? 52420 : 0;
@@ -127,10 +127,10 @@ u32 ReadAuthFile(u32 id, unsigned char *out, u32 *outlen)
     return r;
 }
 
-u32 UpdataAuthFile(u32 id, const unsigned char *d, u32 n, const unsigned char *s, u32 sn_len)
+u32 UpdataAuthFile(u32 id, const unsigned char *d, u32 n, const unsigned char *s, u32 sig_len)
 {
     char path[64];
-    u32 r = verify(d, n, s, sn_len);
+    u32 r = verify(d, n, s, sig_len);
     if (r) return r;
     mkdir("cakey/auth", 0755);
     snprintf(path, sizeof path, "cakey/auth/%u", id);
@@ -189,10 +189,10 @@ u32 ReadRecord(u32 flag, const char *c, u32 cn, unsigned char *out, u32 *outlen)
 }
 
 /* flag 2: the record of the condition (invoice key and time, 44) is uploaded: signed by the server. */
-u32 ChangeRecord(u32 flag, const char *c, u32 cn, const unsigned char *s, u32 sn_len)
+u32 ChangeRecord(u32 flag, const char *c, u32 cn, const unsigned char *s, u32 sig_len)
 {
     if (flag != 2 || cn != 44) return 10030;
-    u32 ret = verify((const unsigned char *)c, cn, s, sn_len), len;
+    u32 ret = verify((const unsigned char *)c, cn, s, sig_len), len;
     if (ret) return ret;
     char *r, path[64];
     for (int i = 1; (r = record(i, &len)) != NULL; i++) {

@@ -1,6 +1,7 @@
 // Stand-in for the Jet SQL dialect of System.Data.OleDb (Microsoft.Jet.OLEDB): rewrites the
-// project's Access SQL into SQLite SQL before Mono.Data.Sqlite runs it. The project's SQL stays
-// as written; only what SQLite lacks is rewritten here.
+// project's Access SQL (and the few MySQL functions it also uses: ifnull, timestampdiff,
+// date_format) into SQLite SQL before Mono.Data.Sqlite runs it. The project's SQL stays as
+// written; only what SQLite lacks is rewritten here.
 using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
