@@ -28,9 +28,24 @@ namespace TaxServer
             return Convert.ToBase64String(s);
         }
 
+        private static string srvKey;
+
+        /// <summary>The server's key, read once from the store.</summary>
         private static string SrvKey()
         {
-            return Query("select srvkey from ca_srv")[0][0];
+            return srvKey ?? (srvKey = Query("select srvkey from ca_srv")[0][0]);
+        }
+
+        /// <summary>The serial of the key that signed the request (it ends the casign line), or "" when unsigned.</summary>
+        private static string KeySerial(Request req)
+        {
+            return req["casign"].Length >= 32 ? req["casign"].Substring(req["casign"].Length - 32) : "";
+        }
+
+        /// <summary>A request signed by a key is stored as a cached invoice; others get an empty ok.</summary>
+        private static string StoredReply(Request req)
+        {
+            return KeySerial(req) != "" ? CachedInvoice(req) : Wire.Ok(new List<string[]>());
         }
 
         /// <summary>
@@ -54,8 +69,7 @@ namespace TaxServer
         [Buss("87223")]
         public static string CaAccount(Request req)
         {
-            string zsxlh = req["casign"].Length >= 32 ? req["casign"].Substring(req["casign"].Length - 32) : "";
-            if (Query("select 1 from ca_key where zsxlh = @p0 and ccode = @p1", zsxlh, req.Arg("as_userid")).Count == 0)
+            if (Query("select 1 from ca_key where zsxlh = @p0 and ccode = @p1", KeySerial(req), req.Arg("as_userid")).Count == 0)
                 throw new Refusal("非法CA用户：开票员未绑定到该CA KEY！");
             return Account(req.Arg("as_userid"));
         }
@@ -120,9 +134,9 @@ namespace TaxServer
                 flag = Convert.ToDecimal(rows[1][req["bussid"] == "11635" ? 46 : 17]) < 0 ? "0" : "1";
             }
             string key = fpdm + fphm + "         " + flag + req["sendtime"];
-            Exec("insert into ca_fp values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)", req["casign"].Substring(req["casign"].Length - 32),
+            Exec("insert into ca_fp values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)", KeySerial(req),
                 req["bussid"], fpdm, fphm, flag, req["sendtime"], req["userid"], string.Join("\r\n", req.Lines.Select(l => l.Key + ":" + l.Value)));
-            string quotas = Wire.Ok(Query("select fpzlbm, zmdm, kkje, kkfsje, cdeye, xkze from dykpqx where ccode = @p0 order by fpzlbm, zmdm", req["userid"]));
+            string quotas = IssueQuotaReply(req["userid"]);
             return quotas + "as_fph:" + key + Sign(SrvKey(), key) + "\r\ncasign:" + Sign(SrvKey(), quotas) + "\r\n";
         }
 

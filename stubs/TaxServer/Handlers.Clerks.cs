@@ -88,8 +88,7 @@ namespace TaxServer
         {
             return Wire.Ok(Query("select q.ccode, q.fpzlbm, q.hczs, q.hcsj, q.hcje, q.hcfsje, q.cdebsje, q.zmdm, q.qxyf, q.ykpze, q.ychze" +
                     " from kprycqx q join kpy k on k.ccode = q.ccode where k.nsrbm = @p0 order by q.ccode, q.fpzlbm", nsrbm))
-                + Wire.Line("as_cdeye", Query("select id, nsrbm, fpzlbm, zmdm, ccode, bsrq, ssqq, ssqz, cdeje, cdeye from cdebsqx" +
-                    " where nsrbm = @p0 order by id", nsrbm));
+                + Wire.Line("as_cdeye", Query("select " + CdeColumns + " from cdebsqx where nsrbm = @p0 order by id", nsrbm));
         }
 
         /// <summary>
@@ -146,6 +145,7 @@ namespace TaxServer
         }
 
         private static readonly string HdColumns = "id, fpzlbm, fp_dm, nsrbm, lglsh, ccode, fpqh, fpzh, zjsyh, bjbz, cflag";
+        private static readonly string CdeColumns = "id, nsrbm, fpzlbm, zmdm, ccode, bsrq, ssqq, ssqz, cdeje, cdeye";
 
         /// <summary>
         /// 65501 moves numbers as_fpqh..as_fpzh of range as_id from its holder as_nsrbm to clerk

@@ -41,7 +41,7 @@ namespace TaxServer
             List<string[]> hd = Query("select id from kpyhd where ccode = @p0 and fp_dm = @p1 and fpqh <= @p2 and fpzh >= @p2", ccode, fpdm, fphm);
             if (hd.Count == 0)
                 throw new Refusal("发票" + fpdm + "-" + fphm + "不在开票员的号段内！");
-            if (Query("select fphm from fpk_bdcja where fpdm = @p0 and fphm = @p1 union select fphm from fpk_zhty where fpdm = @p0 and fphm = @p1", fpdm, fphm).Count > 0)
+            if (Used(fpdm, fphm, fphm))
                 throw new Refusal("发票" + fpdm + "-" + fphm + "已开具！");
             if (Query("select fphm from fpk_" + t + " where extprop2 = @p0 and extprop1 = @p1", yfpdm, yfphm).Count > 0)
                 throw new Refusal("原发票" + yfpdm + "-" + yfphm + "已冲红！");
@@ -57,7 +57,7 @@ namespace TaxServer
             Exec("update kpyhd set zjsyh = @p1 where id = @p0", hd[0][0], fphm);
             // Signed by a CA key (the signature ends with the key's serial, as 76129 and 87223 tell
             // it): an invoice kept on the key.
-            return req["casign"].Length >= 32 ? CachedInvoice(req) : Wire.Ok(new List<string[]>());
+            return StoredReply(req);
         }
 
         private static void Insert(string table, string[] values, int cols)

@@ -26,7 +26,7 @@ namespace TaxServer
                 Exec("update fpk_" + fp[0][1] + " set fpzt = @p3 where fpdm = @p0 and fphm = @p1 and nsrbm = @p2", fpdm, fphm, nsrbm, req.Arg("as_fpzt"));
             else
                 VoidBlank(req, ccode, nsrbm, fpdm, fphm, fphm, "发票" + fpdm + "-" + fphm + "不存在！");
-            return req["casign"].Length >= 32 ? CachedInvoice(req) : Wire.Ok(new List<string[]>());
+            return StoredReply(req);
         }
 
         /// <summary>
@@ -41,6 +41,13 @@ namespace TaxServer
             return Wire.Ok(new List<string[]>());
         }
 
+        /// <summary>Whether an invoice of fpdm numbered fpqh..fpzh is stored already.</summary>
+        private static bool Used(string fpdm, string fpqh, string fpzh)
+        {
+            return Query("select fphm from fpk_bdcja where fpdm = @p0 and fphm between @p1 and @p2 union select fphm from fpk_zhty" +
+                " where fpdm = @p0 and fphm between @p1 and @p2", fpdm, fpqh, fpzh).Count > 0;
+        }
+
         /// <summary>
         /// Records fpqh..fpzh (8 digits) of the clerk's range as blank void invoices (fpzt 2, amount
         /// 0, dated as_zfrq) and moves the range's last-used number; refused with notMine when they
@@ -52,8 +59,7 @@ namespace TaxServer
                 " and length(@p2) = 8 and length(@p3) = 8", ccode, fpdm, fpqh, fpzh);
             if (hd.Count == 0)
                 throw new Refusal(notMine);
-            if (Query("select fphm from fpk_bdcja where fpdm = @p0 and fphm between @p1 and @p2 union select fphm from fpk_zhty" +
-                " where fpdm = @p0 and fphm between @p1 and @p2", fpdm, fpqh, fpzh).Count > 0)
+            if (Used(fpdm, fpqh, fpzh))
                 throw new Refusal("发票" + fpdm + "-" + fpqh + "至" + fpzh + "中有已使用的号码！");
             for (long n = long.Parse(fpqh); n <= long.Parse(fpzh); n++)
                 Exec("insert into fpk_" + (hd[0][1] == "20" || hd[0][1] == "40" ? "bdcja" : "zhty") + " (fpdm, fphm, fpzlbm, nsrbm, fpzt, hjje, kpr," +

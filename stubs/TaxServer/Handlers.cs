@@ -133,7 +133,7 @@ namespace TaxServer
             return Wire.Ok(lg)
                 + Wire.Line("as_fptp", Query("select tplsh, swjgdm, nsrbm, fpzlbm, fp_dm, tpqh, tpzh, tprq from sgtp" +
                     " where nsrbm = @p0 and fpzlbm like @p1 and fp_dm like @p2 order by tplsh", nsrbm, fpzl, fpdm))
-                + Wire.Line("as_hdfp", Query("select id, fpzlbm, fp_dm, nsrbm, lglsh, ccode, fpqh, fpzh, zjsyh, bjbz, cflag from kpyhd" +
+                + Wire.Line("as_hdfp", Query("select " + HdColumns + " from kpyhd" +
                     " where ccode = @p0 and fpzlbm like @p1 and fp_dm like @p2 and bjbz = @p3 and cflag = '0' order by id", ccode, fpzl, fpdm, bjbz));
         }
 
@@ -152,8 +152,7 @@ namespace TaxServer
                     " from nsrhcqx where nsrbm = @p0 order by fpzlbm, zmdm", nsrbm))
                 + Wire.Line("as_kpy", Query("select ccode, fpzlbm, hczs, hcsj, hcje, hcfsje, cdebsje, zmdm, qxyf, ykpze, ychze" +
                     " from kprycqx where ccode = @p0 order by fpzlbm, zmdm", ccode))
-                + Wire.Line("as_cdeye", Query("select id, nsrbm, fpzlbm, zmdm, ccode, bsrq, ssqq, ssqz, cdeje, cdeye from cdebsqx" +
-                    " where ccode = @p0 order by fpzlbm", ccode));
+                + Wire.Line("as_cdeye", Query("select " + CdeColumns + " from cdebsqx where ccode = @p0 order by fpzlbm", ccode));
         }
 
         /// <summary>
@@ -176,6 +175,11 @@ namespace TaxServer
         {
             string ccode = req.Arg("as_userid");
             ClerkNsrbm(ccode);
+            return IssueQuotaReply(ccode);
+        }
+
+        private static string IssueQuotaReply(string ccode)
+        {
             return Wire.Ok(Query("select fpzlbm, zmdm, kkje, kkfsje, cdeye, xkze from dykpqx where ccode = @p0 order by fpzlbm, zmdm", ccode));
         }
 
