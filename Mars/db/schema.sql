@@ -47,16 +47,20 @@ CREATE TABLE wlfp_fpk_zhty (fpdm TEXT(20), fphm TEXT(20), fpzlbm TEXT(10), swjgd
     skfzjhm TEXT(50), skflxdh TEXT(50), fbrbz TEXT(1), hjje DECIMAL, hjdx TEXT(100), sl DECIMAL, se DECIMAL,
     wspzh TEXT(50), bz TEXT(255), kpr TEXT(50), bcrq DATETIME, kprq DATETIME, drcs DECIMAL, userid TEXT(30),
     username TEXT(50), mjlx TEXT(10), extprop1 TEXT(255), extprop2 TEXT(255), extprop3 TEXT(255),
-    extprop4 TEXT(255), extprop5 TEXT(255), sbm TEXT(50), swjgmc TEXT(100));
+    extprop4 TEXT(255), extprop5 TEXT(255), sbm TEXT(50), swjgmc TEXT(100),
+    nsrbm TEXT(30), gsdjh TEXT(50), swdjh TEXT(50), zhg TEXT(100), xhg TEXT(100), jfd TEXT(100), ysgj TEXT(100),
+    shkhsj TEXT(50), hblx TEXT(50), skdwdz TEXT(200), fkdwdz TEXT(200), cdeje DECIMAL);
 CREATE TABLE wlfp_fpmx_zhty (fpdm TEXT(20), fphm TEXT(20), iserial DECIMAL, xmmc TEXT(250), xmbh TEXT(50),
     jsxm TEXT(100), bdclph TEXT(50), mj DECIMAL, dj DECIMAL, kxxz TEXT(50), je DECIMAL, wspzh TEXT(50),
-    extprop1 DECIMAL, extprop2 DECIMAL, extprop3 TEXT(255), extprop4 TEXT(255), extprop5 TEXT(255));
+    extprop1 DECIMAL, extprop2 DECIMAL, extprop3 TEXT(255), extprop4 TEXT(255), extprop5 TEXT(255),
+    zmdm TEXT(20), cdeje DECIMAL, dk_dj DECIMAL, dk_sl DECIMAL, dk_je DECIMAL);
 CREATE TABLE wlfp_fpk_bdcja (fpdm TEXT(20), fphm TEXT(20), fpzlbm TEXT(10), swjgdm TEXT(20), sxh TEXT(30), fpzt TEXT(1),
     fkfmc TEXT(200), fkfzjlx TEXT(10), fkfzjhm TEXT(50), zbrbz TEXT(1), skfmc TEXT(200), skfzjlx TEXT(10),
     skfzjhm TEXT(50), skflxdh TEXT(50), fbrbz TEXT(1), hjje DECIMAL, hjdx TEXT(100), sl DECIMAL, se DECIMAL,
     wspzh TEXT(50), bz TEXT(255), kpr TEXT(50), bcrq DATETIME, kprq DATETIME, drcs DECIMAL, userid TEXT(30),
     username TEXT(50), mjlx TEXT(10), extprop1 TEXT(255), extprop2 TEXT(255), extprop3 TEXT(255),
-    extprop4 TEXT(255), extprop5 TEXT(255), sbm TEXT(50), swjgmc TEXT(100));
+    extprop4 TEXT(255), extprop5 TEXT(255), sbm TEXT(50), swjgmc TEXT(100),
+    nsrbm TEXT(30));
 CREATE TABLE wlfp_fpmx_bdcja (fpdm TEXT(20), fphm TEXT(20), iserial DECIMAL, xmmc TEXT(250), xmbh TEXT(50),
     jsxm TEXT(100), bdclph TEXT(50), mj DECIMAL, dj DECIMAL, kxxz TEXT(50), je DECIMAL, wspzh TEXT(50),
     extprop1 DECIMAL, extprop2 DECIMAL, extprop3 TEXT(255), extprop4 TEXT(255), extprop5 TEXT(255),
@@ -85,23 +89,3 @@ CREATE TABLE wlfp_xtxxb (xtxxdm TEXT(30), xxfqf TEXT(100), xxxslx TEXT(10), xxfs
     bcrq DATETIME, bz TEXT(255), extend1 TEXT(255), extend2 TEXT(255), extend3 TEXT(255), extend4 TEXT(255),
     extend5 TEXT(255), xxfjlen DECIMAL, nsrbm TEXT(30), ccode TEXT(30), xxfj BLOB);
 CREATE TABLE wlfp_xtxxyh (xtxxdm TEXT(30), nsrbm TEXT(30), ccode TEXT(30));
-
--- reprint (补打): columns of the invoice entities (wlfp_fpk_bdcja, wlfp_fpk_zhty, wlfp_fpmx_zhty) that the tables lacked
-ALTER TABLE wlfp_fpk_bdcja ADD COLUMN nsrbm TEXT(30);
-ALTER TABLE wlfp_fpk_zhty ADD COLUMN nsrbm TEXT(30);
-ALTER TABLE wlfp_fpk_zhty ADD COLUMN gsdjh TEXT(50);
-ALTER TABLE wlfp_fpk_zhty ADD COLUMN swdjh TEXT(50);
-ALTER TABLE wlfp_fpk_zhty ADD COLUMN zhg TEXT(100);
-ALTER TABLE wlfp_fpk_zhty ADD COLUMN xhg TEXT(100);
-ALTER TABLE wlfp_fpk_zhty ADD COLUMN jfd TEXT(100);
-ALTER TABLE wlfp_fpk_zhty ADD COLUMN ysgj TEXT(100);
-ALTER TABLE wlfp_fpk_zhty ADD COLUMN shkhsj TEXT(50);
-ALTER TABLE wlfp_fpk_zhty ADD COLUMN hblx TEXT(50);
-ALTER TABLE wlfp_fpk_zhty ADD COLUMN skdwdz TEXT(200);
-ALTER TABLE wlfp_fpk_zhty ADD COLUMN fkdwdz TEXT(200);
-ALTER TABLE wlfp_fpk_zhty ADD COLUMN cdeje DECIMAL;
-ALTER TABLE wlfp_fpmx_zhty ADD COLUMN zmdm TEXT(20);
-ALTER TABLE wlfp_fpmx_zhty ADD COLUMN cdeje DECIMAL;
-ALTER TABLE wlfp_fpmx_zhty ADD COLUMN dk_dj DECIMAL;
-ALTER TABLE wlfp_fpmx_zhty ADD COLUMN dk_sl DECIMAL;
-ALTER TABLE wlfp_fpmx_zhty ADD COLUMN dk_je DECIMAL;

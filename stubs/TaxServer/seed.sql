@@ -7,7 +7,7 @@
 create table swjg (swjgdm text primary key, mc text);
 create table nsr (nsrbm text primary key, sxh text, nsrmc text, swjgdm text, sbh text, lxdh text, djrq text,
   hy_dm text, hy_mc text, yhzh text, yhmc text, gsdjzh text, dz text, sdhbz text, swdjlx text);
-create table kpy (ccode text primary key, nsrbm text, cname text, pwd text, sfkpy text, cflag text);
+create table kpy (ccode text primary key, nsrbm text, cname text, pwd text, sfkpy text, cflag text, phone text, address text, remark text);
 create table fpzl (fpzlbm text primary key, fpqc text, fpjc text);
 create table fpdm (fp_dm text primary key, fpzlbm text);
 create table fplg (lglsh text primary key, swjgdm text, nsrbm text, fpzlbm text, fp_dm text, fpqh text, fpzh text, bjbz text, fsrq text);
@@ -27,8 +27,8 @@ insert into swjg values ('15001010000', '示例市税务局第一税务所');
 insert into nsr values ('500101000000001', '000001', '示例进出口代理有限公司', '15001010000', '500101000000001', '023-55501234', '2010-03-15',
   '190040', '进出口代理业', '6222000000000001', '示例银行示例支行', '500101000012345', '示例市示例区示例路1号', '0', '1');
 -- the master clerk's code is the taxpayer code
-insert into kpy values ('500101000000001', '500101000000001', '主管员', '123456', '1', '1');
-insert into kpy values ('50010100000000101', '500101000000001', '开票员一', '111111', '1', '1');
+insert into kpy (ccode, nsrbm, cname, pwd, sfkpy, cflag) values ('500101000000001', '500101000000001', '主管员', '123456', '1', '1');
+insert into kpy (ccode, nsrbm, cname, pwd, sfkpy, cflag) values ('50010100000000101', '500101000000001', '开票员一', '111111', '1', '1');
 
 insert into fpzl values ('20', '销售不动产统一发票', '不动产发票');
 insert into fpzl values ('40', '建筑业统一发票', '建筑业发票');
@@ -41,11 +41,11 @@ insert into fplg values ('LG2024000001', '15001010000', '500101000000001', '20',
 insert into fplg values ('LG2024000002', '15001010000', '500101000000001', '40', '150010940001', '00000001', '00000500', '0', '2024-01-10');
 insert into fplg values ('LG2024000003', '15001010000', '500101000000001', '50', '150010950001', '00000001', '00001000', '0', '2024-01-10');
 insert into sgtp values ('TP2024000001', '15001010000', '500101000000001', '50', '150010950001', '00000901', '00001000', '2024-03-01');
-insert into kpyhd values ('HD2024000001', '20', '150010920001', '500101000000001', 'LG2024000001', '500101000000001', '00000001', '00000200', '00000150', '0', '1');
-insert into kpyhd values ('HD2024000002', '40', '150010940001', '500101000000001', 'LG2024000002', '500101000000001', '00000001', '00000200', '00000001', '0', '1');
-insert into kpyhd values ('HD2024000003', '50', '150010950001', '500101000000001', 'LG2024000003', '500101000000001', '00000001', '00000400', '00000101', '0', '1');
-insert into kpyhd values ('HD2024000004', '20', '150010920001', '500101000000001', 'LG2024000001', '50010100000000101', '00000201', '00000300', '', '0', '1');
-insert into kpyhd values ('HD2024000005', '50', '150010950001', '500101000000001', 'LG2024000003', '50010100000000101', '00000401', '00000600', '', '0', '1');
+insert into kpyhd values ('HD2024000001', '20', '150010920001', '500101000000001', 'LG2024000001', '500101000000001', '00000001', '00000200', '00000150', '0', '0');
+insert into kpyhd values ('HD2024000002', '40', '150010940001', '500101000000001', 'LG2024000002', '500101000000001', '00000001', '00000200', '00000001', '0', '0');
+insert into kpyhd values ('HD2024000003', '50', '150010950001', '500101000000001', 'LG2024000003', '500101000000001', '00000001', '00000400', '00000101', '0', '0');
+insert into kpyhd values ('HD2024000004', '20', '150010920001', '500101000000001', 'LG2024000001', '50010100000000101', '00000201', '00000300', '', '0', '0');
+insert into kpyhd values ('HD2024000005', '50', '150010950001', '500101000000001', 'LG2024000003', '50010100000000101', '00000401', '00000600', '', '0', '0');
 
 -- red-letter and cache quotas: zmdm 'A' is the row the client charges when the taxpayer's sdhbz is '0'
 insert into nsrhcqx values ('500101000000001', '20', '50', '72', '1000000.00', '500000.00', '100000.00', '0.00', 'A', '20240101', '0.00', '0.00');
@@ -73,22 +73,17 @@ insert into pm values ('0501', '050102', '50', '500101000000001', '代理出口�
 
 insert into xtbl values ('00', 'SocketSendTimeOut', '20');
 insert into xtbl values ('00', 'SocketReceiveTimerOut', '30');
-insert into xtbl values ('00', 'New_BSTupdateTax', 'http://127.0.0.1:{taxport}/update/tax/');
-insert into xtbl values ('00', 'New_BSTupdateBrivonor', 'http://127.0.0.1:{taxport}/update/brivonor/');
+-- updates: the addresses of the update server (stubs/UpdateServer, started on port 18003 by start.sh)
+insert into xtbl values ('00', 'New_BSTupdateTax', 'http://127.0.0.1:18003/');
+insert into xtbl values ('00', 'New_BSTupdateBrivonor', 'http://127.0.0.1:18003/');
 insert into xtbl values ('00', 'New_BRIVONORServerIP', '127.0.0.1');
 insert into xtbl values ('00', 'New_BRIVONORServerPort', '{vendorport}');
 
 insert into bst_user values ('500101000000001', 'BST000001');
 insert into bst_cfg values ('BSTPAY01', 'BSTPUBLICKEY0001', 'http://127.0.0.1:{vendorport}/pay', 'http://127.0.0.1:{vendorport}/wjdc', '', '0');
 
--- updates: the addresses of the update server (stubs/UpdateServer, started on port 18003 by start.sh)
-update xtbl set value = 'http://127.0.0.1:18003/' where name in ('New_BSTupdateTax', 'New_BSTupdateBrivonor');
 
--- clerks and number ranges (Handlers.Clerks.cs): the clerk's contact fields, and the clerks'
--- over-quota tax amounts (60889, 72201)
-alter table kpy add column phone text;
-alter table kpy add column address text;
-alter table kpy add column remark text;
+-- clerks and number ranges (Handlers.Clerks.cs): the clerks' over-quota tax amounts (60889, 72201)
 create table cdebsqx (id text primary key, nsrbm text, fpzlbm text, zmdm text, ccode text, bsrq text, ssqq text, ssqz text, cdeje text, cdeye text);
 
 -- CA key (stubs/TaxServer/Handlers.CaKey.cs): the server's signing key (the same text as the third
@@ -145,8 +140,8 @@ insert into fpdm (fp_dm, fpzlbm) values ('150010950201', '50');
 insert into fpdm (fp_dm, fpzlbm) values ('150010950301', '50');
 insert into fplg (lglsh, swjgdm, nsrbm, fpzlbm, fp_dm, fpqh, fpzh, bjbz, fsrq) values ('LG2024000201', '15001010000', '500101000000201', '50', '150010950201', '00000001', '00000500', '0', '2024-01-10');
 insert into fplg (lglsh, swjgdm, nsrbm, fpzlbm, fp_dm, fpqh, fpzh, bjbz, fsrq) values ('LG2024000301', '15001010000', '500101000000301', '50', '150010950301', '00000001', '00000500', '0', '2024-01-10');
-insert into kpyhd (id, fpzlbm, fp_dm, nsrbm, lglsh, ccode, fpqh, fpzh, zjsyh, bjbz, cflag) values ('HD2024000201', '50', '150010950201', '500101000000201', 'LG2024000201', '500101000000201', '00000001', '00000200', '00000111', '0', '1');
-insert into kpyhd (id, fpzlbm, fp_dm, nsrbm, lglsh, ccode, fpqh, fpzh, zjsyh, bjbz, cflag) values ('HD2024000301', '50', '150010950301', '500101000000301', 'LG2024000301', '500101000000301', '00000001', '00000200', '00000103', '0', '1');
+insert into kpyhd (id, fpzlbm, fp_dm, nsrbm, lglsh, ccode, fpqh, fpzh, zjsyh, bjbz, cflag) values ('HD2024000201', '50', '150010950201', '500101000000201', 'LG2024000201', '500101000000201', '00000001', '00000200', '00000111', '0', '0');
+insert into kpyhd (id, fpzlbm, fp_dm, nsrbm, lglsh, ccode, fpqh, fpzh, zjsyh, bjbz, cflag) values ('HD2024000301', '50', '150010950301', '500101000000301', 'LG2024000301', '500101000000301', '00000001', '00000200', '00000103', '0', '0');
 -- insurance agency (screen UserControlBdTempBxyfp)
 insert into fpk_zhty values ('150010950201', '00000102', '50', '15001010000', '示例市税务局第一税务所', '500101000000201', '1', '示例保险股份有限公司',
   ' ', ' ', '1', '示例保险代理有限公司', ' ', ' ', '023-55502222', '1', '5000.00', '伍仟元整', '0.00', '0.00', '保险代理手续费',
@@ -212,7 +207,6 @@ insert into fpk_zhty values ('150010950001', '00000003', '50', '15001010000', '�
   '李四', ' ', ' ', ' ', ' ', ' ', '上海港', '海运', ' ', ' ', ' ', ' ', '0.00');
 insert into fpmx_zhty values ('1', '150010950001', '00000003', '代理进口服务费', ' ', '代垫运费', ' ', '0', '20000.00', ' ', '150000.00', ' ',
   '20000.00', '0', ' ', ' ', ' ', 'A', '0.00');
-update kpyhd set cflag = '0';
 
 -- void (作废, Handlers.Void.cs, screen UserControlZFTempBxyfp): issued invoices of the insurance agency on the server,
 -- brought into the client by its reprint screen (UserControlBdTempBxyfp); 150010950201-00000111 void already
