@@ -22,7 +22,6 @@ namespace Brivonor.Bussiness.SystemMessage
         /// </summary>
         private static List<wlfp_xtxxb> list = null;
 
-        private static wlfp_xtxxb xtxxxx = null;
         private static wlfp_xtxxb xtxx = null;
 
         /// <summary>
@@ -110,7 +109,7 @@ namespace Brivonor.Bussiness.SystemMessage
             try
             {
                 string sSql = string.Format("select * from wlfp_xtxxb where ccode='{0}' and XTXXDM='{1}' and (XXXSLX = '01' or XXXSLX = '02') order by XTXXDM desc", EscapeSql(ccode), EscapeSql(xtxxdm));
-                xtxxxx = null;
+                wlfp_xtxxb xtxxxx = null;
                 rd = dao.ExecuteReader(sSql);
                 if (rd.Read())
                 {
@@ -162,7 +161,7 @@ namespace Brivonor.Bussiness.SystemMessage
             try
             {
                 string sSql = string.Format("select top 1 * from wlfp_xtxxb where ccode='{0}' and (XXXSLX = '01' or XXXSLX = '02') order by xtxxdm desc", EscapeSql(ccode));
-                xtxxxx = null;
+                wlfp_xtxxb xtxxxx = null;
                 rd = dao.ExecuteReader(sSql);
                 if (rd.Read())
                 {
