@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 
@@ -47,6 +48,26 @@ namespace Brivonor.Communicate
                 conn.Open();
                 return new OleDbCommand(sql, conn).ExecuteNonQuery();
             }
+        }
+
+        /// <summary>
+        /// 在事务 trans 中执行一条 SQL，参数按位置绑定（null 记为 DBNull），返回受影响的行数。
+        /// </summary>
+        public static int Execute(OleDbConnection conn, OleDbTransaction trans, string sql, params object[] args)
+        {
+            OleDbCommand cmd = new OleDbCommand(sql, conn, trans);
+            foreach (object a in args)
+                cmd.Parameters.AddWithValue("?", a ?? DBNull.Value);
+            return cmd.ExecuteNonQuery();
+        }
+
+        /// <summary>
+        /// 在事务 trans 中向 table 插入一行，cols 为列名，values 为按列对应的值。
+        /// </summary>
+        public static int Insert(OleDbConnection conn, OleDbTransaction trans, string table, List<string> cols, List<object> values)
+        {
+            return Execute(conn, trans, "insert into " + table + " (" + string.Join(", ", cols) + ") values (" +
+                string.Join(", ", cols.ConvertAll(c => "?")) + ")", values.ToArray());
         }
 
         /// <summary>

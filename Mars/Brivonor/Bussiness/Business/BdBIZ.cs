@@ -210,8 +210,8 @@ namespace Brivonor.Bussiness.Business
                     using (OleDbTransaction trans = conn.BeginTransaction())
                     {
                         int rows = 0;
-                        rows += Exec(conn, trans, "delete from " + fpmxTable + " where fpdm = ? and fphm = ?", fpk.FPDM, fpk.FPHM);
-                        rows += Exec(conn, trans, "delete from " + fpkTable + " where fpdm = ? and fphm = ?", fpk.FPDM, fpk.FPHM);
+                        rows += OleDbHelper.Execute(conn, trans, "delete from " + fpmxTable + " where fpdm = ? and fphm = ?", fpk.FPDM, fpk.FPHM);
+                        rows += OleDbHelper.Execute(conn, trans, "delete from " + fpkTable + " where fpdm = ? and fphm = ?", fpk.FPDM, fpk.FPHM);
                         rows += Insert(conn, trans, fpkTable, fpkColumns, fpk);
                         foreach (object line in lines)
                         {
@@ -245,8 +245,7 @@ namespace Brivonor.Bussiness.Business
                     values.Add(p.GetValue(obj, null));
                 }
             }
-            return Exec(conn, trans, "insert into " + table + " (" + string.Join(", ", names) + ") values (" +
-                string.Join(", ", names.ConvertAll(n => "?")) + ")", values.ToArray());
+            return OleDbHelper.Insert(conn, trans, table, names, values);
         }
 
         /// <summary>
@@ -304,16 +303,6 @@ namespace Brivonor.Bussiness.Business
         private static DataTable Query(string sql, params object[] values)
         {
             return new OleDbHelper().GetDataSet(sql, values).Tables[0];
-        }
-
-        private static int Exec(OleDbConnection conn, OleDbTransaction trans, string sql, params object[] values)
-        {
-            OleDbCommand cmd = new OleDbCommand(sql, conn, trans);
-            foreach (object v in values)
-            {
-                cmd.Parameters.AddWithValue("?", v ?? DBNull.Value);
-            }
-            return cmd.ExecuteNonQuery();
         }
     }
 }

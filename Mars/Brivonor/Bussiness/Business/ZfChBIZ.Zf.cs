@@ -90,10 +90,8 @@ namespace Brivonor.Bussiness.Business
                         int rows = 0;
                         if (status == 2)
                         {
-                            OleDbCommand cmd = new OleDbCommand("update wlfp_fpk_zhty set fpzt = ?, bcrq = ? where fpdm = ? and fphm = ?", conn, trans);
-                            foreach (object v in new object[] { fpk.FPZT, fpk.BCRQ, fpk.FPDM, fpk.FPHM })
-                                cmd.Parameters.AddWithValue("p", v);
-                            rows = cmd.ExecuteNonQuery();
+                            rows = OleDbHelper.Execute(conn, trans, "update wlfp_fpk_zhty set fpzt = ?, bcrq = ? where fpdm = ? and fphm = ?",
+                                fpk.FPZT, fpk.BCRQ, fpk.FPDM, fpk.FPHM);
                         }
                         else
                         {
@@ -102,7 +100,7 @@ namespace Brivonor.Bussiness.Business
                             {
                                 List<object> values = FpkValues(fpk);
                                 values[1] = n.ToString("00000000");
-                                rows += Row(conn, trans, "wlfp_fpk_zhty", new List<string>(FpkCols), values);
+                                rows += OleDbHelper.Insert(conn, trans, "wlfp_fpk_zhty", new List<string>(FpkCols), values);
                             }
                         }
                         trans.Commit();

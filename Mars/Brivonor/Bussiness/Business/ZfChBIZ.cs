@@ -334,9 +334,9 @@ namespace Brivonor.Bussiness.Business
                     conn.Open();
                     using (OleDbTransaction trans = conn.BeginTransaction())
                     {
-                        int rows = Row(conn, trans, "wlfp_fpk_" + kind, cols, values);
+                        int rows = OleDbHelper.Insert(conn, trans, "wlfp_fpk_" + kind, cols, values);
                         foreach (List<object> line in lines)
-                            rows += Row(conn, trans, "wlfp_fpmx_" + kind, mxCols, line);
+                            rows += OleDbHelper.Insert(conn, trans, "wlfp_fpmx_" + kind, mxCols, line);
                         trans.Commit();
                         return rows;
                     }
@@ -348,15 +348,6 @@ namespace Brivonor.Bussiness.Business
                 MessageBox.Show("保存发票信息到本地失败：" + e.Message);
                 return -1;
             }
-        }
-
-        private static int Row(OleDbConnection conn, OleDbTransaction trans, string table, List<string> cols, List<object> values)
-        {
-            OleDbCommand cmd = new OleDbCommand("insert into " + table + " (" + string.Join(",", cols) + ") values (" +
-                string.Join(",", cols.ConvertAll(c => "?")) + ")", conn, trans);
-            foreach (object v in values)
-                cmd.Parameters.AddWithValue("p", v ?? DBNull.Value);
-            return cmd.ExecuteNonQuery();
         }
             /// <summary>
         /// Red-letter of an invoice not in this program's records (UserControlKJJckdlfp,

@@ -36,12 +36,7 @@ namespace Mars.Business.BIZ
                     {
                         int rows = 0;
                         for (int i = 0; i < sqls.Length; i++)
-                        {
-                            OleDbCommand cmd = new OleDbCommand(sqls[i], conn, trans);
-                            foreach (object arg in args[i])
-                                cmd.Parameters.AddWithValue("?", arg ?? DBNull.Value);
-                            rows += cmd.ExecuteNonQuery();
-                        }
+                            rows += OleDbHelper.Execute(conn, trans, sqls[i], args[i]);
                         trans.Commit();
                         return rows;
                     }
