@@ -386,15 +386,7 @@ namespace Mars.BusiForms
                             // printDocument1 lives on the shared selfInfo, so this screen's page
                             // handler is attached only around its own Print call and detached
                             // afterwards. Otherwise every later print would also run this handler.
-                            selfInfo.printDocument1.PrintPage += new PrintPageEventHandler(printDocument1_PrintPage);
-                            try
-                            {
-                                selfInfo.printDocument1.Print();
-                            }
-                            finally
-                            {
-                                selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
-                            }
+                            PrintService.Print(selfInfo.printDocument1, printDocument1_PrintPage);
                         }
                         else
                         {

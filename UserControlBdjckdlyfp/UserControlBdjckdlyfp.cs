@@ -375,15 +375,7 @@ namespace Mars.BusiForms
                             // printDocument1 is shared through selfInfo, so this handler is
                             // attached only for this one print and detached afterwards. Otherwise
                             // later prints would also run it.
-                            selfInfo.printDocument1.PrintPage += new PrintPageEventHandler(printDocument1_PrintPage);
-                            try
-                            {
-                                selfInfo.printDocument1.Print();
-                            }
-                            finally
-                            {
-                                selfInfo.printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
-                            }
+                            PrintService.Print(selfInfo.printDocument1, printDocument1_PrintPage);
                         }
                         else
                         {

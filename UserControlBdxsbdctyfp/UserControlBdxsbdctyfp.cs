@@ -514,20 +514,11 @@ namespace Mars.BusiForms
                         List<Brivonor.Bussiness.print.Bdcxx> bdcs = (List<Brivonor.Bussiness.print.Bdcxx>)invoice.Bdcxx;
                         if (bdcs.Count > 0)
                         {
-                            // The handler is attached only for this one print and detached in
-                            // finally, even if Print throws. Without that, printDocument1 on the
-                            // shared selfInfo would collect one more handler per print and draw
-                            // the page several times. Removing with a new delegate works because
-                            // delegates compare by target and method.
-                            this.selfInfo.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
-                            try
-                            {
-                                this.selfInfo.printDocument1.Print();
-                            }
-                            finally
-                            {
-                                this.selfInfo.printDocument1.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
-                            }
+                            // The handler is attached only for this one print and detached even if
+                            // Print throws. Without that, printDocument1 on the shared selfInfo
+                            // would collect one more handler per print and draw the page several
+                            // times.
+                            PrintService.Print(this.selfInfo.printDocument1, this.printDocument1_PrintPage);
                         }
                         else
                         {

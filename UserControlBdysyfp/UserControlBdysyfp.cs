@@ -1147,15 +1147,7 @@ namespace Mars.BusiForms
                             // after, because printDocument1 belongs to the shared user info and
                             // other screens may print through it. Leaving it attached would run
                             // this page handler on their jobs, or twice on the next reprint here.
-                            selfInfo.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
-                            try
-                            {
-                                selfInfo.printDocument1.Print();
-                            }
-                            finally
-                            {
-                                selfInfo.printDocument1.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
-                            }
+                            PrintService.Print(selfInfo.printDocument1, this.printDocument1_PrintPage);
                         }
                         else
                         {

@@ -12,6 +12,24 @@ namespace Brivonor.Bussiness.print
     public class PrintService
     {
         /// <summary>
+        /// Prints doc with printPage attached for this one print only: it is detached in finally,
+        /// even if Print throws, so a document that screens share (selfInfo.printDocument1) never
+        /// keeps one screen's page handler for the next print.
+        /// </summary>
+        public static void Print(PrintDocument doc, PrintPageEventHandler printPage)
+        {
+            doc.PrintPage += printPage;
+            try
+            {
+                doc.Print();
+            }
+            finally
+            {
+                doc.PrintPage -= printPage;
+            }
+        }
+
+        /// <summary>
         /// 普通打印机打印发票。
         /// </summary>
         /// <param name="invoice"></param>
