@@ -783,11 +783,7 @@ namespace Mars.BusiForms
                 // InitPage runs before the checks, so the taxpayer fields are filled even when the
                 // panel ends up disabled.
                 InitPage();
-                int year = Sys_Timer.CurTime.Year;
-                int month = Sys_Timer.CurTime.Month;
-                // The month is zero-padded: the year plus "-03%" for March, the year plus
-                // "-11%" for November.
-                time = year + "-" + month.ToString("00") + "%";
+                time = ZfChBIZ.MonthPattern(Sys_Timer.CurTime);
                 // Checks run in order. A taxpayer with Sdhbz "1" has no reversal right. Then the
                 // quota must exist and be positive for this invoice kind. Then the invoice codes
                 // must load. Each failure disables panelMain and stops.

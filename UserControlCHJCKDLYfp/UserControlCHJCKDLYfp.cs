@@ -755,14 +755,10 @@ namespace Mars.BusiForms
                 // Clears the page before the permission checks so the fields are blank even when
                 // the panel ends up disabled.
                 InitPage();
-                int i, y;
-                int M;
-                y = Sys_Timer.CurTime.Year; //获取当前年份
-                M = Sys_Timer.CurTime.Month; //获取当前月份   
-                // Builds the year, a dash, the zero-padded month and "%", e.g. month 3 of year
-                // Y gives "Y-03%". It is passed to select_CHZHTYFPHM when the original numbers are
+                int i;
+                // The month's pattern, passed to select_CHZHTYFPHM when the original numbers are
                 // loaded.
-                time = y + "-" + M.ToString("00") + "%";
+                time = ZfChBIZ.MonthPattern(Sys_Timer.CurTime);
 
                 //是在判断是否有冲红的权限
                 if (selfInfo.Sdhbz.Equals("1"))

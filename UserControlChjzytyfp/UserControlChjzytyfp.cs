@@ -646,8 +646,7 @@ namespace Mars.BusiForms
                 // run.
                 this.cboYFPDM.Location  = new System.Drawing.Point(84, 4);
                 InitPage();
-                // The month is zero-padded, so March gives "<year>-03%".
-                time = Sys_Timer.CurTime.ToString("yyyy-MM") + "%";
+                time = ZfChBIZ.MonthPattern(Sys_Timer.CurTime);
                 if (selfInfo.Sdhbz.Equals("1"))
                 {
                     MessageBox.Show("您是双定户，没有发票冲红的权限！");

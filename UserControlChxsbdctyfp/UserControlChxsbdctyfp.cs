@@ -647,9 +647,8 @@ namespace Mars.BusiForms
                 WlfpBIZ.IUserControlAddBBH(this, this.panelTitle, this.Name, 0, " ");
                 this.cboYFPDM.Location = new Point(83, 5);
                 this.InitPage();
-                // This builds a year-month prefix ending in "%" for the original-number query. The
-                // month is zero-padded, so March gives "-03%".
-                this.time = Sys_Timer.CurTime.ToString("yyyy-MM") + "%";
+                // The month's pattern for the original-number query.
+                this.time = ZfChBIZ.MonthPattern(Sys_Timer.CurTime);
                 // Holders with Sdhbz "1" get a disabled screen.
                 if (this.selfInfo.Sdhbz.Equals("1"))
                 {

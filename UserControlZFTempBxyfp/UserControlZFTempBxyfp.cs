@@ -759,12 +759,9 @@ namespace Mars.BusiForms
                 // code combo.
                 this.cboZFFPDM.Location = new System.Drawing.Point(151, 5);
 
-                int year = Sys_Timer.CurTime.Year;
-                int month = Sys_Timer.CurTime.Month;
-                // Month pattern for the number lookup, ending in a wildcard. Month 3 gives year +
-                // "-03%" and month 11 gives year + "-11%". It replaces the short date string set
-                // in the field initializer, so the number list depends on Load having run.
-                time = month >= 10 ? year + "-" + month + "%" : year + "-0" + month + "%";
+                // Month pattern for the number lookup. It replaces the short date string set in the
+                // field initializer, so the number list depends on Load having run.
+                time = ZfChBIZ.MonthPattern(Sys_Timer.CurTime);
                 // If no invoice codes load, the whole work area is disabled.
                 if (!zfbiz.LoadFPDM(fpzlbm, nsrbm, ccode, cboZFFPDM, cboZFFPDM, 2))
                 {

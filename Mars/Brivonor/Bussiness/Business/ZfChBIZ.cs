@@ -66,8 +66,17 @@ namespace Brivonor.Bussiness.Business
         }
 
         /// <summary>
+        /// The like pattern of kprq for the invoices issued in d's month: the year, "-", the
+        /// zero-padded month and "%", e.g. "2024-03%".
+        /// </summary>
+        public static string MonthPattern(DateTime d)
+        {
+            return d.ToString("yyyy-MM", System.Globalization.CultureInfo.InvariantCulture) + "%";
+        }
+
+        /// <summary>
         /// The numbers of the clerk's issued, not yet red-lettered invoices of a code, issued in the
-        /// month given as a like pattern of kprq.
+        /// month given as a like pattern of kprq (MonthPattern).
         /// </summary>
         public DataTable select_CHBDCJAFPHM(string yfpdm, string nsrbm, string ccode, string time)
         {
