@@ -51,8 +51,7 @@ namespace Mars.BusiForms
             if (fpdms != null)
             {
                 foreach (object fpdm in fpdms)
-                    if (!cboFPDM.Items.Contains(fpdm.ToString()))
-                        cboFPDM.Items.Add(fpdm.ToString());
+                    WlfpBIZ.AddFPDM(fpdm.ToString(), cboFPDM);
                 cboFPDM.SelectedIndex = 0;
             }
         }

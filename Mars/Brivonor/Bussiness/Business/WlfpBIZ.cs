@@ -206,7 +206,7 @@ namespace Brivonor.Bussiness.Business
         /// </summary>
         /// <param name="fpdm"></param>
         /// <param name="cboFPDM"></param>
-        private static void AddFPDM(string fpdm, ComboBox cboFPDM)
+        internal static void AddFPDM(string fpdm, ComboBox cboFPDM)
         {
             try
             {

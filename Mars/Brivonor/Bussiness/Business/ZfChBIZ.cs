@@ -57,8 +57,7 @@ namespace Brivonor.Bussiness.Business
                 cboYFPDM.Items.Add(dr["fpdm"].ToString());
             cboFPDM.Items.Clear();
             foreach (object fpdm in list)
-                if (!cboFPDM.Items.Contains(fpdm.ToString()))
-                    cboFPDM.Items.Add(fpdm.ToString());
+                WlfpBIZ.AddFPDM(fpdm.ToString(), cboFPDM);
             if (cboYFPDM.Items.Count > 0)
                 cboYFPDM.SelectedIndex = 0;
             cboFPDM.SelectedIndex = 0;
