@@ -204,7 +204,8 @@ namespace Brivonor.Communicate
                     {
                         retByte = stream.Read(bytes, 0, bytes.Length);
                         ms.Write(bytes, 0, retByte);
-                    } while (retByte > 0 && !Encoding.UTF8.GetString(ms.ToArray()).EndsWith("|EOF|", StringComparison.Ordinal));
+                        // Only the last five bytes can hold the end marker, so only they are read back.
+                    } while (retByte > 0 && Encoding.ASCII.GetString(ms.GetBuffer(), (int)Math.Max(0, ms.Length - 5), (int)Math.Min(5, ms.Length)) != "|EOF|");
                     strRet = strRet + Encoding.UTF8.GetString(ms.ToArray());
                     stream.Close();
                     client.Close();
