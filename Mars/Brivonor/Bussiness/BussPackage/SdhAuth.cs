@@ -301,9 +301,7 @@ namespace Brivonor.Bussiness.BussPackage
                         {
                             return "[-40]超过发票缓存金额限制！";
                         }
-                        CaUtility.Hckp_had_hcje[is_fpzlbm] = ld_had_hcje + ld_hjje;
-                        CaUtility.Hckp_had_hczs.TryGetValue(is_fpzlbm, out int li_had_hczs);
-                        CaUtility.Hckp_had_hczs[is_fpzlbm] = li_had_hczs + 1;
+                        CaUtility.AddHad(is_fpzlbm, ld_hjje, true);
                         #endregion
                     }
                     //直接查询CA         '可能存在重复操作，在删除发票缓存时可以不统计！

@@ -917,16 +917,27 @@ namespace Brivonor.Bussiness.CA
             ls_errmsg = Base_SaveInvoice(FPNoJoin(ls_fp_dm, ls_fp_hm, ls_fp_lx) + ls_yzfpbz + as_msg.Length.ToString("0000") + as_msg);
             if (ls_errmsg != "") { return "err" + BussStruct.sep_col + "发票保存到CA KEY失败：" + ls_errmsg; }
 
-            Hckp_had_hcje.TryGetValue(ls_fp_dm_real, out hckp_had_hcje);
-            Hckp_had_hcje[ls_fp_dm_real] = hckp_had_hcje + ldc_hkje;
-            if (ls_fp_lx == "0" || ls_fp_lx == "1")
-            {
-                int li_had_hczs;
-                Hckp_had_hczs.TryGetValue(ls_fp_dm_real, out li_had_hczs);
-                Hckp_had_hczs[ls_fp_dm_real] = li_had_hczs + 1;
-            }
+            AddHad(ls_fp_dm_real, ldc_hkje, ls_fp_lx == "0" || ls_fp_lx == "1");
 
             return "";
+        }
+
+        /// <summary>
+        /// Adds je to the cached amount of the invoice type and, when count is true, one to its
+        /// cached count; a type not kept yet starts from 0. Both are read when written, as the
+        /// upload thread lowers them meanwhile.
+        /// </summary>
+        public static void AddHad(string fpzlbm, decimal je, bool count)
+        {
+            decimal ldc_had;
+            Hckp_had_hcje.TryGetValue(fpzlbm, out ldc_had);
+            Hckp_had_hcje[fpzlbm] = ldc_had + je;
+            if (count)
+            {
+                int li_had;
+                Hckp_had_hczs.TryGetValue(fpzlbm, out li_had);
+                Hckp_had_hczs[fpzlbm] = li_had + 1;
+            }
         }
 
         /// <summary>
