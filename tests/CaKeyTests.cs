@@ -19,7 +19,7 @@ public class CaKeyTests
     private const string Clerk = "50010100000000101", Pin = "888888";
 
     /// <summary>A fresh key, opened and its PIN checked as New_login does; user is CaUtility's.</summary>
-    private static ClassUserInfo OpenKey(ClassUserInfo user, int status)
+    private static void OpenKey(ClassUserInfo user, int status)
     {
         if (Directory.Exists("cakey"))
             Directory.Delete("cakey", true);
@@ -30,7 +30,6 @@ public class CaKeyTests
         user.status = status;
         CaUtility.selfInfo = user;
         CaUtility.CA_Zsxlh = "";
-        return user;
     }
 
     /// <summary>

@@ -180,9 +180,10 @@ public class ClerkTests
     public void A_part_of_the_stock_is_handed_to_a_clerk_and_taken_back()
     {
         string ccode = AddClerk("222222");
-        InvoiceRange stock = Held(Nsrbm).OrderBy(r => r.StartNo).First();
+        List<InvoiceRange> held = Held(Nsrbm);
+        InvoiceRange stock = held.OrderBy(r => r.StartNo).First();
         int qh = int.Parse(stock.StartNo) + 10;
-        int before = Held(Nsrbm).Count;
+        int before = held.Count;
 
         Assert.Equal("ok", Move(master, Nsrbm, stock, ccode, qh, qh + 9).retmsg);
 
@@ -226,11 +227,10 @@ public class ClerkTests
     [Fact]
     public void The_clerk_menu_asks_for_a_clerk_when_none_is_chosen()
     {
-        Type t = System.Reflection.Assembly.LoadFrom(System.IO.Path.Combine(ProgramFolder.Root, "bin", "UserControlKpyxx.dll")).GetType("Mars.BusiForms.UserControlKpyxx");
-        System.Windows.Forms.UserControl screen = (System.Windows.Forms.UserControl)Activator.CreateInstance(t, master);
+        System.Windows.Forms.UserControl screen = ProgramFolder.Plugin("UserControlKpyxx", master);
         foreach (string menu in new[] { "TSMSetFPHD_Click", "TSMSetCDEBSJE_Click", "分配月限开金额ToolStripMenuItem_Click", "TSMSetHcqx_Click" })
         {
-            List<string> shown = RedLetterTests.Answering(() => t.GetMethod(menu, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(screen, new object[] { null, EventArgs.Empty }));
+            List<string> shown = RedLetterTests.Answering(() => MessageTests.Call(screen, menu, null, EventArgs.Empty));
             Assert.Equal(new[] { "请先选择要分配的开票员！" }, shown);
         }
     }

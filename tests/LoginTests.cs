@@ -43,7 +43,6 @@ public class LoginTests
         ClassUserInfo user = ProgramFolder.Login("500101000000001", "123456");
         string[] r = ProgramFolder.Send(user, "55103", new[] { "as_userid", "500101000000001" }, new[] { "as_pwd", "123456" }).data[0];
 
-        Assert.Equal("", new LogonDBDeal(user).SetKpyxx(new[] { user.Nsr_swjgdm, user.Nsr_swjgmc, user.Nsrbm, user.Nsr_sxh, user.Nsr_nsrmc, "",
-            user.Nsr_sbh, user.Nsr_lxdh, r[9], user.Kpy_ccode, user.Kpy_cname, user.Kpy_pwd, r[11], r[12], "" }));
+        Assert.Equal("", new LogonDBDeal(user).SetKpyxx(ProgramFolder.KpyxxRow(user, r, "")));
     }
 }

@@ -68,6 +68,26 @@ public sealed class ProgramFolder : IDisposable
     }
 
     /// <summary>
+    /// A screen plug-in as the menu creates it (ClassTreeActive.CreateUserControl):
+    /// Mars.BusiForms.&lt;screen&gt; of bin/&lt;screen&gt;.dll, for the user.
+    /// </summary>
+    internal static System.Windows.Forms.UserControl Plugin(string screen, ClassUserInfo user)
+    {
+        Type type = System.Reflection.Assembly.LoadFrom(Path.Combine(Root, "bin", screen + ".dll")).GetType("Mars.BusiForms." + screen);
+        return (System.Windows.Forms.UserControl)Activator.CreateInstance(type, user);
+    }
+
+    /// <summary>
+    /// The logon values that FormMain.Login keeps through LogonDBDeal.SetKpyxx, from the 55103 row r,
+    /// with swdjlx (the registration type) as given.
+    /// </summary>
+    internal static string[] KpyxxRow(ClassUserInfo user, string[] r, string swdjlx)
+    {
+        return new[] { user.Nsr_swjgdm, user.Nsr_swjgmc, user.Nsrbm, user.Nsr_sxh, user.Nsr_nsrmc, "", user.Nsr_sbh,
+            user.Nsr_lxdh, r[9], user.Kpy_ccode, user.Kpy_cname, user.Kpy_pwd, r[11], r[12], swdjlx };
+    }
+
+    /// <summary>
     /// The password login of FormMain.Login: each reply is kept locally by LogonDBDeal and
     /// SdhAuth as the login keeps it; returns the logged-in user.
     /// </summary>
@@ -81,8 +101,7 @@ public sealed class ProgramFolder : IDisposable
         user.Nsr_sxh = r[1]; user.Nsrbm = r[2]; user.Nsr_nsrmc = r[3]; user.Nsr_swjgdm = r[4]; user.Nsr_swjgmc = r[5];
         user.Nsr_sbh = r[6]; user.Nsr_lxdh = r[7]; user.Kpy_cname = r[8];
         LogonDBDeal deal = new LogonDBDeal(user);
-        Assert.Equal("", deal.SetKpyxx(new[] { user.Nsr_swjgdm, user.Nsr_swjgmc, user.Nsrbm, user.Nsr_sxh, user.Nsr_nsrmc, "", user.Nsr_sbh,
-            user.Nsr_lxdh, r[9], user.Kpy_ccode, user.Kpy_cname, user.Kpy_pwd, r[11], r[12], r[20] }));
+        Assert.Equal("", deal.SetKpyxx(KpyxxRow(user, r, r[20])));
         user.Hy_dm = r[13]; user.Hy_mc = r[14]; user.Yhzh = r[15]; user.Yhmc = r[16]; user.Gsdjzh = r[17]; user.Nsr_dz = r[18]; user.Sdhbz = r[19];
         Assert.Equal("", deal.SetFpzldm(Send(user, "57149", userid)));
         Assert.Equal("", deal.SetFplgxx(Send(user, "41161", userid, new[] { "as_fpzldm", "%" }, new[] { "as_fpdm", "%" }, new[] { "as_bjbz", "0" })));

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -36,8 +35,7 @@ public class RedLetterTests
     /// <summary>Opens the screen as the menu does, keys in the original, clicks 冲红; the messages shown.</summary>
     private static List<string> RedLetter(string screen, string yfphm)
     {
-        Type t = Assembly.LoadFrom(Path.Combine(ProgramFolder.Root, "bin", screen + ".dll")).GetType("Mars.BusiForms." + screen);
-        UserControl uc = (UserControl)Activator.CreateInstance(t, user);
+        UserControl uc = ProgramFolder.Plugin(screen, user);
         return Answering(() =>
         {
             using (Form form = new Form())
@@ -46,7 +44,7 @@ public class RedLetterTests
                 form.Show();
                 Application.DoEvents();
                 uc.Controls.Find("cboYFPHM", true)[0].Text = yfphm;
-                t.GetMethod("c_click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { uc.Controls.Find("lblSave", true)[0], EventArgs.Empty });
+                MessageTests.Call(uc, "c_click", uc.Controls.Find("lblSave", true)[0], EventArgs.Empty);
             }
         });
     }
@@ -58,10 +56,9 @@ public class RedLetterTests
         Sys_Timer.CurTime = month;
         try
         {
-            Type t = Assembly.LoadFrom(Path.Combine(ProgramFolder.Root, "bin", screen + ".dll")).GetType("Mars.BusiForms." + screen);
             using (Form form = new Form())
             {
-                UserControl uc = (UserControl)Activator.CreateInstance(t, user);
+                UserControl uc = ProgramFolder.Plugin(screen, user);
                 form.Controls.Add(uc);
                 form.Show();
                 Application.DoEvents();

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Brivonor.Bussiness.Business;
 using Brivonor.Bussiness.Controls;
@@ -30,18 +29,17 @@ public class ReprintTests
     {
         ClassUserInfo user = ProgramFolder.Login(clerk, "123456");
         UserControl uc = Screen(user, screen, fpdm, fphm);
-        MethodInfo getFpXX = uc.GetType().GetMethod("GetFpXX", BindingFlags.NonPublic | BindingFlags.Instance);
 
-        getFpXX.Invoke(uc, null);
-        Assert.Null(Field<object>(uc, invoiceField));
+        MessageTests.Call(uc, "GetFpXX");
+        Assert.Null(MessageTests.Field<object>(uc, invoiceField));
 
         Assert.Empty(RedLetterTests.Answering(() => Download(user, uc)));
 
-        Assert.Equal(value, Field<Label>(uc, label).Text);
-        Field<Label>(uc, label).Text = "";
-        getFpXX.Invoke(uc, null);
-        Assert.Equal(value, Field<Label>(uc, label).Text);
-        Assert.NotNull(Field<object>(uc, invoiceField));
+        Assert.Equal(value, MessageTests.Field<Label>(uc, label).Text);
+        MessageTests.Field<Label>(uc, label).Text = "";
+        MessageTests.Call(uc, "GetFpXX");
+        Assert.Equal(value, MessageTests.Field<Label>(uc, label).Text);
+        Assert.NotNull(MessageTests.Field<object>(uc, invoiceField));
         DataTable numbers = fpdm == "150010920001" ? BdBIZ.GetAllFphm_bdcja(fpdm, user.Kpy_ccode, user.Nsrbm) : BdBIZ.GetAllFphm(fpdm, user.Kpy_ccode, user.Nsrbm);
         Assert.Contains(fphm, numbers.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
     }
@@ -49,10 +47,9 @@ public class ReprintTests
     /// <summary>The reprint screen as the menu opens it, with the code and number keyed in.</summary>
     private static UserControl Screen(ClassUserInfo user, string screen, string fpdm, string fphm)
     {
-        Type type = Assembly.LoadFrom(Path.Combine(ProgramFolder.Root, "bin", screen + ".dll")).GetType("Mars.BusiForms." + screen);
-        UserControl uc = (UserControl)Activator.CreateInstance(type, user);
-        Field<ComboBox>(uc, "cboKpdm").Text = fpdm;
-        Field<ComboBox>(uc, "cboKphm").Text = fphm;
+        UserControl uc = ProgramFolder.Plugin(screen, user);
+        MessageTests.Field<ComboBox>(uc, "cboKpdm").Text = fpdm;
+        MessageTests.Field<ComboBox>(uc, "cboKphm").Text = fphm;
         return uc;
     }
 
@@ -66,9 +63,9 @@ public class ReprintTests
     /// <summary>The screen's download of the keyed-in invoice from the server (90239), read by its own GetData.</summary>
     private static void Download(ClassUserInfo user, UserControl uc)
     {
-        BussStruct reply = Lookup(user, Field<ComboBox>(uc, "cboKpdm").Text, Field<ComboBox>(uc, "cboKphm").Text);
+        BussStruct reply = Lookup(user, MessageTests.Field<ComboBox>(uc, "cboKpdm").Text, MessageTests.Field<ComboBox>(uc, "cboKphm").Text);
         Assert.Equal("ok", reply.retmsg);
-        uc.GetType().GetMethod("GetData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { reply.data, "1" });
+        MessageTests.Call(uc, "GetData", reply.data, "1");
     }
 
     /// <summary>Brings an invoice kept only on the server into the local tables through its reprint screen.</summary>
@@ -149,10 +146,5 @@ public class ReprintTests
             }
             return right < 0 ? Rectangle.Empty : Rectangle.FromLTRB(left, top, right + 1, bottom + 1);
         }
-    }
-
-    private static T Field<T>(object o, string name)
-    {
-        return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
     }
 }

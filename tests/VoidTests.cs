@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Brivonor.Bussiness.Controls;
 using Brivonor.Communicate;
@@ -31,8 +29,7 @@ public class VoidTests
     /// <summary>Opens the screen as the menu does, keys in the number (and end number), clicks 保存; the messages shown.</summary>
     private static List<string> Void(string fphm, bool blank = false, string fpzh = "")
     {
-        Type t = Assembly.LoadFrom(Path.Combine(ProgramFolder.Root, "bin", "UserControlZFTempBxyfp.dll")).GetType("Mars.BusiForms.UserControlZFTempBxyfp");
-        UserControl uc = (UserControl)Activator.CreateInstance(t, user);
+        UserControl uc = ProgramFolder.Plugin("UserControlZFTempBxyfp", user);
         return RedLetterTests.Answering(() =>
         {
             using (Form form = new Form())
@@ -44,7 +41,7 @@ public class VoidTests
                 uc.Controls.Find("cboZFFPHM", true)[0].Text = fphm;
                 ((CheckBox)uc.Controls.Find("chbZFLX", true)[0]).Checked = blank;
                 uc.Controls.Find("txtZFFPZH", true)[0].Text = fpzh;
-                t.GetMethod("zf_click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { uc.Controls.Find("lblSave", true)[0], EventArgs.Empty });
+                MessageTests.Call(uc, "zf_click", uc.Controls.Find("lblSave", true)[0], EventArgs.Empty);
             }
         });
     }
