@@ -1192,6 +1192,7 @@ namespace Mars.BusiForms
             this.lblxhg.Text = "";
             this.lbljfd.Text = "";
             this.lsvpm1.Items.Clear();
+            this.lsvpm2.Items.Clear();
             this.lblbz.Text = "";
             this.lblhjjedx.Text = "";
             this.lblhjjexx.Text = "";

@@ -587,7 +587,7 @@ namespace Mars.BusiForms
             fpk.FPZLBM = this.fpzlbm;
             fpk.FPZT = "1";
             fpk.BCRQ = Sys_Timer.CurTime;
-            fpk.KPRQ = fpk.KPRQ;
+            fpk.KPRQ = Sys_Timer.CurTime;
             string chyzpzl = cboYFPDM.Text.ToString().Trim();
             string chyzph = cboYFPHM.Text.ToString().Trim();
 

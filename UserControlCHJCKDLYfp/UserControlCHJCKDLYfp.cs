@@ -530,7 +530,7 @@ namespace Mars.BusiForms
             //单据创建时间指本地发票首次入库时间，时间的最小单位精准到秒
             fpk.BCRQ = Sys_Timer.CurTime;
             //开票时间指发票实际开具的时间，基本单位精确到天。
-            fpk.KPRQ = fpk.KPRQ;
+            fpk.KPRQ = Sys_Timer.CurTime;
             // These locals hide the fields of the same name, so the fields are not updated here.
             string yfpdm = cboYFPDM.Text.ToString().Trim(); //原发票代码
             string yfphm = cboYFPHM.Text.ToString().Trim(); //原发票号码

@@ -730,13 +730,8 @@ namespace Mars.BusiForms
                     txtSKDWDZ.Text = zhty.SKDWDZ;
                     txtKPR.Text = zhty.KPR;
                     txtLXDH.Text = zhty.SKFLXDH;
-                    // Each pass overwrites the amount fields, so with several detail rows only the
-                    // last one is shown.
-                    for (int k = 0; k < list.Count; k++)
-                    {
-                        txtHJDX.Text = list[k].XMMC;
-                        txtHJXX.Text = list[k].JE.ToString();
-                    }
+                    txtHJDX.Text = zhty.HJDX;
+                    txtHJXX.Text = zhty.HJJE.ToString();
                     ZF_BZ = 1;
                 }
             }

@@ -95,7 +95,7 @@ public class RedLetterTests
 
     private static DataTable Local(string table, string yfpdm, string yfphm)
     {
-        return new OleDbHelper().GetDataSet("select fpdm, fphm, hjje from " + table + " where extprop2 = '" + yfpdm + "' and extprop1 = '" + yfphm + "'").Tables[0];
+        return new OleDbHelper().GetDataSet("select fpdm, fphm, hjje, kprq from " + table + " where extprop2 = '" + yfpdm + "' and extprop1 = '" + yfphm + "'").Tables[0];
     }
 
     private static decimal ServerQuota(string fpzlbm)
@@ -120,6 +120,7 @@ public class RedLetterTests
         DataTable red = Local(table, fpdm, yfphm);
         Assert.Equal(next, red.Rows[0]["fphm"].ToString());
         Assert.Equal(-je, Convert.ToDecimal(red.Rows[0]["hjje"]));
+        Assert.Equal(Sys_Timer.CurTime.Date, Convert.ToDateTime(red.Rows[0]["kprq"]).Date);
         Assert.Equal(quota - je, ServerQuota(fpzlbm));
         Assert.NotEqual(next, new ZfChBIZ().select_CHFPHM(user.Kpy_ccode, fpdm));
         Assert.Contains(RedLetter(screen, yfphm), m => m.Contains("已冲红"));

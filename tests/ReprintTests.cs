@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Brivonor.Bussiness.Business;
 using Brivonor.Bussiness.Controls;
@@ -42,6 +43,11 @@ public class ReprintTests
         Assert.NotNull(MessageTests.Field<object>(uc, invoiceField));
         DataTable numbers = fpdm == "150010920001" ? BdBIZ.GetAllFphm_bdcja(fpdm, user.Kpy_ccode, user.Nsrbm) : BdBIZ.GetAllFphm(fpdm, user.Kpy_ccode, user.Nsrbm);
         Assert.Contains(fphm, numbers.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+
+        MessageTests.Field<ComboBox>(uc, "cboKphm").Text = "00000199";
+        Assert.Contains(RedLetterTests.Answering(() => Download(user, uc)), m => m.Contains("00000199"));
+        Assert.Equal("", MessageTests.Field<Label>(uc, label).Text);
+        Assert.All(uc.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Select(f => f.GetValue(uc)).OfType<ListView>(), l => Assert.Empty(l.Items));
     }
 
     /// <summary>The reprint screen as the menu opens it, with the code and number keyed in.</summary>

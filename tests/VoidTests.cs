@@ -59,8 +59,15 @@ public class VoidTests
     }
 
     [Fact]
-    public void An_issued_invoice_is_voided_once()
+    public void An_issued_invoice_is_shown_and_voided_once()
     {
+        UserControl uc = ProgramFolder.Plugin("UserControlZFTempBxyfp", user);
+        MessageTests.Field<ComboBox>(uc, "cboZFFPDM").Text = Fpdm;
+        MessageTests.Field<ComboBox>(uc, "cboZFFPHM").Text = "00000110";
+        MessageTests.Call(uc, "Getfpstate");
+        Assert.Equal("捌佰元整", MessageTests.Field<TextBox>(uc, "txtHJDX").Text);
+        Assert.Equal(800m, decimal.Parse(MessageTests.Field<TextBox>(uc, "txtHJXX").Text));
+
         Assert.Contains("发票作废成功！", Void("00000110"));
         Assert.Equal(new[] { "2" }, LocalStates("00000110"));
         Assert.Equal("2", ServerState("00000110"));
