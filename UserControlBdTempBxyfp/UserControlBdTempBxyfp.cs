@@ -334,7 +334,7 @@ namespace Mars.BusiForms
                 {
                     Pmxx mxxx = new Pmxx();
                     mxxx.Iserial = Convert.ToInt32(data[i][1].ToString());
-                    if (data[i][4].ToString().Trim() != " ")
+                    if (data[i][4].ToString().Trim() != "")
                     {
                     mxxx.Pmmc = data[i][4].ToString();
                     mxxx.Je = Convert.ToDecimal(data[i][11].ToString());

@@ -319,7 +319,7 @@ namespace Mars.BusiForms
                 {
                     Pmxx pmmx = new Pmxx();
                     pmmx.Iserial = Convert.ToInt32(data[i][1].ToString());
-                    if (data[i][4].ToString().Trim() != " ")
+                    if (data[i][4].ToString().Trim() != "")
                     {
                         pmmx.Pmmc = data[i][4].ToString();
                         pmmx.Je = Convert.ToDecimal(data[i][11].ToString());

@@ -1085,7 +1085,7 @@ namespace Mars.BusiForms
                 {
                     Pmxx px = new Pmxx();
                     px.Iserial = Convert.ToInt32(data[i][1].ToString());
-                    if (data[i][4].ToString().Trim() != " ")
+                    if (data[i][4].ToString().Trim() != "")
                     {
                         px.Pmmc = data[i][4].ToString();
                         px.Je = Convert.ToDecimal(data[i][11].ToString());

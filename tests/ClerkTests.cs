@@ -210,6 +210,8 @@ public class ClerkTests
 
         Assert.Contains(ranges.SelectFphdff(Nsrbm, "20", "50010100000000101"), r => r.Id == "HD2024000004");
         Assert.NotEmpty(ranges.SelectFphdff(Nsrbm, "20", Nsrbm));
+        // The clerk's purchase LG2024000001 holds no block with unused numbers (cflag '1'): used up.
+        Assert.Equal(2, ranges.SelectMinHMKpyhd("LG2024000001", "00000201"));
     }
 
     [Fact]

@@ -62,6 +62,11 @@ public class UpdateTests : IDisposable
         Assert.False(File.Exists(Path.Combine(dir, "tp", "LocalUpdate", "UpdateNote.txt")));
         // An update server that can't be reached is no finished update.
         Assert.False(UpdateBiz.StratUpdate("http://127.0.0.1:9/update/", tp, out isUpdate));
+        // A file at 0.10.10 is older than the server's 1.0.2, though its version has more digits.
+        File.WriteAllText(Path.Combine(dir, "tp", "VersionInfo.xml"),
+            "<filesinfo><file name=\"UpdateNote.txt\" version=\"0.10.10\" relpath=\"LocalUpdate/\" /></filesinfo>");
+        UpdateBiz.StratUpdate(url + @"\update\", tp, out isUpdate);
+        Assert.True(isUpdate);
     }
 
     [Fact]

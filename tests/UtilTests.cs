@@ -35,6 +35,19 @@ public class UtilTests
     }
 
     [Fact]
+    public void CopyDirectory_copies_the_tree_and_keeps_the_source()
+    {
+        string dir = TestDirs.New();
+        Directory.CreateDirectory(Path.Combine(dir, "res", "img"));
+        File.WriteAllText(Path.Combine(dir, "res", "img", "a.txt"), "a");
+
+        Utils.FileParse.HandleFile.CopyDirectory(Path.Combine(dir, "res"), Path.Combine(dir, "copy"));
+
+        Assert.Equal("a", File.ReadAllText(Path.Combine(dir, "copy", "img", "a.txt")));
+        Assert.True(File.Exists(Path.Combine(dir, "res", "img", "a.txt")));
+    }
+
+    [Fact]
     public void ListViewColumnSorter_orders_rows_by_the_chosen_column_as_text()
     {
         ListViewItem[] rows = { new ListViewItem(new[] { "1", "b" }), new ListViewItem(new[] { "2", "C" }), new ListViewItem(new[] { "10", "a" }) };

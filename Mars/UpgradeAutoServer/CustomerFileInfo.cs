@@ -17,8 +17,8 @@ namespace UpgradeAutoServer
         /// <summary>
         /// 文件的版本号
         /// </summary>
-        private int _FileVersion;
-        public int FileVersion
+        private long _FileVersion;
+        public long FileVersion
         {
             get { return _FileVersion; }
             set { _FileVersion = value; }

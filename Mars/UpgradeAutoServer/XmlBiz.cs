@@ -32,7 +32,10 @@ namespace UpgradeAutoServer
                     tempFileInfo = new CustomerFileInfo();
                     tempFileInfo.FileName = tempNodeTemp.Attributes["name"].Value.Trim();
                     string tempFileVersion = tempNodeTemp.Attributes["version"].Value.Trim();
-                    tempFileInfo.FileVersion = int.Parse(tempFileVersion.Replace(".","0"));
+                    foreach (string tempPart in tempFileVersion.Split('.'))
+                    {
+                        tempFileInfo.FileVersion = tempFileInfo.FileVersion * 1000 + int.Parse(tempPart);
+                    }
                     string tempRelpath = tempNodeTemp.Attributes["relpath"].Value.Trim();
                     if (tempRelpath.Trim().Length < 1)
                     {

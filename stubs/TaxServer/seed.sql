@@ -128,6 +128,8 @@ insert into fpmx_zhty values ('1', '150010950001', '00000101', '代理进口服�
   '1200.00', '0', ' ', ' ', ' ', 'A', '0.00');
 insert into fpmx_zhty values ('2', '150010950001', '00000101', '代理出口服务费', ' ', '代垫保险费', ' ', '0', '300.00', ' ', '1000.00', ' ',
   '300.00', '0', ' ', ' ', ' ', 'A', '0.00');
+insert into fpmx_zhty values ('3', '150010950001', '00000101', ' ', ' ', '代垫报关费', ' ', '0', '200.00', ' ', ' ', ' ',
+  '200.00', '0', ' ', ' ', ' ', 'A', '0.00');
 -- the insurance agency and international freight screens are in the menu of taxpayers of those
 -- industries (xml/cd.xml hy): one of each, its master clerk (password 123456) and a range of type 50
 insert into nsr (nsrbm, sxh, nsrmc, swjgdm, sbh, lxdh, djrq, hy_dm, hy_mc, yhzh, yhmc, gsdjzh, dz, sdhbz, swdjlx) values ('500101000000201', '000201', '示例保险代理有限公司', '15001010000', '500101000000201', '023-55502222', '2012-06-01',
@@ -149,6 +151,8 @@ insert into fpk_zhty values ('150010950201', '00000102', '50', '15001010000', '�
   ' ', ' ', ' ', ' ', ' ', ' ', ' ', ' ', ' ', ' ', ' ', '示例市示例区示例路2号', ' ', '0.00');
 insert into fpmx_zhty values ('1', '150010950201', '00000102', '保险代理手续费', ' ', ' ', ' ', '0', '0', ' ', '5000.00', ' ',
   '0', '0', ' ', ' ', ' ', 'A', '0.00');
+insert into fpmx_zhty values ('2', '150010950201', '00000102', ' ', ' ', ' ', ' ', '0', '0', ' ', ' ', ' ',
+  '0', '0', ' ', ' ', ' ', 'A', '0.00');
 -- international freight (screen UserControlBdysyfp)
 insert into fpk_zhty values ('150010950301', '00000103', '50', '15001010000', '示例市税务局第一税务所', '500101000000301', '1', '示例航运有限公司',
   ' ', ' ', '1', '示例国际货运代理有限公司', ' ', ' ', '023-55503333', '1', '12000.00', '壹万贰仟元整', '0.00', '0.00', 'COSU1234567', '运费',
@@ -157,6 +161,8 @@ insert into fpk_zhty values ('150010950301', '00000103', '50', '15001010000', '�
 insert into fpmx_zhty values ('1', '150010950301', '00000103', '海运费', ' ', ' ', ' ', '0', '0', ' ', '10000.00', ' ',
   '0', '0', ' ', ' ', ' ', 'A', '0.00');
 insert into fpmx_zhty values ('2', '150010950301', '00000103', '港杂费', ' ', ' ', ' ', '0', '0', ' ', '2000.00', ' ',
+  '0', '0', ' ', ' ', ' ', 'A', '0.00');
+insert into fpmx_zhty values ('3', '150010950301', '00000103', ' ', ' ', ' ', ' ', '0', '0', ' ', ' ', ' ',
   '0', '0', ' ', ' ', ' ', 'A', '0.00');
 
 -- system messages (Handlers.Messages.cs, 22222 of the vendor server): handed to each client in

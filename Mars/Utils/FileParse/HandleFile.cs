@@ -87,9 +87,12 @@ namespace Utils.FileParse
         }
         public static void CopyDirectory(string aSourceDir ,string aDestionDir)
         {
-            // Directory.Move relocates the tree, so the source no longer exists afterwards. It
-            // also throws if the destination already exists or is on another volume.
-            Directory.Move(aSourceDir, aDestionDir);
+            // The tree is copied, files already at the destination are replaced, and the source stays.
+            Directory.CreateDirectory(aDestionDir);
+            foreach (string tempFile in Directory.GetFiles(aSourceDir))
+                File.Copy(tempFile, Path.Combine(aDestionDir, Path.GetFileName(tempFile)), true);
+            foreach (string tempDir in Directory.GetDirectories(aSourceDir))
+                CopyDirectory(tempDir, Path.Combine(aDestionDir, Path.GetFileName(tempDir)));
         }
         #endregion
 

@@ -264,6 +264,8 @@ namespace Brivonor.Bussiness.BussPackage
                 {
                     try
                     {
+                        // The form is closed once its thread has shown it, else it would open later.
+                        while (!w_waiting.ib_loaded && t.IsAlive) Thread.Sleep(10);
                         w_waiting.CloseWindow();
                     }
                     catch (Exception e)

@@ -366,14 +366,15 @@ namespace Brivonor.Bussiness.BussPackage
             }
             finally
             {
-                // Only a form created here is closed. Close is called from this thread on a form
-                // shown by another thread, so failures are logged and ignored.
+                // Only a form created here is closed, once its thread has shown it. Close is called
+                // from this thread on a form shown by another thread, so failures are logged and ignored.
                 if (lb_showwaitform)
                 {
                     if (oThread != null)
                     {
                         try
                         {
+                            while (!w_waiting.ib_loaded && oThread.IsAlive) Thread.Sleep(10);
                             w_waiting.CloseWindow();
                         }
                         catch (Exception ex)

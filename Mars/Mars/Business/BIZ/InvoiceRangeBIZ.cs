@@ -481,14 +481,14 @@ namespace Mars.Business.BIZ
         /// <returns>1-和发票编号不同；0-相同；2-该领购员票段已用完</returns>
         public int SelectMinHMKpyhd(string lglsh,string fphm)
         {
-            // The result is 1 when the lowest unused start differs from fphm. It is 0 when they
-            // are equal, or when no cflag='1' row exists, because the min is then empty.
+            // The result is 1 when the lowest unused start differs from fphm and 0 when they are
+            // equal. The min is empty when no cflag='1' row exists, which gives 2.
             int result=0;
             OleDbDataReader dr=null;
             string sql = string.Format("select min(w.fpqh) from wlfp_kpyhd w where lglsh='{0}' and cflag='1'",EscapeSql(lglsh));
             try {
                 dr = dao.ExecuteReader(sql);
-                if (dr.Read())
+                if (dr.Read() && dr[0].ToString() != "")
                 {
                     string hm=dr[0].ToString();
                     if(hm!=fphm&&hm!=""){
