@@ -491,7 +491,7 @@ namespace Mars.Business.BIZ
                 if (dr.Read() && dr[0].ToString() != "")
                 {
                     string hm=dr[0].ToString();
-                    if(hm!=fphm&&hm!=""){
+                    if(hm!=fphm){
                         result=1;
                     }     
                 }else{
